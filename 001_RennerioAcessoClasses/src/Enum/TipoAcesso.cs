@@ -1,0 +1,11 @@
+using System;
+
+namespace Rennerio.Acesso.Classes.Enum
+{
+    public enum TipoAcesso
+    {
+        Indeterminado = 0,
+        Entrada = 1,
+        Saida =2
+    }
+}

@@ -1,0 +1,19 @@
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.Framework.Util;
+using System.Collections.Generic;
+
+namespace Rennerio.Acesso.Interfaces.Processador.Cadastros
+{
+    public interface IAntenaUHFView
+    {
+        PRO_AntenaUHFDTO Antena { get; set; }
+
+        List<PRO_AntenaUHFDTO> ListaAntenas { set; }
+
+        List<APL_AcionadorDTO> ListaAcionadores { set; }
+
+        MarcasAntenaUHF Marca { get; set; }
+
+        int CodigoCliente { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.Framework.Util;
+using System.Collections.Generic;
+
+namespace Rennerio.Acesso.Interfaces.Processador.Cadastros
+{
+    public interface ICameraIPView
+    {
+        int CodigoCliente { get; set; }
+
+        MarcasCameraIP Marca { get; set; }
+
+        PRO_CameraIPDTO CameraIP { get; set; }
+
+        List<PRO_CameraIPDTO> ListaCamerasIP { set; }
+    }
+}

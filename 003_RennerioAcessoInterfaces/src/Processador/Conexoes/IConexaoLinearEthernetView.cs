@@ -1,0 +1,19 @@
+using Rennerio.Acesso.Classes;
+using System;
+using System.Net.Sockets;
+
+namespace Rennerio.Acesso.Interfaces.Processador.Conexoes
+{
+    public interface IConexaoLinearEthernetView
+    {
+        TcpClient TCPConexao { get; set; }
+
+        System.Threading.Timer TimerConexao { get; set; }
+
+        bool Conectado { get; set; }
+
+        DateTime UltimaMensagem { get; set; }
+
+        PRO_LinearEthernetDTO PlacaEthernet { get; set; }
+    }
+}

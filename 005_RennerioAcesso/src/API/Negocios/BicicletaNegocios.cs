@@ -1,0 +1,69 @@
+using Rennerio.Acesso.API.DataAccess;
+using Rennerio.Acesso.Classes;
+using NHibernate;
+using System;
+
+namespace Rennerio.Acesso.API.Negocios
+{
+    public class BicicletaNegocios : BaseNegocios
+    {
+        private readonly APL_BicicletaRepository repository;
+        private readonly APL_PessoaRepository pessoaRepository;
+        private readonly APL_ImagemRepository imagemRepository;
+        public BicicletaNegocios(ISession session) : base(session)
+        {
+            repository = new APL_BicicletaRepository(this.session);
+            pessoaRepository = new APL_PessoaRepository(this.session);
+            imagemRepository = new APL_ImagemRepository(this.session);
+        }
+        internal object retornaPorUnidadeEBlocoId(string unidade, int blocoId)
+        {
+            return repository.retornaPorUnidadeEBlocoId(unidade, blocoId);
+        }
+        internal object salvarOuAtualizarBicicleta(APL_BicicletaDTO bicicleta, int codigoPessoaLogada)
+        {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
+            bicicleta.Unidade = pessoaLogada.Unidade;
+            bicicleta.Bloco = pessoaLogada.Bloco;
+            bicicleta.IDScondBloco = pessoaLogada.IDScondBloco;
+            bicicleta.CodigoCliente = pessoaLogada.CodigoCliente;
+			return repository.salvarOuAtualizar(bicicleta);
+        }
+        internal APL_ImagemDTO salvarOutAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
+        {
+            var bicicleta = repository.retornaPorCodigo(imagem.CodigoReferencia);
+            if (bicicleta == null)
+            {
+                throw new Exception("Veiculo não encontrada.");
+            }
+            APL_ImagemDTO imagemNew = null;
+            if (bicicleta.CodigoImagem > 0)
+            {
+                imagemNew = imagemRepository.retornaPorCodigo(bicicleta.CodigoImagem);
+            }
+            else
+            {
+                imagemNew = new APL_ImagemDTO();
+            }
+            imagemNew.Img = imagem.Base64;
+            imagemNew.Length = imagem.Base64.Length.ToString();
+            imagemNew.Tipo = "PET";
+            imagemNew.Unidade = bicicleta.Unidade;
+            imagemNew.FacialValido = false;
+            imagemNew = imagemRepository.salvarOuAtualizar(imagemNew);
+            bicicleta.CodigoImagem = imagemNew.CodigoImagem;
+            repository.salvarOuAtualizar(bicicleta);
+            return imagemNew;
+        }
+        internal object excluirBicicletaPorCodigo(int pCodigoBicicleta)
+        {
+            var pet = repository.retornaPorCodigo(pCodigoBicicleta);
+            if (pet == null)
+            {
+                throw new Exception("Pet não encontrada!");
+            }
+            repository.excluir(pet);
+            return true;
+        }
+    }
+}

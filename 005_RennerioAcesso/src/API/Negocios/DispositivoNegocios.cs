@@ -1,0 +1,11 @@
+using NHibernate;
+
+namespace Rennerio.Acesso.API.Negocios
+{
+    public class DispositivoNegocios : BaseNegocios
+    {
+        public DispositivoNegocios(ISession session) : base(session)
+        {
+        }
+    }
+}

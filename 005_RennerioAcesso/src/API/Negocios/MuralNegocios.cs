@@ -1,0 +1,12 @@
+using Rennerio.Acesso.API.DataAccess;
+using NHibernate;
+
+namespace Rennerio.Acesso.API.Negocios
+{
+    public class MuralNegocios : BaseNegocios
+    {
+        public MuralNegocios(ISession session) : base(session)
+        {
+        }
+    }
+}

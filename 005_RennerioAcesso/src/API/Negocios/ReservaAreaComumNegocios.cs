@@ -1,0 +1,11 @@
+using NHibernate;
+
+namespace Rennerio.Acesso.API.Negocios
+{
+    public class ReservaAreaComumNegocios : BaseNegocios
+    {
+        public ReservaAreaComumNegocios(ISession session) : base(session)
+        {
+        }
+    }
+}

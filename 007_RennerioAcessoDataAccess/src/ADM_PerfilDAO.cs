@@ -1,0 +1,8 @@
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess.Base;
+namespace Rennerio.Acesso.DataAccess
+{
+    public class ADM_PerfilDAO : DataObject<ADM_PerfilDTO>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess.Base;
+
+namespace Rennerio.Acesso.DataAccess
+{
+    public class APL_EventoFechadoDAO : DataObject<APL_EventoFechadoDTO>
+    {
+        
+    }
+}

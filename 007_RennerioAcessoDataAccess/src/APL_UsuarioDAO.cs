@@ -1,0 +1,13 @@
+/*
+ * Persists user rows using only the operations inherited from DataObject.
+ */
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess.Base;
+using NHibernate.Criterion;
+
+namespace Rennerio.Acesso.DataAccess
+{
+    public class APL_UsuarioDAO : DataObject<APL_UsuarioDTO>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * Gives shared-area schedule data access with only what DataObject provides.
+ */
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess.Base;
+
+namespace Rennerio.Acesso.DataAccess
+{
+    public class APT_AreaComumHorariosDAO : DataObject<APT_AreaComumHorariosDTO>
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
+{
+    class csConexaoIntelbrasRemote
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Rennerio.Acesso.Interfaces.Licenciamento.Consultas;
+using Rennerio.Acesso.Negocios.Licenciamento.LBase;
+
+namespace Rennerio.Acesso.Negocios.Licenciamento.Consultas
+{
+    public class CIntegradorNegocios : Base<ICIntegradorView>
+    {
+        public CIntegradorNegocios(ICIntegradorView view) : base(view)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Rennerio.Acesso.Classes.Licenciamento;
+using System.Data.Entity;
+
+namespace Rennerio.Acesso.Negocios.Licenciamento.DataBaseConnect
+{
+    public class LicenciamentoContext : DbContext
+    {
+
+
+        public static string ConnectString
+        {
+            get
+            {
+
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();
+                string Diretorio = assembly.Location.Replace(assembly.ManifestModule.Name, "Licenciamento.bwd");
+
+                if (System.IO.File.Exists(Diretorio))
+                {
+                    string[] bwd = System.IO.File.ReadAllLines(Diretorio);
+                    return Framework.Util.Traduz(bwd[2]).Replace("LICENCIAMENTO", "LICENCIAMENTO");
+                }
+                else
+                   return "Data Source=192.168.0.211, 1580;Initial Catalog=RENNERIO-ACESSO-LICENCIAMENTO;Persist Security Info=True;User ID=sa;Password=<password>;Connection Timeout=30;";
+            }
+        }
+        public LicenciamentoContext() : base(ConnectString)
+        {
+        }
+
+        
+        public DbSet<ClienteDTO> Cliente { get; set; }
+        public DbSet<EquipamentoDTO> Equipamento { get; set; }
+        public DbSet<IntegradorDTO> Integrador { get; set; }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            base.OnModelCreating(modelBuilder);
+        }
+    }
+}

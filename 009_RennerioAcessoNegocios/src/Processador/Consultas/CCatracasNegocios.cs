@@ -1,0 +1,11 @@
+using Rennerio.Acesso.Interfaces.Processador.Cadastros;
+
+namespace Rennerio.Acesso.Negocios.Processador.Consultas
+{
+    public class CCatracasNegocios : Base<ICatracaView>
+    {
+        public CCatracasNegocios(ICatracaView view) : base(view)
+        {
+        }
+    }
+}
