@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Xml.Serialization;
-using System.Web.Mvc;
 using System.Collections.Generic;
 using Rennerio.Acesso.Classes.Base;
 

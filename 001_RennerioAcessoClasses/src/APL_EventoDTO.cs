@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Xml.Serialization;
-using System.Web.Mvc;
 using Rennerio.Acesso.Classes.Base;
 
 namespace Rennerio.Acesso.Classes

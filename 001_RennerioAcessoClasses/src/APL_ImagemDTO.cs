@@ -3,7 +3,6 @@ using Rennerio.Acesso.Framework;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Xml.Serialization;
-using System.Web.Mvc;
 using Rennerio.Acesso.Classes.Base;
 
 namespace Rennerio.Acesso.Classes

@@ -87,6 +87,7 @@ namespace Rennerio.Acesso.Classes
 
         [MaxLength(150)]
         public virtual string Nome { get; set; }
+        public virtual string Ni { get; set; }
         public virtual int CodigoImagem { get; set; }
 
         [MaxLength(50)]

@@ -1,6 +1,6 @@
 using Rennerio.Acesso.Classes.Base;
 using Rennerio.Acesso.Classes.Enum;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

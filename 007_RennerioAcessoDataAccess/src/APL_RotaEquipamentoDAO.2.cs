@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Rennerio.Acesso.Framework.Context;
 using NHibernate;
 using NHibernate.Criterion;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.DataAccess.Base;
 namespace Rennerio.Acesso.DataAccess
 {

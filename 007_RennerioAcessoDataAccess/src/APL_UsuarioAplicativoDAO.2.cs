@@ -1,8 +1,7 @@
-using Rennerio.Acesso.Framework.Context;
 using NHibernate;
 using NHibernate.Criterion;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.DataAccess.Base;
 namespace Rennerio.Acesso.DataAccess
 {

@@ -28,5 +28,8 @@ namespace Rennerio.Acesso.DataAccess
             // null (failure) apart from an empty list (a client with no doors).
             return null;
         }
+        public APT_PortasArmarioInteligenteDAO()
+        {
+        }
     }
 }

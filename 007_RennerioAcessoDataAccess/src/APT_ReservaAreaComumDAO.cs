@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rennerio.Acesso.Classes;
-using Excecoes = Rennerio.Acesso.Framework.Excecoes;
 namespace Rennerio.Acesso.DataAccess
 {
     public class APT_ReservaAreaComumDAO : Base.DataObject<APT_ReservaAreaComumDTO>

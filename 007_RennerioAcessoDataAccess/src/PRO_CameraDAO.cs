@@ -4,7 +4,6 @@ using NHibernate.Cfg.MappingSchema;
 using Rennerio.Acesso.Classes;
 using NHibernate.Criterion;
 using Rennerio.Acesso.Framework;
-using Excecoes = Rennerio.Acesso.Framework.Excecoes;
 namespace Rennerio.Acesso.DataAccess
 {
     public class PRO_CameraDAO : Base.DataObject<PRO_CameraDTO>

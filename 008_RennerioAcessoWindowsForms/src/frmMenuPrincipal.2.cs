@@ -10,8 +10,6 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Auxiliar;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
-using Rennerio.Acesso.WindowsForms.Acesso.Sup;
-using Rennerio.Acesso.WindowsForms.AcessoSuperior;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 
@@ -22,7 +20,6 @@ using System.Text;
 using System.IO;
 using System.Text.Json;
 
-using Rennerio.Acesso.Classes.Dispositivos;
 using System.ServiceProcess;
 using Rennerio.Acesso.WindowsForms.Properties;
 using Microsoft.Win32;
@@ -219,8 +216,6 @@ namespace Rennerio.Acesso.WindowsForms
             }
         }
         string _qrVisitante = "";
-
-        private System.ComponentModel.IContainer components = null;
 
         public frmMenuPrincipal()
         {

@@ -19,11 +19,9 @@ using Rennerio.Acesso.WindowsForms.Monitoramento.Consultas;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.WindowsForms.Processador.Cadastros;
 using Rennerio.Acesso.WindowsForms.Processador.Conexoes;
-using Rennerio.Acesso.WindowsForms.Relatorios;
 using System.Net.Http;
-using Rennerio.Acesso.Framework.Conexoes;
 using Rennerio.Acesso.Framework.SDK;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Newtonsoft.Json;
 using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
 using System.Drawing.Imaging;
@@ -134,7 +132,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void tsmTermBiometricoAnviz_Click(object sender, EventArgs e)
         {
-            using (frmTermBiometrico pFormAnvizCad = new frmTermBiometrico(MarcasTermBiometrico.Anviz))
+            using (frmTermBiometrico pFormAnvizCad = new frmTermBiometrico(MarcasTermBiometrico.ANVIZ))
             {
                 pFormAnvizCad.ShowDialog();
             }
@@ -142,7 +140,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void tsmTermBiometricoVirdi_Click(object sender, EventArgs e)
         {
-            using (frmTermBiometrico pFormVirdiCad = new frmTermBiometrico(MarcasTermBiometrico.VirdiAC))
+            using (frmTermBiometrico pFormVirdiCad = new frmTermBiometrico(MarcasTermBiometrico.VIRDI))
             {
                 pFormVirdiCad.ShowDialog();
             }
@@ -150,7 +148,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void tsmTermBiometricoControlID_Click(object sender, EventArgs e)
         {
-            using (frmTermBiometrico pFormControlIDCad = new frmTermBiometrico(MarcasTermBiometrico.ControlID))
+            using (frmTermBiometrico pFormControlIDCad = new frmTermBiometrico(MarcasTermBiometrico.CONTROLID))
             {
                 pFormControlIDCad.ShowDialog();
             }
@@ -158,7 +156,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void tsmTermBiometricoZK_Click(object sender, EventArgs e)
         {
-            using (frmTermBiometrico pFormZKCad = new frmTermBiometrico(MarcasTermBiometrico.ZktecoFK))
+            using (frmTermBiometrico pFormZKCad = new frmTermBiometrico(MarcasTermBiometrico.ZKTECO))
             {
                 pFormZKCad.ShowDialog();
             }
@@ -783,7 +781,7 @@ namespace Rennerio.Acesso.WindowsForms
                 var response = RetornaWSControlID(url + "login.fcgi", Method.POST, new Login { login = pTerminal.Usuario, password = pTerminal.Senha });
                 if (response.StatusCode == System.Net.HttpStatusCode.OK)
                 {
-                    var Token = Newtonsoft.Json.JsonConvert.DeserializeObject<Session>(response.Content);
+                    var Token = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlIDTerminalBiometrico.Session>(response.Content);
                     sessao = "session=" + Token.session;
 
                     var action = new

@@ -1,7 +1,6 @@
 #define DEBUG
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Classes.Util;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros;
@@ -44,7 +43,7 @@ namespace Rennerio.Acesso.WindowsForms
         {
             using (WindowsForms.Monitoramento.Consultas.frmCPessoa form = new Monitoramento.Consultas.frmCPessoa())
             {
-                form.ListaPessoas = _negocios.RetornaListaDePessoas();
+                form.ListaPessoas = _negocios.RetornaListaDePessoas(0);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     using (Monitoramento.Cadastros.frmDispositivo frm = new Monitoramento.Cadastros.frmDispositivo("TAG_ZK", form.PessoaSelecionada))
@@ -73,7 +72,7 @@ namespace Rennerio.Acesso.WindowsForms
         {
             using (Monitoramento.Consultas.frmCPessoa form = new Monitoramento.Consultas.frmCPessoa())
             {
-                form.ListaPessoas = _negocios.RetornaListaDePessoas();
+                form.ListaPessoas = _negocios.RetornaListaDePessoas(0);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     using (var frm = new Monitoramento.Cadastros.frmDispositivo("TAG_CONTROLID", form.PessoaSelecionada))
@@ -111,7 +110,7 @@ namespace Rennerio.Acesso.WindowsForms
         {
             using (WindowsForms.Monitoramento.Consultas.frmCVeiculo form = new Monitoramento.Consultas.frmCVeiculo())
             {
-                form.ListaVeiculos = _negocios.RetornaListaDeVeiculos();
+                form.ListaVeiculos = _negocios.RetornaListaDeVeiculos(0);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     using (frmLoading k = new frmLoading())
@@ -155,7 +154,7 @@ namespace Rennerio.Acesso.WindowsForms
             if (XtraMessageBox.Show("Tem certeza que deseja apagar todas as vagas?", "Atenção", MessageBoxButtons.YesNo) ==
                 DialogResult.Yes)
             {
-                if (_negocios.ExcluirTodasVaga())
+                if (_negocios.ExcluirTodasVaga(0))
                 {
                     XtraMessageBox.Show("Excluido com sucesso.", "Atenção");
                 }
@@ -447,15 +446,6 @@ namespace Rennerio.Acesso.WindowsForms
             {
                 form.ShowDialog();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

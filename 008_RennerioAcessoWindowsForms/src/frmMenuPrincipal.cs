@@ -1,11 +1,9 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Auxiliar;
 using Rennerio.Acesso.Framework.Intelbras;
-using Rennerio.Acesso.Framework.Morpho;
 using Rennerio.Acesso.Framework.SemParar;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
-using Rennerio.Acesso.WindowsForms.ControlID;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -472,7 +470,6 @@ namespace Rennerio.Acesso.WindowsForms
             }
         }
 
-        public PRO_AcessosDTO Acesso { set; private get; }
         #endregion
     }
 }

@@ -1,6 +1,7 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Framework;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces;
 using System;
 using System.Collections.Generic;

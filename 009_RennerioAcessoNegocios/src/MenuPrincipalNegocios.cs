@@ -2,7 +2,7 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Auxiliar;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Framework.Cortex;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios.Integracao;
 using Newtonsoft.Json;

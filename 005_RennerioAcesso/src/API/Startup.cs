@@ -108,7 +108,7 @@ namespace Rennerio.Acesso.API
             });
 
             string path = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86) + @"\Rennerio\RennerioProcessador\Rennerio.bwd";
-            string connection = "Data Source=localhost, 1433;Initial Catalog=RENNERIO-ACESSO;Persist Security Info=True;User ID=sa;Password=<password>;Connection Timeout=30;";
+            string connection = Configuration.GetConnectionString("RennerioAcesso") ?? "Data Source=localhost, 1433;Initial Catalog=RENNERIO-ACESSO;Persist Security Info=True;User ID=sa;Password=<password>;Connection Timeout=30;";
             if (File.Exists(path))
             {
                 string[] lines = System.IO.File.ReadAllLines(path);
@@ -116,7 +116,7 @@ namespace Rennerio.Acesso.API
             }
             ISessionFactory _sessionFactory = InitializeSession(connection);
             services.AddSingleton(_sessionFactory);
-            services.AddScoped<ISession>(factory => _sessionFactory.OpenSession());
+            services.AddScoped<NHibernate.ISession>(factory => _sessionFactory.OpenSession());
             services.AddScoped<AcionadorNegocios>();
             services.AddScoped<AutenticacaoNegocios>();
             services.AddScoped<BicicletaNegocios>();
@@ -128,6 +128,9 @@ namespace Rennerio.Acesso.API
             services.AddScoped<PetNegocios>();
             services.AddScoped<ReservaAreaComumNegocios>();
             services.AddScoped<VeiculosNegocios>();
+            services.AddScoped<AreaComumNegocios>();
+            services.AddScoped<RelatorioNegocios>();
+            services.AddScoped<ArmarioNegocios>();
 
             /*
              * APIs do híbrido
@@ -158,9 +161,13 @@ namespace Rennerio.Acesso.API
                 throw ex;
             }
         }
+        /// <summary>
+        /// A setting of the same name in appsettings.json (e.g. "dialect") names the type to use
+        /// instead of the one given here.
+        /// </summary>
         private void cfgPropertiesAdd(NHibernate.Cfg.Configuration cfg, string property, Type type)
         {
-            cfg.Properties.Add(property, type.AssemblyQualifiedName);
+            cfg.Properties.Add(property, Configuration[property] ?? type.AssemblyQualifiedName);
         }
         private void cfgPropertiesAdd(NHibernate.Cfg.Configuration cfg, string property, string value)
         {

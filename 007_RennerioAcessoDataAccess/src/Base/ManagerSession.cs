@@ -227,7 +227,9 @@ namespace Rennerio.Acesso.DataAccess.Base
         {
             // Stores the assembly-qualified name, the form NHibernate uses to load provider,
             // dialect and driver types. Properties.Add throws if the key was already added.
-            cfg.Properties.Add(property, type.AssemblyQualifiedName);
+            // A setting of the same name in the running program's configuration names another type.
+            var tipoConfigurado = System.Configuration.ConfigurationManager.AppSettings[property];
+            cfg.Properties.Add(property, string.IsNullOrEmpty(tipoConfigurado) ? type.AssemblyQualifiedName : tipoConfigurado);
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace Rennerio.Acesso.DataAccess.Maps
 
             Property(p => p.HostOCRBigData, p => p.Length(550));
 
-            Property(p => p.HostOCRBigData, p => p.Length(1550));
+            Property(p => p.TokenOCRBigData, p => p.Length(1550));
 
             Property(p => p.UtilizaVisitaSemExpiracao);
 

@@ -1,5 +1,4 @@
 using System;
-using Rennerio.Acesso.Framework.Common;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess.Maps;
 using NHibernate.Mapping.ByCode;

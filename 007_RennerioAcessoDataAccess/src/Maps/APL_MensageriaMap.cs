@@ -1,4 +1,3 @@
-using Rennerio.Acesso.Framework.Common;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess.Maps;
 using NHibernate.Mapping.ByCode;

@@ -1,6 +1,5 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess.Base;
-using Rennerio.Acesso.DataAccess.NHibernate;
 using NHibernate;
 using NHibernate.Mapping.ByCode;
 

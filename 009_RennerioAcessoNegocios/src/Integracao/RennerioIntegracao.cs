@@ -1,4 +1,5 @@
 using Rennerio.Acesso.Negocios.Integracao;
+using RestSharp;
 
 namespace Rennerio.Acesso.Negocios.Integracao
 {

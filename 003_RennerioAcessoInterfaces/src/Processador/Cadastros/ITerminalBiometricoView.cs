@@ -1,5 +1,5 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using System.Collections.Generic;
 
 namespace Rennerio.Acesso.Interfaces.Processador.Cadastros

@@ -432,6 +432,35 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
 
             #region Objetos
 
+            /// <summary>
+            /// Row of the qrcodes object: the code text and the user it opens for.
+            /// </summary>
+            public class QrCode
+            {
+                public string value { get; set; }
+                public long user_id { get; set; }
+            }
+
+            /// <summary>
+            /// Turnstile event pushed to catra_event: the device and the event, whose JSON name
+            /// "event" is a C# keyword.
+            /// </summary>
+            public class ControlIDCatraEvent
+            {
+                [Newtonsoft.Json.JsonProperty("event")]
+                public ControlIDCatraEventValues events { get; set; }
+                public string device_id { get; set; }
+                public string time { get; set; }
+            }
+
+            public class ControlIDCatraEventValues
+            {
+                public int type { get; set; }
+                public string name { get; set; }
+                public string time { get; set; }
+                public string uuid { get; set; }
+            }
+
             public class RetornoIDs
             {
                 public long[] ids { get; set; }

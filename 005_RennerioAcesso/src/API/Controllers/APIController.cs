@@ -1,4 +1,5 @@
 using Rennerio.Acesso.API.DataAccess;
+using Rennerio.Acesso.API.ClassesAuxiliares.LPR;
 using Rennerio.Acesso.Classes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

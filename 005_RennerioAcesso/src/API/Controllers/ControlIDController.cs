@@ -2,7 +2,7 @@ using Rennerio.Acesso.API.DataAccess;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Enum;
 using Rennerio.Acesso.API.ClassesAuxiliares;
-using Rennerio.Acesso.API.ClassesAuxiliares.ControlID;
+using static Rennerio.Acesso.API.ClassesAuxiliares.UtilAcionamento.ControlIDTerminalBiometrico;
 using Rennerio.Acesso.Framework;
 using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Mvc;

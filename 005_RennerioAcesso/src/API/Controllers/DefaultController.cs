@@ -1280,11 +1280,11 @@ namespace Rennerio.Acesso.API.Controllers
                                         {
                                             if (action == "INSERT")
                                             {
-                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, false, visita.QrCodeVisitante);
+                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, false, visita.QrCodeVisitante, false);
                                             }
                                             else if (action == "DELETE")
                                             {
-                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, true, visita.QrCodeVisitante);
+                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, true, visita.QrCodeVisitante, false);
                                             }
                                         }
                                         break;

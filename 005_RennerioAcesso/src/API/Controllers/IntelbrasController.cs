@@ -34,7 +34,7 @@ namespace Rennerio.Acesso.API.Controllers
         private readonly APL_VisitanteFacialRepository visitanteFacialRepository;
         private readonly ADM_ParametroRepository parametrosRepository;
         private readonly ADM_ParametroDTO parametrosDTO;
-        public IntelbrasController(ISession session)
+        public IntelbrasController(NHibernate.ISession session)
         {
             leitorFacialRepository = new PRO_LeitorFacialRepository(session);
             visitanteRepository = new APL_VisitanteRepository(session);

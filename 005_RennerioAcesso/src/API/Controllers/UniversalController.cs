@@ -15,6 +15,8 @@ using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using RestSharp;
 using RestSharp.Authenticators;
+using APT_MuralDTO = Rennerio.Acesso.Classes.APT_MuralDTO;
+using APT_AreaComumDTO = Rennerio.Acesso.Classes.APT_AreaComumDTO;
 
 namespace Rennerio.Acesso.API.Controllers
 {

@@ -21,7 +21,7 @@ namespace Rennerio.Acesso.API.Controllers
         private readonly APL_PessoaRepository pessoaRepository;
         private readonly PRO_AcessosRespository acessosRespository;
 
-        public ZKTecoController(ISession  session)
+        public ZKTecoController(NHibernate.ISession session)
         {
             leitorFacialRepository = new PRO_LeitorFacialRepository(session);
             filaExecZKRepository = new PRO_FilaExecZKRepository(session);

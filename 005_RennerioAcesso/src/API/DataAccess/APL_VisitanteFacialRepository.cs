@@ -6,7 +6,6 @@ using Rennerio.Acesso.Classes;
 using NHibernate;
 using NHibernate.Linq;
 using System.Linq;
-using Rennerio.Acesso.Classes.Base.Views;
 using NHibernate.Criterion;
 using Microsoft.AspNetCore.Mvc;
 

@@ -5,7 +5,6 @@
 using Rennerio.Acesso.Classes;
 using NHibernate;
 using NHibernate.Linq;
-using Rennerio.Acesso.Classes.Base.Views;
 using NHibernate.Criterion;
 using Microsoft.AspNetCore.Mvc;
 

@@ -6,7 +6,6 @@ using NHibernate;
 using NHibernate.Linq;
 using System.Linq;
 using System.Collections.Generic;
-using Rennerio.Acesso.Classes.Base.Views;
 using NHibernate.Criterion;
 using Microsoft.AspNetCore.Mvc;
 

@@ -7,7 +7,6 @@ using NHibernate;
 using NHibernate.Linq;
 using System.Linq;
 using System.Collections.Generic;
-using Rennerio.Acesso.Classes.Base.Views;
 using NHibernate.Criterion;
 using Microsoft.AspNetCore.Mvc;
 using Rennerio.Acesso.Classes.Base;

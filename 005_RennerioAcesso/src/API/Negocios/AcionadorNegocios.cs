@@ -1,7 +1,7 @@
 using Rennerio.Acesso.API.ClassesAuxiliares;
 using Rennerio.Acesso.API.DataAccess;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Newtonsoft.Json;
 using NHibernate;
 using System;

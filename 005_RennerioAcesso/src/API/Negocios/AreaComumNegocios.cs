@@ -22,7 +22,7 @@ namespace Rennerio.Acesso.API.Negocios
                 throw new Exception("Area não localizada");
             }
             dto.Orientacoes = texto;
-            return dto;
+            return repository.salvarOuAtualizar(dto);
         }
     }
 }

@@ -1,7 +1,7 @@
 using Rennerio.Acesso.API.ClassesAuxiliares.v2;
 using Rennerio.Acesso.API.DataAccess;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Microsoft.Extensions.Configuration;
 using Microsoft.IdentityModel.Tokens;
 using Newtonsoft.Json.Linq;

@@ -1,5 +1,5 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
 using DevExpress.XtraEditors;

@@ -136,7 +136,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         DevExpress.XtraEditors.XtraMessageBox.Show("Selecione a biometria Control ID que validará a retira da encomenda!", "Atenção");
                         using (Processador.Consultas.frmCTerminais consulta = new Processador.Consultas.frmCTerminais())
                         {
-                            consulta.ListaTerminais = _negocios.RetornaListaTerminais(Rennerio.Acesso.Framework.Util.MarcasTermBiometrico.CONTROL_ID);
+                            consulta.ListaTerminais = _negocios.RetornaListaTerminais(Rennerio.Acesso.Framework.Util.MarcasTermBiometrico.CONTROLID);
                             if (consulta.ShowDialog() == DialogResult.OK)
                             {
                                 PRO_TerminalBiometricoDTO terminal = consulta.TerminalSelecionado;

@@ -1,7 +1,7 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Framework.Hikvision;
 using Rennerio.Acesso.Framework.SDK;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
 using Rennerio.Acesso.WindowsForms.Processador.Conexoes;

@@ -1,8 +1,8 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Framework.SDK;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
 using Rennerio.Acesso.WindowsForms.Processador.Consultas;

@@ -1,10 +1,8 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Auxiliar;
-using Rennerio.Acesso.Classes.Monitoramento.Consultas;
 using Rennerio.Acesso.Framework;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
-using Rennerio.Acesso.WindowsForms.Monitoramento.Auxiliares;
 using Rennerio.Acesso.WindowsForms.Componentes;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Consultas;
 using DevExpress.XtraEditors;

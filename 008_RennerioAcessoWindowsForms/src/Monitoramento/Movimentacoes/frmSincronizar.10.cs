@@ -312,18 +312,5 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             XtraMessageBox.Show("Processo de sincronização finalizado!", "Atenção");
             log.Clear();
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,9 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Framework;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
-using Rennerio.Acesso.Negocios.ApiRecoFacial;
-using Rennerio.Acesso.Negocios.Sybeto;
-using Rennerio.Acesso.Negocios.Sybeto.RoadBlockFOXLINE;
 using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
 using Morpho.MorphoAccess.Maci.MidLevelFacade;
 using Newtonsoft.Json;

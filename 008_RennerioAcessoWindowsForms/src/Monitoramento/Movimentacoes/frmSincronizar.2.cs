@@ -1,7 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
-using Rennerio.Acesso.WindowsForms.Comum;
 using Rennerio.Acesso.WindowsForms.Processador.Conexoes;
 using Newtonsoft.Json;
 using System;
@@ -11,7 +10,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using static Rennerio.Acesso.Framework.SDK.BravasPlaca;
-using static Rennerio.Acesso.WindowsForms.Comum.csPlacaBravasHikvision;
 
 namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 {

@@ -2,7 +2,7 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Framework.SDK;
 using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
 using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices.ObjectsWS;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
 using Newtonsoft.Json;

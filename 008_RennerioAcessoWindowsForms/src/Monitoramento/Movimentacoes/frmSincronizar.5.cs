@@ -1,9 +1,9 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Classes.Enums.Monitoramento;
 using Rennerio.Acesso.Framework;
 using Rennerio.Acesso.Framework.InternalSDK.Controlid;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices.ObjectsWS;
+using ControlIDTerminalBiometrico = Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
 using DevExpress.XtraEditors;

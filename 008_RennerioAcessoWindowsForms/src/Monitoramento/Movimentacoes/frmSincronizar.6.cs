@@ -1,6 +1,5 @@
-using Rennerio.Acesso.Framework.DropBoxHandler;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.ACAccessRules.Types;
+using ControlIDTerminalBiometrico = Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
 using Newtonsoft.Json;
 using RestSharp;
@@ -15,8 +14,6 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 {
     public partial class frmSincronizar : Form, ISincronizarView
     {
-        public List<Acesso.Classes.APL_FeriadoDTO> ListaFeriados { get; set; }
-
         public bool ControlIDEnviaRotas(string pHost, string pToken, List<Acesso.Classes.APL_RotaDTO> pRotas)
         {
             #region GRUPO

@@ -2,19 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF.WebServices;
+using static Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF.WebServices;
 using RestSharp;
 using System.Net;
 using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.WindowsForms.Processador;
-using Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
+using static Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
 using Rennerio.Acesso.WindowsForms.Processador.Conexoes;
-using Rennerio.Acesso.Framework.Utils;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.WebServices;
-using Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
+using Rennerio.Acesso.Framework.SDK;
+using static Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico;
 
 namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 {

@@ -9,10 +9,9 @@ using Rennerio.Acesso.Classes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Processador.Conexoes;
+using Rennerio.Acesso.WindowsForms.Processador.Conexoes;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using System.Windows.Forms;
-using Rennerio.Acesso.Negocios.Controle;
 
 namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 {
@@ -51,7 +50,6 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
         #region Controles
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraGrid.GridControl gcPessoas;
         private DevExpress.XtraGrid.Views.Grid.GridView gvPessoas;
         private System.Windows.Forms.TableLayoutPanel ptlpPrincipal;

@@ -7,7 +7,6 @@ using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
-using Rennerio.Acesso.WindowsForms.Cadastros;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;

@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Funcoes;
-using Rennerio.Acesso.Framework.Interface;
 using Rennerio.Acesso.WindowsForms.Properties;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Diagnostics;

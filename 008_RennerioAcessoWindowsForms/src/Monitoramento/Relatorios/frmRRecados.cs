@@ -1,5 +1,4 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Enumeradores;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;

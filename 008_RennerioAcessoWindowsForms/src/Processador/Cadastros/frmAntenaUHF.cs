@@ -1,5 +1,5 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Processador.Cadastros;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.Negocios.Processador.Cadastros;

@@ -1,6 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Framework.SDK;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Processador.Cadastros;
 using Rennerio.Acesso.Negocios.Processador.Cadastros;
 using DevExpress.XtraEditors;

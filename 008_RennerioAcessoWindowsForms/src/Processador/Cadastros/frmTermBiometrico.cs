@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Rennerio.Acesso.Interfaces.Processador.Cadastros;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Negocios.Processador.Cadastros;
 using Rennerio.Acesso.Classes.Enum;

@@ -1,5 +1,5 @@
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
+using static Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
 using Rennerio.Acesso.Interfaces.Processador.Conexoes;
 using Rennerio.Acesso.Negocios.Processador.Conexoes;
 using System;

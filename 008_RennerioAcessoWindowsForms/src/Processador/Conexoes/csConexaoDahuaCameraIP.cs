@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using EventInfo = Rennerio.Acesso.Framework.Intelbras.EventInfo;
 
 namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 {
@@ -725,7 +726,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private void IniciarEventoVeiculos()
         {
             m_ID = 1;
-            m_EventID = NETClient.RealLoadPicture(m_LoginID, 0, 1, true, this.m_AnalyzerDataCallBack, m_LoginID, IntPtr.Zero);
+            m_EventID = NETClient.RealLoadPicture(m_LoginID, 0, 1, true, m_AnalyzerDataCallBack, m_LoginID, IntPtr.Zero);
 
             if (IntPtr.Zero == m_EventID)
             {

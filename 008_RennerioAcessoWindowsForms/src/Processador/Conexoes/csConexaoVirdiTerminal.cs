@@ -14,7 +14,7 @@ using UCSAPICOMLib;
 
 namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 {
-    public class csConexaoVirdiTerminal : IConexaoVirdiTerminalView
+    public partial class csConexaoVirdiTerminal : IConexaoVirdiTerminalView
     {
         private const string fileFaceData = "C:\\FaceCS.dat";
         private const string cmdServerStart = "Server Start";

@@ -37,6 +37,20 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
         public csConexaoVirdiTerminal _conexao { get; set; }
         public Equipamento _equipamento { get; set; }
 
+        private void frmImportarTemplateVirdi_Load(object sender, EventArgs e)
+        {
+            _conexao.ucsAPI.EventGetUserCount += UcsAPI_EventGetUserCount;
+            _conexao.ucsAPI.EventGetUserInfoList += UcsAPI_EventGetUserInfoList;
+            _conexao.ucsAPI.EventGetUserData += UcsAPI_EventGetUserData;
+        }
+
+        private void frmImportarTemplateVirdi_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            _conexao.ucsAPI.EventGetUserCount -= UcsAPI_EventGetUserCount;
+            _conexao.ucsAPI.EventGetUserInfoList -= UcsAPI_EventGetUserInfoList;
+            _conexao.ucsAPI.EventGetUserData -= UcsAPI_EventGetUserData;
+        }
+
         private void UcsAPI_EventGetUserCount(Int32 ClientID, Int32 TerminalID, Int32 AdminCount, Int32 UserCount)
         {
             try

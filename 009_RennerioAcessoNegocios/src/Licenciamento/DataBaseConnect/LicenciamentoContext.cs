@@ -21,7 +21,7 @@ namespace Rennerio.Acesso.Negocios.Licenciamento.DataBaseConnect
                     return Framework.Util.Traduz(bwd[2]).Replace("LICENCIAMENTO", "LICENCIAMENTO");
                 }
                 else
-                   return "Data Source=192.168.0.211, 1580;Initial Catalog=RENNERIO-ACESSO-LICENCIAMENTO;Persist Security Info=True;User ID=sa;Password=<password>;Connection Timeout=30;";
+                   return "name=LicenciamentoContext";
             }
         }
         public LicenciamentoContext() : base(ConnectString)

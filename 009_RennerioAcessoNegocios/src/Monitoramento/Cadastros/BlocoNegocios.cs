@@ -1,6 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using System;
 using System.Diagnostics;

@@ -5,7 +5,7 @@ using System.Linq;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 
 
 namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros

@@ -1,7 +1,7 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using System;
 using System.Diagnostics;
 using System.Linq;

@@ -2,7 +2,6 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Framework;
 using Rennerio.Acesso.Framework.Cortex;
-using Rennerio.Acesso.Interfaces.Integracao.Geovox.Controllers;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Newtonsoft.Json;
 using RestSharp;

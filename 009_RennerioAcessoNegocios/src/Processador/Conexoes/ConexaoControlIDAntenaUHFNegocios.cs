@@ -1,6 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
-using Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
+using static Rennerio.Acesso.Framework.SDK.ControlDAntenaUHF;
 using Rennerio.Acesso.Interfaces.Processador.Conexoes;
 using System;
 using System.Diagnostics;

@@ -1,6 +1,6 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
-using Rennerio.Acesso.Framework.Util;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Interfaces.Processador.Movimentacoes;
 using System;
@@ -139,7 +139,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }   
 
             this.terminalBiometricoDAO.salvarOuAtualizar(pTerminalDTO);
-            GravarLog(pTerminalDTO, UsuarioLogado.NomeUsuario, funcao: "CADASTRO - TERMINAL",  dataHoraacaoAnterior: CodigoTerminal_logStr);
+            GravarLog(pTerminalDTO, UsuarioLogado.NomeUsuario, "CADASTRO - TERMINAL",  CodigoTerminal_logStr);
         }
 
         public void SalvarOuAtualizarAntena(PRO_AntenaUHFDTO pAntenaDTO)
@@ -154,7 +154,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }
 
             this.antenaUHFDAO.salvarOuAtualizar(pAntenaDTO);
-            GravarLog(pAntenaDTO, UsuarioLogado.NomeUsuario,funcao: "CADASTRO - ANTENA", dataHoraacaoAnterior: CodigoAntena_logStr);
+            GravarLog(pAntenaDTO, UsuarioLogado.NomeUsuario,"CADASTRO - ANTENA", CodigoAntena_logStr);
         }
 
         public void SalvarOuAtualizarFacial(PRO_LeitorFacialDTO pTerminalDTO)
@@ -170,7 +170,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }
 
             this.facialDAO.salvarOuAtualizar(pTerminalDTO);
-            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, funcao: "CADASTRO - LEITOR FACIAL", dataHoraacaoAnterior: CodigoLeitor_logStr);
+            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - LEITOR FACIAL", CodigoLeitor_logStr);
         }
 
         public void SalvarOuAtualizarCatraca(PRO_CatracaDTO pCatraca)
@@ -185,7 +185,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }
 
             this.catracaDAO.salvarOuAtualizar(pCatraca);
-            GravarLog(pCatraca, UsuarioLogado.NomeUsuario, funcao: "CADASTRO - CATRACA", dataHoraacaoAnterior: CodigoCatraca_logStr);
+            GravarLog(pCatraca, UsuarioLogado.NomeUsuario, "CADASTRO - CATRACA", CodigoCatraca_logStr);
         }
 
         public void SalvarOuAtualizarParametros(string pHost)

@@ -48,7 +48,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     {
                         await _utilImagem.SalvarArquivo(Convert.FromBase64String(s: item.Img), item);
                         item.Img = null;
-                        _imagemRepository.salvarOuAtualizar(Entidade: item);
+                        _imagemRepository.salvarOuAtualizar(objeto: item);
                     }
                 }
                 return Ok();
@@ -74,7 +74,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     {
                         await _utilImagem.SalvarArquivo(Convert.FromBase64String(pImagem.Img), pImagem);
                         pImagem.Img = null;
-                        _imagemRepository.salvarOuAtualizar(Entidade: pImagem);
+                        _imagemRepository.salvarOuAtualizar(objeto: pImagem);
                         return Ok();
                     }
                   
@@ -100,7 +100,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -157,7 +157,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
                 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -217,7 +217,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -273,7 +273,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -330,7 +330,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -375,7 +375,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     return Unauthorized();
                 }
 
-                var imagem = _imagemRepository.retornaPorCodigo(codigo: pCodigoImagem);
+                var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -408,15 +408,15 @@ namespace Rennerio.Acesso.API.Controllers.v2
                 return Unauthorized();
             }
 
-            var imagem = _imagemRepository.retornaPorCodigo(codigo: Convert.ToInt32(pCodigoImagem));
+            var imagem = _imagemRepository.retornaPorCodigo(id: Convert.ToInt32(pCodigoImagem));
 
             if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
             {
-                _imagemRepository.excluir(Entidade: imagem);
+                _imagemRepository.excluir(objeto: imagem);
             }
             else if (_utilImagem.ApagarArquivo(imagem))
             {
-                _imagemRepository.excluir(Entidade: imagem);
+                _imagemRepository.excluir(objeto: imagem);
                 return Ok();
             }
             else

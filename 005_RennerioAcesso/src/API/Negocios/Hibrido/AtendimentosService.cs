@@ -29,7 +29,9 @@ namespace Rennerio.Acesso.API.Negocios.Hibrido
 			unidadeRepository = new APL_UnidadeRepository(session);
 			encomendaRepository = new APL_EncomendaRepository(session);
 			parametroRepository = new ADM_ParametroRepository(session);
-			rennerioHibrido = new RennerioHibridoIntegracao(parametroRepository.retornaPrimeiro());
+			var parametro = parametroRepository.retornaPrimeiro();
+			if (parametro != null && parametro.HostPortariaHibrida != null)
+				rennerioHibrido = new RennerioHibridoIntegracao(parametro);
 		}
 
 		public bool acionar(int codigo)
@@ -124,7 +126,7 @@ namespace Rennerio.Acesso.API.Negocios.Hibrido
 							   "Agradecemos pela atenção! 😊";
 				}
 
-				rennerioHibrido.enviarNotificacao(new NotificacaoRequest(encomenda.IDScondUnidade, mensagem));
+				rennerioHibrido?.enviarNotificacao(new NotificacaoRequest(encomenda.IDScondUnidade, mensagem));
 				return true;
 			}
 			catch (Exception) { }

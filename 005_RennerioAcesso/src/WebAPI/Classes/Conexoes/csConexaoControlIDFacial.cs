@@ -6,7 +6,7 @@
  * user with a day-aligned validity window, links the user to group 1, then sends either a QR code
  * or the image given to the constructor. For removal it destroys the group links before the user.
  */
-using Rennerio.Acesso.API.ClassesAuxiliares.ControlID;
+using static Rennerio.Acesso.API.ClassesAuxiliares.UtilAcionamento.ControlIDTerminalBiometrico;
 using Rennerio.Acesso.Classes;
 using Newtonsoft.Json;
 using RestSharp;

@@ -10,7 +10,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Classes.Mobile;
 
 namespace Rennerio.Acesso.WebAPI.Classes.Mobile
 {

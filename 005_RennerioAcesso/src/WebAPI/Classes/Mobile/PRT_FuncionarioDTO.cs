@@ -7,7 +7,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Rennerio.Acesso.Classes.Mobile;
 using Newtonsoft.Json;
 using Rennerio.Acesso.Classes;
 

@@ -6,7 +6,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Rennerio.Acesso.Classes.Mobile;
 using Newtonsoft.Json;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Classes.Base;

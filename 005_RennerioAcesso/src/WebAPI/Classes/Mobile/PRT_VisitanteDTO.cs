@@ -9,7 +9,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Rennerio.Acesso.Classes;
-using Rennerio.Acesso.Classes.Mobile;
 using Microsoft.AspNetCore.Http;
 using Newtonsoft.Json;
 

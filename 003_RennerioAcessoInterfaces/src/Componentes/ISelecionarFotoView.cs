@@ -1,0 +1,6 @@
+namespace Rennerio.Acesso.Interfaces.Componentes
+{
+    public interface ISelecionarFotoView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Rennerio.Acesso.Interfaces
+{
+    public interface IGenericoView
+    {
+    }
+}

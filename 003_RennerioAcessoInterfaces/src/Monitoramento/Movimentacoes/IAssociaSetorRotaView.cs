@@ -1,0 +1,6 @@
+namespace Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes
+{
+    public interface IAssociaSetorRotaView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Rennerio.Acesso.Interfaces.Processador.Conexoes
+{
+    public interface IConexaoControlIDAntenaUHFView
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.Interfaces.Processador.Cadastros;
+using Rennerio.Acesso.Negocios;
+using Rennerio.Acesso.Negocios.Processador.Cadastros;
+using Xunit;
+
+namespace Rennerio.Acesso.Tests
+{
+    public class LoginNegociosTests
+    {
+        class UsuarioViewFalsa : IUsuarioView
+        {
+            public List<ADM_UsuarioDTO> ListaUsuarios { get; set; }
+            public ADM_UsuarioDTO Usuario { get; set; }
+            public List<ADM_PerfilDTO> ListaPerfis { get; set; }
+        }
+
+        [Fact]
+        public void UsuarioCadastradoEntraComASenhaCertaENaoComOutra()
+        {
+            Operador.Entrar();
+            string nome = Operador.Unico("PORTEIRO");
+            var cadastro = new UsuarioViewFalsa { Usuario = new ADM_UsuarioDTO { NomeUsuario = nome, Senha = "1234", NomeCompleto = "Porteiro" } };
+            Assert.True(new UsuarioNegocios(cadastro).SalvarOuAtualizarUsuario());
+            Assert.Contains(cadastro.ListaUsuarios, u => u.NomeUsuario == nome && u.Senha != "1234");
+
+            var login = new LoginViewFalsa { Usuario = nome, Senha = "4321" };
+            Assert.False(new LoginNegocios(login).Login());
+            Assert.Equal("Senha não confere.", login.Mensagem);
+
+            login.Senha = "1234";
+            Assert.True(new LoginNegocios(login).Login());
+            Assert.Equal(nome, Memoria.usuarioLogado.NomeUsuario);
+        }
+
+        [Fact]
+        public void UsuarioDesconhecidoNaoEntra()
+        {
+            var login = new LoginViewFalsa { Usuario = Operador.Unico("NINGUEM"), Senha = "1234" };
+            Assert.False(new LoginNegocios(login).Login());
+            Assert.Equal("Usuário não foi localizado.", login.Mensagem);
+        }
+    }
+}
