@@ -15,13 +15,18 @@ namespace Rennerio.Acesso.Framework
         #region Enums
 
         /// <summary>
-        /// Marcas de terminal biométrico. The menu (frmMenuPrincipal.3.cs) uses the second spelling
-        /// (Anviz, VirdiAC, ControlID, ZktecoFK, CONTROL_ID): each is the same value as its uppercase name,
-        /// declared after it so ToString() keeps the uppercase name that the database holds.
+        /// Marcas de terminal biométrico. The menu (frmMenuPrincipal.3.cs) and frmEncomenda use a second spelling
+        /// (Anviz, VirdiAC, ControlID, CONTROL_ID, ZktecoFK): each is the same value as its uppercase name, so the
+        /// screens' switches reach their branch. ToString() of a value that has two names returns the one the
+        /// runtime's binary search over the value-sorted names meets first; the aliases are placed (some before,
+        /// some after their name) so that it meets the uppercase name the database holds (UtilTests checks it).
         /// </summary>
         public enum MarcasTermBiometrico
         {
-            ANVIZ,
+            Anviz = ANVIZ,
+            VirdiAC = VIRDI,
+            ControlID = CONTROLID,
+            ANVIZ = 0,
             VIRDI,
             CONTROLID,
             ZKTECO,
@@ -32,9 +37,6 @@ namespace Rennerio.Acesso.Framework
             LUMIAR,
             FEETECH,
             HO,
-            Anviz = ANVIZ,
-            VirdiAC = VIRDI,
-            ControlID = CONTROLID,
             CONTROL_ID = CONTROLID,
             ZktecoFK = ZKTECO
         }
@@ -42,12 +44,13 @@ namespace Rennerio.Acesso.Framework
         /// <summary>
         /// Marcas de antena UHF. frmAntenaUHF's model list gives Primme the ControlID model (IDUHF) and
         /// UHFImpinJ the Sem Parar models (EDGE-30R), while the menu opens it with CONTROLID and SEMPARAR.
+        /// Placed so that ToString() gives CONTROLID and SEMPARAR (see MarcasTermBiometrico).
         /// </summary>
         public enum MarcasAntenaUHF
         {
-            CONTROLID,
-            SEMPARAR,
             Primme = CONTROLID,
+            CONTROLID = 0,
+            SEMPARAR,
             UHFImpinJ = SEMPARAR
         }
 

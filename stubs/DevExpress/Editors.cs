@@ -32,12 +32,10 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption) { Width = width; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
-            : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+            : this(fieldName, width, caption) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
             : this(fieldName, caption, width, formatType, formatString, visible, alignment) { SortOrder = sortOrder; }
         public string FieldName { get; set; }
@@ -58,14 +56,10 @@ namespace DevExpress.XtraEditors.Controls
         readonly List<object> items = new List<object>();
         internal Action Changed;
         public int Count => items.Count;
-        public object this[int index] { get => items[index]; set { items[index] = value; Changed?.Invoke(); } }
         public int Add(object item) { items.Add(item); Changed?.Invoke(); return items.Count - 1; }
         public void AddRange(object[] values) { items.AddRange(values); Changed?.Invoke(); }
         public void AddRange(ICollection values) { items.AddRange(values.Cast<object>()); Changed?.Invoke(); }
         public void Clear() { items.Clear(); Changed?.Invoke(); }
-        public bool Contains(object item) => items.Contains(item);
-        public int IndexOf(object item) => items.IndexOf(item);
-        public void Remove(object item) { items.Remove(item); Changed?.Invoke(); }
         public IEnumerator GetEnumerator() => items.GetEnumerator();
         internal object[] ToArray() => items.ToArray();
     }
@@ -78,8 +72,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { this.checkState = checkState; }
-        public CheckedListBoxItem(object value, bool isChecked) : this(value) { checkState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
@@ -126,7 +118,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool SaveLiteral { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
         public bool UseMaskAsDisplayFormat { get; set; }
-        public char PlaceHolder { get; set; } = '_';
     }
 }
 
@@ -144,13 +135,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public void BeginInit() { }
         public void EndInit() { OnChanged(); }
         /// <summary>Text a grid cell shows for a value edited by this item.</summary>
-        public virtual string GetDisplayText(object value) => DisplayFormat.GetDisplayText(value);
+        internal virtual string GetDisplayText(object value) => DisplayFormat.GetDisplayText(value);
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -160,7 +150,6 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
         public bool AutoComplete { get; set; } = true;
-        public CharacterCasing CharacterCasing { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -184,7 +173,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public override string GetDisplayText(object value)
+        internal override string GetDisplayText(object value)
         {
             IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource) as IList;
             if (list != null && value != null)
@@ -226,8 +215,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
-        public override string GetDisplayText(object value)
+        const char SeparatorChar = ',';
+        internal override string GetDisplayText(object value)
         {
             if (value == null) return "";
             var d = Items.DescriptionOf(value);
@@ -274,7 +263,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         LabelAutoSizeMode autoSizeMode;
         public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; } }
-        public bool AllowHtmlString { get; set; }
     }
 
     public class SimpleButtonImageOptions : ImageOptionsBase
@@ -351,17 +339,12 @@ namespace DevExpress.XtraEditors
         }
         void PlaceHeader() { header.Location = new Point(Math.Max(0, Width - header.Width - 4), 0); header.BringToFront(); }
         protected override void OnResize(EventArgs e) { base.OnResize(e); PlaceHeader(); }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (header.Visible && e.Control != header) header.BringToFront(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    /// <summary>Common part of the value editors: EditValue, its change event and the Properties settings.</summary>
-    public interface IEditValue
-    {
-        object EditValue { get; set; }
-    }
-
-    public class TextEdit : TextBox, ISupportInitialize, IEditValue
+    public class TextEdit : TextBox, ISupportInitialize
     {
         public TextEdit() { Properties.Changed = ApplyProperties; }
         RepositoryItemTextEdit properties;
@@ -372,10 +355,8 @@ namespace DevExpress.XtraEditors
             MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             PasswordChar = Properties.PasswordChar;
             ReadOnly = Properties.ReadOnly;
-            CharacterCasing = Properties.CharacterCasing;
         }
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public object EditValue { get => Text; set => Text = value == null ? "" : Convert.ToString(value); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); EditValueChanged?.Invoke(this, e); }
         public bool EnterMoveNextControl { get; set; }
@@ -388,16 +369,9 @@ namespace DevExpress.XtraEditors
         public void EndInit() { ApplyProperties(); }
     }
 
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
 
     /// <summary>A combo box editor: lists Properties.Items; EditValue is the chosen item (or the typed text).</summary>
-    public class ComboBoxEdit : ComboBox, ISupportInitialize, IEditValue
+    public class ComboBoxEdit : ComboBox, ISupportInitialize
     {
         public ComboBoxEdit() { Properties.Changed = ApplyProperties; }
         RepositoryItemComboBox properties;
@@ -458,7 +432,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A lookup editor: lists Properties.DataSource by DisplayMember; EditValue is the row's ValueMember (or the row).</summary>
-    public class LookUpEdit : ComboBox, ISupportInitialize, IEditValue
+    public class LookUpEdit : ComboBox, ISupportInitialize
     {
         bool applying;
         object pendingValue;
@@ -476,17 +450,15 @@ namespace DevExpress.XtraEditors
             try
             {
                 var list = Properties.DataSource == null ? null : ListBindingHelper.GetList(Properties.DataSource);
-                if (!ReferenceEquals(base.DataSource, list) || DisplayMember != Properties.DisplayMember || ValueMember != Properties.ValueMember)
+                // rebound each time: the caller may hand the same list back with new rows
+                base.DataSource = null;
+                if (list is IList || list is IListSource)
                 {
-                    base.DataSource = null;
-                    if (list is IList || list is IListSource)
-                    {
-                        base.DisplayMember = Properties.DisplayMember;
-                        base.ValueMember = Properties.ValueMember;
-                        base.DataSource = list;
-                    }
-                    else base.Items.Clear();
+                    base.DisplayMember = Properties.DisplayMember;
+                    base.ValueMember = Properties.ValueMember;
+                    base.DataSource = list;
                 }
+                else base.Items.Clear();
             }
             finally { applying = false; }
             SetValue(keep);
@@ -550,7 +522,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A date editor; EditValue is the date or null.</summary>
-    public class DateEdit : DateTimePicker, ISupportInitialize, IEditValue
+    public class DateEdit : DateTimePicker, ISupportInitialize
     {
         bool isNull;
         public DateEdit() { Format = DateTimePickerFormat.Short; }
@@ -577,7 +549,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A time editor; Time/EditValue is a DateTime whose time part is edited.</summary>
-    public class TimeEdit : DateTimePicker, ISupportInitialize, IEditValue
+    public class TimeEdit : DateTimePicker, ISupportInitialize
     {
         public TimeEdit() { Format = DateTimePickerFormat.Time; ShowUpDown = true; }
         RepositoryItemTimeEdit properties;
@@ -601,7 +573,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A check box; Properties.Caption is its text, EditValue its checked state.</summary>
-    public class CheckEdit : CheckBox, ISupportInitialize, IEditValue
+    public class CheckEdit : CheckBox, ISupportInitialize
     {
         public CheckEdit() { AutoSize = false; Properties.Changed = () => { Text = Properties.Caption; AutoCheck = !Properties.ReadOnly; }; }
         RepositoryItemCheckEdit properties;
@@ -615,7 +587,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A progress bar; Position/EditValue is its value, Properties.Maximum its end.</summary>
-    public class ProgressBarControl : ProgressBar, ISupportInitialize, IEditValue
+    public class ProgressBarControl : ProgressBar, ISupportInitialize
     {
         int position;
         public ProgressBarControl() { Properties.Changed = () => { Minimum = Properties.Minimum; Maximum = Math.Max(Properties.Minimum, Properties.Maximum); Position = position; }; }
@@ -666,10 +638,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
         public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
     }
 }
 

@@ -84,7 +84,6 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
 
         /// <summary>The bound rows: the DataSource's list (a sequence is taken as a list).</summary>
         internal IList DataList
@@ -123,7 +122,6 @@ namespace DevExpress.XtraGrid
         }
         internal void DataChanged() { (mainView as ColumnView)?.RefreshData(); }
 
-        public void RefreshDataSource() => DataChanged();
         internal bool Initializing;
         public void BeginInit() { Initializing = true; }
         public void EndInit() { Initializing = false; DataChanged(); }
@@ -138,13 +136,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-    }
-
-    public class GridColumnAppearance : AppearanceObject { }
-    public class GridColumnAppearances
-    {
-        public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
     public class GridColumn : Component
@@ -173,19 +164,14 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ColumnFilterMode FilterMode { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public DevExpress.XtraGrid.Views.Layout.LayoutViewField LayoutViewField { get; set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         int groupIndex = -1;
         public int GroupIndex { get => groupIndex; set { groupIndex = value; View?.RefreshData(); } }
-        public ColumnSortOrder SortOrder { get; set; }
         public void Group() => GroupIndex = View == null ? 0 : View.Columns.Count(c => c.groupIndex >= 0 && c != this);
-        public void UnGroup() => GroupIndex = -1;
-        public void BestFit() => View?.BestFitColumns();
     }
 
     public class LayoutViewColumn : GridColumn { }
@@ -213,17 +199,12 @@ namespace DevExpress.XtraGrid.Columns
         public int Count => items.Count;
         public GridColumn this[int index] => items[index];
         public GridColumn this[string fieldName] => items.FirstOrDefault(c => c.FieldName == fieldName) ?? items.FirstOrDefault(c => c.Name == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public int IndexOf(GridColumn c) => items.IndexOf(c);
         public void Add(GridColumn c) { DropAutoColumns(); c.View = view; items.Add(c); view.LayoutChanged(); }
         /// <summary>Columns made from the data before the caller gave its own are dropped when it does.</summary>
         internal bool AutoPopulated;
         void DropAutoColumns() { if (AutoPopulated) { AutoPopulated = false; items.Clear(); } }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Visible = true }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption = null) { var c = new GridColumn { FieldName = fieldName, Caption = caption, Name = "col" + fieldName }; Add(c); c.Visible = true; return c; }
         public void AddRange(GridColumn[] columns) { DropAutoColumns(); foreach (var c in columns) { c.View = view; items.Add(c); } view.LayoutChanged(); }
-        public void Remove(GridColumn c) { items.Remove(c); view.LayoutChanged(); }
-        public void Clear() { items.Clear(); view.LayoutChanged(); }
         public IEnumerator<GridColumn> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }
@@ -238,9 +219,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject SeparatorLine { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
     }
 
     public class ColumnViewOptionsBehavior
@@ -323,7 +301,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object CellValue { get; }
         public string DisplayText { get; set; }
         public AppearanceObject Appearance { get; }
-        public bool Handled { get; set; }
     }
 
     public abstract class BaseView : Component, ISupportInitialize
@@ -389,7 +366,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => rows.Count;
         public object GetRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
-        public int GetDataSourceRowIndex(int rowHandle) { var r = GetRow(rowHandle); return r == null || source == null ? -1 : source.IndexOf(r); }
 
         public int FocusedRowHandle
         {
@@ -420,15 +396,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetValue(GetRow(rowHandle), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column);
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            var row = GetRow(rowHandle);
-            var pd = row == null ? null : TypeDescriptor.GetProperties(row)[fieldName];
-            if (pd != null && !pd.IsReadOnly) { pd.SetValue(row, value); RefreshRow(rowHandle); }
-        }
 
         internal static object GetValue(object row, string fieldName)
         {
@@ -646,7 +613,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var c = ColumnAt(e.ColumnIndex);
-            if (c == null || !c.OptionsColumn.AllowSort) return;
+            if (c == null) return;
             userSortDesc = c == userSortColumn && !userSortDesc;
             userSortColumn = c;
             RefreshData();
@@ -675,7 +642,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ClearSelection() { if (Dgv != null && attached) Dgv.ClearSelection(); }
         public void SelectAll() { if (Dgv != null && attached && Dgv.MultiSelect) Dgv.SelectAll(); }
         public void SelectRow(int rowHandle) { if (Dgv != null && attached && rowHandle >= 0 && rowHandle < Dgv.RowCount) Dgv.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (Dgv != null && attached && rowHandle >= 0 && rowHandle < Dgv.RowCount) Dgv.Rows[rowHandle].Selected = false; }
 
         /// <summary>Captions and display texts of the shown rows, for printing.</summary>
         internal Tuple<string[], List<string[]>> GetPrintTable()
@@ -699,7 +665,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public bool Handled { get; set; }
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -735,7 +700,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.FindBox.Visible = true;
             if (GridControl.FindBox.Text != FindText) GridControl.FindBox.Text = FindText;
         }
-        public void HideFindPanel() { if (GridControl != null) GridControl.FindBox.Visible = false; }
 
         protected override void OnRowClick(int rowHandle, MouseEventArgs e) => RowClick?.Invoke(this, new RowClickEventArgs(e, rowHandle));
         protected override void StyleCell(int rowHandle, GridColumn column, AppearanceObject appearance) => RowStyle?.Invoke(this, new RowStyleEventArgs(rowHandle, appearance));

@@ -48,7 +48,6 @@ namespace DevExpress.XtraTab
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
         public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>A tab page; PageVisible removes it from / returns it to its control, PageEnabled enables its content.</summary>
@@ -87,9 +86,7 @@ namespace DevExpress.XtraTab
         public DefaultBoolean HeaderAutoFill { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
         public int MaxTabPageWidth { get; set; }
-        public TabHeaderLocation HeaderLocation { get => Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : TabHeaderLocation.Top; set => Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : TabAlignment.Top; }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; } }
-        public int SelectedTabPageIndex { get => TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
 
         internal void SyncPages()
         {

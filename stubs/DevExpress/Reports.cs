@@ -67,7 +67,6 @@ namespace DevExpress.XtraReports.UI
         public PointFloat LocationFloat { get; set; }
         public SizeF SizeF { get; set; }
         public float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
@@ -129,7 +128,6 @@ namespace DevExpress.XtraReports.UI
         readonly XtraReport report;
         public ReportPrintTool(XtraReport report) : this(report, true) { }
         public ReportPrintTool(XtraReport report, bool createDocument) { this.report = report; }
-        public XtraReport Report => report;
         public DialogResult ShowPreviewDialog()
         {
             using (var f = new ReportPreviewForm(report)) return f.ShowDialog();

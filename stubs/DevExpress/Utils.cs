@@ -9,7 +9,6 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum GroupElementLocation { Default, BeforeText, AfterText }
 
@@ -20,13 +19,11 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
     }
 
     /// <summary>Colours, font and text alignment of an element; the grid and editors read them when they paint.</summary>
@@ -40,7 +37,6 @@ namespace DevExpress.Utils
         public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; } }
-        public Color BackColor2 { get; set; }
     }
 
     /// <summary>Display format of a grid column or editor value.</summary>
@@ -61,7 +57,6 @@ namespace DevExpress.Utils
     public class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
-        public bool Handled { get; set; }
     }
 
     public struct PointFloat
@@ -75,7 +70,6 @@ namespace DevExpress.Utils
     public class ImageOptionsBase
     {
         public Image Image { get; set; }
-        public Size ImageSize { get; set; }
     }
 }
 

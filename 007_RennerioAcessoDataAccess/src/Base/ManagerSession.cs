@@ -84,7 +84,7 @@ namespace Rennerio.Acesso.DataAccess.Base
             {
                 // Rennerio.bwd is looked for in the entry executable's folder by swapping the
                 // module file name in its full path.
-                var path = Assembly.GetEntryAssembly();
+                var path = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
                 var caminho = path.Location.Replace(path.ManifestModule.Name, "Rennerio.bwd");
                 // Without the file, a built-in default string for the RENNERIO-ACESSO catalog is
                 // used.

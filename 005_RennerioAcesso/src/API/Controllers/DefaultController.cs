@@ -51,10 +51,12 @@ namespace Rennerio.Acesso.API.Controllers
         ADM_NotificacaoRepository notificacaoRepository;
         PRO_FilaExecAlphaLPRRepository filaExecAlphaLPRRespository;
         ISession session;
+        Microsoft.Extensions.Configuration.IConfiguration configuration;
 
 
-        public DefaultController(ISession session)
+        public DefaultController(ISession session, Microsoft.Extensions.Configuration.IConfiguration configuration)
         {
+            this.configuration = configuration;
             this.parametroRepository = new ADM_ParametroRepository(session);
             this.imagemRepository = new APL_ImagemRepository(session);
             this.acessosRespository = new PRO_AcessosRespository(session);
@@ -87,7 +89,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                string hostImagens = "http://192.168.0.237:9083/";
+                string hostImagens = configuration["HostImagens"];
                 Uri uriImagens = new Uri(hostImagens);
                 if (!Uri.TryCreate(pURL, UriKind.Absolute, out Uri uriSolicitada) ||
                     Uri.Compare(uriSolicitada, uriImagens, UriComponents.SchemeAndServer, UriFormat.Unescaped, StringComparison.OrdinalIgnoreCase) != 0)

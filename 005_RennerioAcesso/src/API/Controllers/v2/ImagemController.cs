@@ -37,7 +37,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -65,7 +65,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -95,7 +95,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -152,7 +152,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -212,7 +212,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -268,7 +268,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -325,7 +325,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -370,7 +370,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+                if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
                 {
                     return Unauthorized();
                 }
@@ -403,7 +403,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         [Route(template: "excluir/")]
         public async Task<IActionResult> ExcluirImagem([FromHeader] string pTokenAPI, [FromHeader] string pCodigoImagem)
         {
-            if (pTokenAPI.IsNullOrEmpty() || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
+            if (string.IsNullOrEmpty(pTokenAPI) || !pTokenAPI.Equals(Token, StringComparison.Ordinal))
             {
                 return Unauthorized();
             }

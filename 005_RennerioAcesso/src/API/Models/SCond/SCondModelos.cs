@@ -121,6 +121,36 @@ namespace Rennerio.Acesso.API.Models.SCond
 
     public class visitschedule
     {
+        public visitschedule() { }
+
+        /// <summary>
+        /// Same conversion as the visit-schedule list in SCondController: dates as dd/MM/yyyy,
+        /// times as H:m, numbers as text.
+        /// </summary>
+        public visitschedule(APL_PrevisaoVisitaDTO s)
+        {
+            acompanhado = s.acompanhado;
+            data_fim = s.data_fim.ToString("dd/MM/yyyy");
+            data_inicio = s.data_inicio.ToString("dd/MM/yyyy");
+            domingo = s.domingo;
+            enviar_chave_virtual = s.enviar_chave_virtual;
+            hora_fim = s.hora_fim.Hours + ":" + s.hora_fim.Minutes;
+            hora_inicio = s.hora_inicio.Hours + ":" + s.hora_inicio.Minutes;
+            id = s.id;
+            informar_chegada = s.informar_chegada;
+            observacao = s.observacao;
+            quarta = s.quarta;
+            quinta = s.quinta;
+            responsavel = s.responsavel.ToString();
+            sabado = s.sabado;
+            segunda = s.segunda;
+            sexta = s.sexta;
+            terca = s.terca;
+            tipo = s.tipo;
+            unidade_id = s.unidade_id.ToString();
+            Visitante = s.Visitante;
+        }
+
         public int id { get; set; }
         public string observacao { get; set; }
         public string data_inicio { get; set; }
