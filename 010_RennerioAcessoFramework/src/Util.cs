@@ -14,18 +14,8 @@ namespace Rennerio.Acesso.Framework
     {
         #region Enums
 
-        /// <summary>
-        /// Marcas de terminal biométrico. The menu (frmMenuPrincipal.3.cs) and frmEncomenda use a second spelling
-        /// (Anviz, VirdiAC, ControlID, CONTROL_ID, ZktecoFK): each is the same value as its uppercase name, so the
-        /// screens' switches reach their branch. ToString() of a value that has two names returns the one the
-        /// runtime's binary search over the value-sorted names meets first; the aliases are placed (some before,
-        /// some after their name) so that it meets the uppercase name the database holds (UtilTests checks it).
-        /// </summary>
         public enum MarcasTermBiometrico
         {
-            Anviz = ANVIZ,
-            VirdiAC = VIRDI,
-            ControlID = CONTROLID,
             ANVIZ = 0,
             VIRDI,
             CONTROLID,
@@ -36,15 +26,14 @@ namespace Rennerio.Acesso.Framework
             TTECH,
             LUMIAR,
             FEETECH,
-            HO,
-            CONTROL_ID = CONTROLID,
-            ZktecoFK = ZKTECO
+            HO
         }
 
         /// <summary>
         /// Marcas de antena UHF. frmAntenaUHF's model list gives Primme the ControlID model (IDUHF) and
         /// UHFImpinJ the Sem Parar models (EDGE-30R), while the menu opens it with CONTROLID and SEMPARAR.
-        /// Placed so that ToString() gives CONTROLID and SEMPARAR (see MarcasTermBiometrico).
+        /// Placed so that ToString(), which returns the name the runtime's binary search over the value-sorted
+        /// names meets first, gives CONTROLID and SEMPARAR (UtilTests checks it).
         /// </summary>
         public enum MarcasAntenaUHF
         {

@@ -57,6 +57,9 @@ namespace Rennerio.Acesso.API
                    };
                });
 
+            // ZKTecoController.cdata reads the request body synchronously.
+            services.Configure<Microsoft.AspNetCore.Server.Kestrel.Core.KestrelServerOptions>(o => o.AllowSynchronousIO = true);
+
             services.AddControllers();
             services.AddControllers()
             .AddNewtonsoftJson(p =>

@@ -99,12 +99,7 @@ namespace Rennerio.Acesso.Tests
         [Fact]
         public void MarcasEmOutraGrafiaChegamAoMesmoRamoEGuardamONomeDoBanco()
         {
-            // frmMenuPrincipal.3.cs opens frmTermBiometrico with these; its switch and the DB use the uppercase name.
-            Assert.Equal("ANVIZ", MarcasTermBiometrico.Anviz.ToString());
-            Assert.Equal("VIRDI", MarcasTermBiometrico.VirdiAC.ToString());
-            Assert.Equal("CONTROLID", MarcasTermBiometrico.ControlID.ToString());
-            Assert.Equal("CONTROLID", MarcasTermBiometrico.CONTROL_ID.ToString());
-            Assert.Equal("ZKTECO", MarcasTermBiometrico.ZktecoFK.ToString());
+            // frmAntenaUHF switches on Primme/UHFImpinJ, the DAO lists by the uppercase name.
             Assert.Equal("CONTROLID", MarcasAntenaUHF.Primme.ToString());
             Assert.Equal("SEMPARAR", MarcasAntenaUHF.UHFImpinJ.ToString());
             // frmAcionador passes CONTROLADORA, AcionadorNegocios switches on LinearEthernet.

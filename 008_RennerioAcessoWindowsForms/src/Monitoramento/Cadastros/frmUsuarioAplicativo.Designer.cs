@@ -66,7 +66,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             this.tlpPrincipal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpPrincipal.Name = "tlpPrincipal";
             this.tlpPrincipal.RowCount = 3;
-            this.tlpPrincipal.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 231F));
+            this.tlpPrincipal.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 259F));
             this.tlpPrincipal.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tlpPrincipal.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpPrincipal.TabIndex = 0;
@@ -155,7 +155,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             // 
             // lblFoto
             // 
-            this.lblFoto.Location = new System.Drawing.Point(392, 89);
+            this.lblFoto.Location = new System.Drawing.Point(10, 117);
             this.lblFoto.Name = "lblFoto";
             this.lblFoto.Text = "Foto";
             // 
@@ -163,7 +163,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             // 
             this.pbFoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbFoto.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pbFoto.Location = new System.Drawing.Point(522, 86);
+            this.pbFoto.Location = new System.Drawing.Point(140, 114);
             this.pbFoto.Name = "pbFoto";
             this.pbFoto.Size = new System.Drawing.Size(120, 110);
             this.pbFoto.TabIndex = 6;
