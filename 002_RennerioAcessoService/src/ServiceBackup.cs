@@ -5,7 +5,7 @@ using Microsoft.SqlServer.Management.Smo;
 using Renci.SshNet;
 using System;
 using System.ComponentModel;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -44,6 +44,8 @@ namespace Rennerio.Acesso.Service
             try
             {
                 dataAtual = DateTime.Now.ToString("yyyyMMdd HHmmss");
+                // made here, not in OnStart: under Mono SqlClient's first use throws, and this catch sends the notice
+                servidor = new Server(new ServerConnection(new SqlConnection(ConnectString)));
                 Backup bkpDatabase = new Backup();
                 bkpDatabase.Action = BackupActionType.Database;
                 bkpDatabase.Database = "RENNERIO-ACESSO";
@@ -134,7 +136,7 @@ namespace Rennerio.Acesso.Service
         {
             get
             {
-                var pathBase = System.Reflection.Assembly.GetEntryAssembly();
+                var pathBase = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
                 string CaminhoArquivoBWD = pathBase.Location.Replace(pathBase.ManifestModule.Name, "Rennerio.bwd");
                 if (File.Exists(CaminhoArquivoBWD))
                 {
@@ -146,8 +148,7 @@ namespace Rennerio.Acesso.Service
         }
         protected override void OnStart(string[] args)
         {
-            servidor = new Server(new ServerConnection(new SqlConnection(ConnectString)));
-            var pathBase = System.Reflection.Assembly.GetEntryAssembly();
+            var pathBase = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
             location = pathBase.Location.Replace(pathBase.ManifestModule.Name, "Backups\\");
             tmrBackup.Interval = TimeSpan.FromMinutes(1).TotalMilliseconds;
             tmrBackup.Elapsed += TmrBackup_Elapsed;

@@ -10,6 +10,7 @@ using iText.Kernel.Pdf;
 using iText.Layout;
 using iText.Layout.Element;
 using iText.Layout.Properties;
+using TextAlignment = iText.Layout.Properties.TextAlignment;
 using System;
 using System.Collections.Generic;
 using System.IO;

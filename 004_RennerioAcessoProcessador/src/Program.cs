@@ -92,7 +92,7 @@ namespace Rennerio.Acesso.Processador
                 {
                     try
                     {
-                        frmMenuPrincipal frmMenu = new frmMenuPrincipal();
+                        WindowsForms.Processador.Movimentacoes.frmMenuPrincipal frmMenu = new WindowsForms.Processador.Movimentacoes.frmMenuPrincipal();
                         Application.Run(frmMenu);
 
                         result = frmMenu.DialogResult;

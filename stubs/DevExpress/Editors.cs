@@ -376,6 +376,8 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit() { Properties.Changed = ApplyProperties; }
         RepositoryItemComboBox properties;
         public RepositoryItemComboBox Properties => properties ?? (properties = new RepositoryItemComboBox());
+        /// <summary>An index outside the items leaves no item chosen (no exception).</summary>
+        public new int SelectedIndex { get => base.SelectedIndex; set => base.SelectedIndex = value >= 0 && value < base.Items.Count ? value : -1; }
         void ApplyProperties()
         {
             var selected = SelectedItem;
@@ -621,6 +623,8 @@ namespace DevExpress.XtraEditors
             Items.Cleared = () => base.Items.Clear();
         }
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        /// <summary>Held only: the underlying list keeps single selection (its checks are what the forms read).</summary>
+        public new SelectionMode SelectionMode { get; set; }
         internal int IndexOfItem(CheckedListBoxItem item) => base.Items.IndexOf(item);
         /// <summary>The values of the checked items.</summary>
         public new IEnumerable<object> CheckedItems => base.CheckedItems.Cast<CheckedListBoxItem>().Select(i => i.Value).ToList();

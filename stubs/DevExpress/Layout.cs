@@ -11,8 +11,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }

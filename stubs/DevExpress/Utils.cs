@@ -101,8 +101,10 @@ namespace DevExpress.Utils.Layout
     }
 
     /// <summary>A table layout whose rows and columns are TablePanelRow/TablePanelColumn entries.</summary>
-    public class TablePanel : TableLayoutPanel
+    public class TablePanel : TableLayoutPanel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public TablePanel()
         {
             Rows = new TablePanelEntityCollection<TablePanelRow>(ApplyStyles);

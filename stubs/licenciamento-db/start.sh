@@ -19,7 +19,7 @@ sql() { mariadb --protocol=socket -S "$SOCK" -u root "$@"; }
 if ! mariadb-admin --protocol=socket -S "$SOCK" -u root ping >/dev/null 2>&1; then
   if [ ! -d "$DATA/mysql" ]; then
     mkdir -p "$DATA" && chown mysql:mysql "$DATA"
-    mariadb-install-db --user=mysql --datadir="$DATA" --auth-root-authentication-method=socket >/dev/null
+    mariadb-install-db --user=mysql --datadir="$DATA" --auth-root-authentication-method=socket >/dev/null 2>&1
   fi
   "$MARIADBD" --user=mysql --datadir="$DATA" --socket="$SOCK" --port="$PORT" --bind-address=127.0.0.1 \
     --pid-file="$DATA/mariadbd.pid" --log-error="$DATA/server.log" --skip-name-resolve >/dev/null 2>&1 &

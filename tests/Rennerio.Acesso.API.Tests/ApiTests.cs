@@ -2,6 +2,8 @@
  * One test per controller group of the API (005), each through the real Startup and the database stand-in.
  */
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -10,6 +12,7 @@ using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Microsoft.AspNetCore.Http;
 using Rennerio.Acesso.Classes;
 using Xunit;
 
@@ -91,25 +94,6 @@ namespace Rennerio.Acesso.API.Tests
         }
 
         [Fact]
-        public async Task Universal_login_grava_token_do_aplicativo()
-        {
-            var morador = api.Morador("abcd");
-            var pedido = new HttpRequestMessage(HttpMethod.Get, "universal/Login/");
-            pedido.Headers.Add("pTokenAPI", "<API_TOKEN>");
-            pedido.Headers.Add("pUsuario", morador.Email);
-            pedido.Headers.Add("pSenha", "abcd");
-            var resposta = await http.SendAsync(pedido);
-            Assert.Equal(HttpStatusCode.OK, resposta.StatusCode);
-
-            using (var sessao = api.Fabrica.OpenSession())
-            {
-                var gravado = sessao.Get<APL_PessoaDTO>(morador.CodigoPessoa);
-                Assert.Equal(32, gravado.Token.Length);
-                Assert.Contains(gravado.Token, await resposta.Content.ReadAsStringAsync());
-            }
-        }
-
-        [Fact]
         public async Task Interno_cria_e_le_pessoa()
         {
             string nome = "PESSOA " + ApiFixture.Unico();
@@ -169,6 +153,168 @@ namespace Rennerio.Acesso.API.Tests
             var acesso = UltimoAcesso(leitor.CodigoLeitor, morador.CodigoPessoa);
             Assert.NotNull(acesso);
             Assert.Equal("ZkTeco - Facial", acesso.TipoEquipamento);
+        }
+        [Fact]
+        public async Task Intelbras_facial_grava_acesso_do_leitor_pelo_IP_de_origem()
+        {
+            api.Parametro();
+            var origem = new IPAddress(new byte[] { 127, (byte)Random.Shared.Next(1, 255), (byte)Random.Shared.Next(1, 255), (byte)Random.Shared.Next(1, 255) });
+            var leitor = api.Salvar(new PRO_LeitorFacialDTO { Marca = "INTELBRAS", Descricao = "INTELBRAS " + ApiFixture.Unico(), Host = origem.ToString(), Porta = "80", UltimoAcesso = new DateTime(2000, 1, 1) });
+            var morador = api.Morador();
+
+            var info = new { Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Events = new[] { new { Code = "AccessControl", Action = "Pulse", Index = 0, Data = new { Type = "Entry", UserID = morador.CodigoPessoa.ToString(), Method = 15 } } } };
+            var corpo = new MultipartFormDataContent { { new StringContent(JsonConvert.SerializeObject(info)), "info" } };
+            byte[] bytes = await corpo.ReadAsByteArrayAsync();
+
+            var contexto = await api.Server.SendAsync(c =>
+            {
+                c.Request.Method = "POST";
+                c.Request.Path = "/Intelbras/Facial";
+                c.Request.ContentType = corpo.Headers.ContentType.ToString();
+                c.Request.Body = new MemoryStream(bytes);
+                c.Connection.RemoteIpAddress = origem;
+            });
+            Assert.Equal(200, contexto.Response.StatusCode);
+
+            var acesso = UltimoAcesso(leitor.CodigoLeitor, morador.CodigoPessoa);
+            Assert.NotNull(acesso);
+            Assert.Equal("INTELBRAS - Leitor Facial", acesso.TipoEquipamento);
+            Assert.Equal(morador.Nome, acesso.NomePessoa);
+        }
+
+        private HttpRequestMessage Universal(HttpMethod metodo, string rota, string tokenUsuario, object corpo = null)
+        {
+            var pedido = new HttpRequestMessage(metodo, "universal/" + rota);
+            pedido.Headers.Add("pTokenAPI", "<API_TOKEN>");
+            pedido.Headers.Add("pTokenUser", tokenUsuario);
+            if (corpo != null) pedido.Content = Json(corpo);
+            return pedido;
+        }
+
+        private async Task<JToken> Enviar(HttpRequestMessage pedido)
+        {
+            var resposta = await http.SendAsync(pedido);
+            string texto = await resposta.Content.ReadAsStringAsync();
+            Assert.True(resposta.IsSuccessStatusCode, pedido.RequestUri + ": " + texto);
+            return texto.Length > 0 && (texto[0] == '{' || texto[0] == '[') ? JToken.Parse(texto) : new JValue(texto);
+        }
+
+        [Fact]
+        public async Task Universal_login_grava_token_que_cria_e_le_mural_morador_imagem_veiculo_e_reserva()
+        {
+            var morador = api.Morador("abcd");
+            var login = new HttpRequestMessage(HttpMethod.Get, "universal/Login/");
+            login.Headers.Add("pTokenAPI", "<API_TOKEN>");
+            login.Headers.Add("pUsuario", morador.Email);
+            login.Headers.Add("pSenha", "abcd");
+            string token = (string)(await Enviar(login))["Token"];
+            Assert.Equal(32, token.Length);
+            using (var sessao = api.Fabrica.OpenSession())
+                Assert.Equal(token, sessao.Get<APL_PessoaDTO>(morador.CodigoPessoa).Token);
+            string id = ApiFixture.Unico();
+
+            var mural = await Enviar(Universal(HttpMethod.Post, "Mural/", token, new { Titulo = "AVISO " + id, Mensagem = "Obra", Ativo = true, DataHora = DateTime.Now, DataExpiracao = DateTime.Now.AddDays(2) }));
+            Assert.Equal("AVISO " + id, (string)(await Enviar(Universal(HttpMethod.Get, $"Mural/{(int)mural["CodigoMural"]}/", token)))["Titulo"]);
+
+            var dependente = await Enviar(Universal(HttpMethod.Post, "User/Morador/", token, new { Nome = "DEPENDENTE " + id, Bloco = morador.Bloco, TipoPessoa = "Dependente" }));
+            var moradores = await Enviar(Universal(HttpMethod.Get, "User/Morador/", token));
+            Assert.Contains(moradores, m => (string)m["Nome"] == "DEPENDENTE " + id && (string)m["TipoCadastro"] == "MORADOR");
+
+            var imagem = Universal(HttpMethod.Post, "User/Morador/Imagem/", token, new { base64 = "Zm90by" + id });
+            imagem.Headers.Add("pCodigoMorador", ((int)dependente["CodigoPessoa"]).ToString());
+            await Enviar(imagem);
+            int codigoImagem;
+            using (var sessao = api.Fabrica.OpenSession())
+                codigoImagem = sessao.Get<APL_PessoaDTO>((int)dependente["CodigoPessoa"]).CodigoImagem;
+            Assert.Equal("Zm90by" + id, await http.GetStringAsync($"universal/User/BaseImage/{codigoImagem}/?TA=<API_TOKEN>&TU={token}"));
+
+            string placa = "T" + id.Substring(0, 6);
+            await Enviar(Universal(HttpMethod.Post, "User/Veiculo/", token, new { Placa = placa, Marca = "FIAT", Modelo = "UNO", IDScondBloco = morador.IDScondBloco }));
+            Assert.Contains(await Enviar(Universal(HttpMethod.Get, "User/Veiculo/", token)), v => (string)v["Placa"] == placa);
+
+            var dia = DateTime.Today.AddDays(3);
+            await Enviar(Universal(HttpMethod.Post, "User/MeusEventos/", token, new { NumeroApartamento = morador.Unidade, DataReserva = dia.AddHours(12), HoraInicial = dia.AddHours(10), HoraFinal = dia.AddHours(14), Observacao = "FESTA " + id, CodigoArea = 0 }));
+            var periodo = Universal(HttpMethod.Get, "User/MeusEventos/", token);
+            periodo.Headers.Add("pDataHoraInicial", dia.ToString("yyyy-MM-dd"));
+            periodo.Headers.Add("pDataHoraFinal", dia.AddDays(1).ToString("yyyy-MM-dd"));
+            Assert.Contains(await Enviar(periodo), r => (string)r["Observacao"] == "FESTA " + id && (bool)r["Aprovado"]);
+        }
+
+        private HttpRequestMessage SCond(HttpMethod metodo, string rota, object corpo = null)
+        {
+            var pedido = new HttpRequestMessage(metodo, "accounts/1/" + rota);
+            pedido.Headers.Add("token", "YOUR_API_TOKEN");
+            if (corpo != null) pedido.Content = Json(corpo);
+            return pedido;
+        }
+
+        [Fact]
+        public async Task SCond_cria_e_le_bloco_unidade_pessoa_veiculo_foto_e_visita()
+        {
+            string id = ApiFixture.Unico();
+            int bloco = (int)(await Enviar(SCond(HttpMethod.Post, "blocks/", new { name = "B" + id.Substring(0, 8) })))["id"];
+            Assert.Equal("B" + id.Substring(0, 8), (string)(await Enviar(SCond(HttpMethod.Get, $"blocks/{bloco}/")))["name"]);
+
+            int unidade = (int)(await Enviar(SCond(HttpMethod.Post, "units", new { divisaoId = bloco, nome = "U" + id.Substring(0, 6) })))["id"];
+            var lida = await Enviar(SCond(HttpMethod.Get, $"units/{unidade}/"));
+            Assert.Equal(("U" + id.Substring(0, 6), bloco), ((string)lida["nome"], (int)lida["divisaoId"]));
+
+            int pessoa = (int)(await Enviar(SCond(HttpMethod.Post, "people/", new { nome = "SCOND " + id, email = id + "@SCOND", tipo_pessoa = 2, responsavel = true, pessoa_unidade = new[] { new { unidade_id = unidade } } })))["id"];
+            var pessoaLida = await Enviar(SCond(HttpMethod.Get, $"people/{pessoa}/"));
+            Assert.Equal("SCOND " + id, (string)pessoaLida["nome"]);
+            Assert.Equal(unidade, (int)pessoaLida["pessoa_unidade"][0]["unidade_id"]);
+
+            string placa = "S" + id.Substring(0, 6);
+            int veiculo = (int)(await Enviar(SCond(HttpMethod.Post, $"person/{pessoa}/vehicles/", new { placa, marca = "VW", modelo = "GOL", cor = "PRATA", tipo = "CARRO" })))["id"];
+            Assert.Equal(placa, (string)(await Enviar(SCond(HttpMethod.Get, $"person/{pessoa}/vehicles/{veiculo}/")))["placa"]);
+
+            await Enviar(SCond(HttpMethod.Put, $"person/{pessoa}/facial/", new { base64 = "ZmFjZQ" + id }));
+            Assert.Equal("ZmFjZQ" + id, (string)(await Enviar(SCond(HttpMethod.Get, $"person/{pessoa}/photo/")))["base64"]);
+
+            var dia = DateTime.Today.AddDays(1);
+            var visita = await Enviar(SCond(HttpMethod.Post, "visitschedule/", new
+            {
+                observacao = "VISITA " + id, data_inicio = dia.ToString("yyyy-MM-dd"), data_fim = dia.ToString("yyyy-MM-dd"), hora_inicio = "08:00", hora_fim = "18:30",
+                responsavel = pessoa.ToString(), unidade_id = unidade.ToString(), tipo = "VISITANTE", segunda = true,
+                Visitante = new { nome = "JOSE", sobrenome = "SILVA", cpf = "12345678909", telefone = "1199", email = "jose@x", documento = "RG1", placa = "ABC1234" }
+            }));
+            var agenda = await Enviar(SCond(HttpMethod.Get, $"visitschedule/{(int)visita["id"]}/"));
+            Assert.Equal(("VISITA " + id, "18:30", "JOSE", "ABC1234"), ((string)agenda["observacao"], (string)agenda["hora_fim"], (string)agenda["Visitante"]["nome"], (string)agenda["Visitante"]["placa"]));
+        }
+
+        [Fact]
+        public async Task V2_acionador_abre_porta_no_leitor_ControlID_da_linha_do_banco()
+        {
+            string script = Path.Combine(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(script, "stubs/devices/controlid/controlid_standin.py"))) script = Path.GetDirectoryName(script);
+            script = Path.Combine(script, "stubs/devices/controlid/controlid_standin.py");
+            var livre = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+
+            using (var aparelho = Process.Start(new ProcessStartInfo("python3", $"{script} --port {porta} --user admin --password admin") { UseShellExecute = false }))
+            {
+                try
+                {
+                    var leitor = api.Salvar(new PRO_LeitorFacialDTO { Marca = "CONTROLID", Descricao = "CONTROLID " + ApiFixture.Unico(), Host = "127.0.0.1", Porta = porta.ToString(), Usuario = "admin", Senha = "admin" });
+                    var acionador = api.Salvar(new APL_AcionadorDTO { Descricao = "PORTAO", TipoEquipamento = "Control ID - Leitor Facial", CodigoEquipamento = leitor.CodigoLeitor, Rele = 2 });
+                    var aparelhoHttp = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{porta}/") };
+                    for (int i = 0; i < 50; i++)
+                    {
+                        try { await aparelhoHttp.GetAsync(""); break; } catch (HttpRequestException) { await Task.Delay(100); }
+                    }
+
+                    var pedido = new HttpRequestMessage(HttpMethod.Post, $"api/v2/acionador/{acionador.CodigoAcionador}");
+                    pedido.Headers.Authorization = AuthenticationHeaderValue.Parse(await Login(api.Morador(), "1234"));
+                    Assert.Equal("true", await (await http.SendAsync(pedido)).Content.ReadAsStringAsync());
+
+                    string sessao = (string)JObject.Parse(await (await aparelhoHttp.PostAsync("login.fcgi", Json(new { login = "admin", password = "admin" }))).Content.ReadAsStringAsync())["session"];
+                    var logs = JObject.Parse(await (await aparelhoHttp.PostAsync($"load_objects.fcgi?session={sessao}", Json(new { @object = "access_logs" }))).Content.ReadAsStringAsync());
+                    Assert.Contains(logs["access_logs"], l => (string)l["event"] == "10" && (string)l["portal_id"] == "2");
+                }
+                finally { aparelho.Kill(); }
+            }
         }
     }
 }

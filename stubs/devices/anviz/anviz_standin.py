@@ -6,7 +6,7 @@ answer A5 | device id 4 | command + 0x80 | result | length 2 | data | CRC). Not 
   0x32 device information   -> firmware text and the number of persons kept
   0x72 upload persons       -> persons kept in memory (id, password, card, name, group, FPMark)
   0x5F upload template      -> template kept for (id, finger)
-  0x5C online enrolment     -> steps 0 and 1 answer 0; after step 1 the finger's template is made from
+  0x5C online enrolment     -> steps 0 and 1 answer 0 after 0.3 s (the finger at the sensor); after step 1 the finger's template is made from
                                the id and finger number
   0x44 download template    -> the kept template (result 0x01 when none)
   0x4C delete user data     -> finger N (255: the person and every finger); result 0x01 when not found
@@ -138,6 +138,8 @@ class Handler(socketserver.BaseRequestHandler):
                         print("CRC error, frame ignored")
                         continue
                     device = int.from_bytes(frame[1:5], "big")
+                    if frame[5] == 0x5C:
+                        time.sleep(0.3)           # the finger on the sensor: the enrolment answer comes later
                     result, resp = handle(device, frame[5], frame[8:8 + n])
                     self.request.sendall(answer(device, frame[5], result, resp))
         except OSError:

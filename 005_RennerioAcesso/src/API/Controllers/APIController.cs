@@ -1,6 +1,6 @@
 using Rennerio.Acesso.API.DataAccess;
 using Rennerio.Acesso.API.ClassesAuxiliares.LPR;
-using Rennerio.Acesso.WebAPI.Classes.Equipamentos;
+using static Rennerio.Acesso.Framework.Util;
 using Rennerio.Acesso.Classes;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;

@@ -12,7 +12,7 @@ namespace Rennerio.Acesso.Negocios.Licenciamento.DataBaseConnect
             get
             {
 
-                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly();
+                System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetExecutingAssembly();
                 string Diretorio = assembly.Location.Replace(assembly.ManifestModule.Name, "Licenciamento.bwd");
 
                 if (System.IO.File.Exists(Diretorio))

@@ -1,7 +1,7 @@
 /*
- * Shapes shared with the porter desktop: an equipment entry, a passage with its images, and the
- * command sent over UDP to the Processador. Same shapes as the Processador's copies in
- * ConexaoDahuaCameraIPNegocios (009), which the API cannot reference.
+ * Shapes shared with the porter desktop: an equipment entry and a passage with its images. Same shapes as
+ * the Processador's copies in ConexaoDahuaCameraIPNegocios (009), which the API cannot reference. The UDP
+ * command sent to the Processador is Framework's Util.Comando.
  */
 using Rennerio.Acesso.Classes;
 using System.Collections.Generic;
@@ -22,16 +22,5 @@ namespace Rennerio.Acesso.WebAPI.Classes.Equipamentos
         public APL_ImagemDTO Imagem { get; set; }
         public List<APL_PessoaDTO> PessoasUnidade { get; set; }
         public List<APL_ImagemDTO> ImagensUnidade { get; set; }
-    }
-
-    public class Comando
-    {
-        public Comando() { }
-
-        public string TipoEquipamento { get; set; }
-        public int CodigoCliente { get; set; }
-        public int CodigoEquipamento { get; set; }
-        public string TipoComando { get; set; }
-        public string[] Parametros { get; set; }
     }
 }
