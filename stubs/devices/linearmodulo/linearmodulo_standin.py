@@ -45,7 +45,7 @@ def evento(fts, tipo, code, endereco=1, leitora=1):
     desc = [(fts << 4) | ((code >> 24) & 0x0F if tipo == 1 else 0), (code >> 16) & 0xFF, (code >> 8) & 0xFF, code & 0xFF,
             bcd(d.hour), bcd(d.minute), bcd(d.second), bcd(d.day), bcd(d.month), bcd(d.year % 100),
             (tipo << 4) | ((endereco - 1) & 0x0F), 0, 0, 0, ((leitora - 1) & 0x03) << 4, 0]
-    push(frame([0x00, 0x04] + desc))
+    push(frame([0x00, 0x04, 0x00] + desc))
     print("event FTS %d kind %d code %X receiver %d reader %d" % (fts, tipo, code, endereco, leitora))
 
 

@@ -10,6 +10,11 @@ namespace Rennerio.Acesso.Tests
         [Fact]
         public void ProcessadorSemRennerioBwdPedeOBancoGravaOArquivoEAbreOMenu()
         {
+            // A camera row left by another test, at a port nothing answers, ends the Processador as its
+            // connection's catch does (csConexaoDahuaCameraIP): the new installation starts with none.
+            var cameras = new DataAccess.PRO_CameraIPDAO();
+            foreach (var camera in cameras.retornaTodos()) cameras.excluir(camera);
+
             using (var programa = new Programa("Rennerio.Acesso.Processador.exe"))
             {
                 Assert.True(programa.EsperarJanela("BANCO DE DADOS"), "frmAlterarCaminhoBanco não abriu");

@@ -105,7 +105,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         }
 
 
-        public csConexaoControlIDTerminal()
+        public csConexaoControlIDTerminal() : this("", 1610)
         {
         }
         public csConexaoControlIDTerminal(string host, int porta, string usuario, string senha)

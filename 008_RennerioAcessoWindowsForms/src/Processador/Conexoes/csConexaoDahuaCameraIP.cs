@@ -489,6 +489,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             try
             {
                 stInPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NET_IN_STARTFIND_FACERECONGNITION)));
+                Marshal.Copy(new byte[Marshal.SizeOf(typeof(NET_IN_STARTFIND_FACERECONGNITION))], 0, stInPtr, Marshal.SizeOf(typeof(NET_IN_STARTFIND_FACERECONGNITION)));
                 Marshal.StructureToPtr(stIn, stInPtr, true);
                 stIn = (NET_IN_STARTFIND_FACERECONGNITION)Marshal.PtrToStructure(stInPtr, typeof(NET_IN_STARTFIND_FACERECONGNITION));
                 stIn.dwSize = (uint)Marshal.SizeOf(typeof(NET_IN_STARTFIND_FACERECONGNITION));
