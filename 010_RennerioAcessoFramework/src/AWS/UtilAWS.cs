@@ -16,7 +16,9 @@ namespace Rennerio.Acesso.Framework.AWS
 {
     public class UtilAWS
     {
-        private readonly AmazonS3Client _client;
+        // Made on first use: ImagemArquivoNegocios creates one per image even with AWS off and no keys.
+        private readonly Lazy<AmazonS3Client> _cliente;
+        private AmazonS3Client _client => _cliente.Value;
         private readonly string _bucket;
         private readonly string _pasta;
 
@@ -33,7 +35,7 @@ namespace Rennerio.Acesso.Framework.AWS
             {
                 config.RegionEndpoint = RegionEndpoint.GetBySystemName(ConfigurationManager.AppSettings["AWSRegion"] ?? "sa-east-1");
             }
-            _client = new AmazonS3Client(pAccessKey, pSecretKey, config);
+            _cliente = new Lazy<AmazonS3Client>(() => new AmazonS3Client(pAccessKey, pSecretKey, config));
             _bucket = ConfigurationManager.AppSettings["AWSBucket"] ?? "rennerio-acesso";
             _pasta = pNomePasta;
         }
