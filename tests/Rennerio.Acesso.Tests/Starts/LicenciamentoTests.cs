@@ -28,7 +28,10 @@ namespace Rennerio.Acesso.Tests
             var marca = Guid.NewGuid().ToString("N").Substring(0, 8);
 
             Integrador = new IntegradorDTO { RazaoSocial = "Integradora " + marca, Endereco = "Rua A, 10", Telefone1 = "5133334444" };
-            Assert.True(new IntegradorNegocios(this).SalvarOuAtualizarIntegrador(true));
+            // The presenters print what they catch (Debug.Print): it goes into the failure message.
+            var impresso = new System.IO.StringWriter();
+            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(impresso));
+            Assert.True(new IntegradorNegocios(this).SalvarOuAtualizarIntegrador(true), impresso.ToString());
             Assert.True(Integrador.CodigoIntegrador > 0);
             Assert.Contains(ListaIntegradores, i => i.CodigoIntegrador == Integrador.CodigoIntegrador && i.RazaoSocial == "Integradora " + marca);
 
