@@ -28,10 +28,15 @@ namespace Rennerio.Acesso.Tests
             var marca = Guid.NewGuid().ToString("N").Substring(0, 8);
 
             Integrador = new IntegradorDTO { RazaoSocial = "Integradora " + marca, Endereco = "Rua A, 10", Telefone1 = "5133334444" };
-            // The presenters print what they catch (Debug.Print): it goes into the failure message.
-            var impresso = new System.IO.StringWriter();
-            System.Diagnostics.Trace.Listeners.Add(new System.Diagnostics.TextWriterTraceListener(impresso));
-            Assert.True(new IntegradorNegocios(this).SalvarOuAtualizarIntegrador(true), impresso.ToString());
+            // The presenters print what they catch (Debug.Print): it goes into the failure message. Other tests'
+            // threads may print too: the writer is synchronized and read under its lock.
+            var texto = new System.IO.StringWriter();
+            var impresso = System.IO.TextWriter.Synchronized(texto);
+            var ouvinte = new System.Diagnostics.TextWriterTraceListener(impresso);
+            System.Diagnostics.Trace.Listeners.Add(ouvinte);
+            bool salvo = new IntegradorNegocios(this).SalvarOuAtualizarIntegrador(true);
+            System.Diagnostics.Trace.Listeners.Remove(ouvinte);
+            if (!salvo) lock (impresso) Assert.True(salvo, texto.ToString());
             Assert.True(Integrador.CodigoIntegrador > 0);
             Assert.Contains(ListaIntegradores, i => i.CodigoIntegrador == Integrador.CodigoIntegrador && i.RazaoSocial == "Integradora " + marca);
 
