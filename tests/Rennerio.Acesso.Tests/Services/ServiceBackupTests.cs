@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -44,6 +45,30 @@ namespace Rennerio.Acesso.Tests
 
                 Assert.Equal("conteudo do backup", File.ReadAllText(Path.Combine(destino, "20240102 030405.bak")));
             }
+        }
+
+        [Fact]
+        public void ArquivoBakSobePorSftp()
+        {
+            string pasta = Servico.PastaTemporaria(), destino = Path.Combine(pasta, "sftp"), raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(raiz, "stubs", "services"))) raiz = Path.GetDirectoryName(raiz);
+            int porta = StandIn.PortaLivre();
+            var sshd = Process.Start("bash", "\"" + Path.Combine(raiz, "stubs", "services", "sftp.sh") + "\" " + porta + " backupsftp segredo \"" + destino + "\"");
+            sshd.WaitForExit();
+            Assert.Equal(0, sshd.ExitCode);
+            try
+            {
+                Servico.Parametro(p => { p.HostFTP = "sftp://127.0.0.1"; p.PortaFTP = porta.ToString(); p.UsuarioFTP = "backupsftp"; p.SenhaFTP = "segredo"; });
+                var servico = Servico.Criar("ServiceBackup");
+                Servico.Definir(servico, "location", pasta + "/");
+                Servico.Definir(servico, "dataAtual", "20240102 030405");
+                File.WriteAllText(Path.Combine(pasta, "20240102 030405.bak"), "conteudo do backup");
+
+                Servico.Chamar(servico, "TransfereBKPViaFTP");
+
+                Assert.Equal("conteudo do backup", File.ReadAllText(Path.Combine(destino, "20240102 030405.bak")));
+            }
+            finally { Process.GetProcessById(int.Parse(File.ReadAllText("/run/sftp-stand-in-" + porta + "/sshd.pid").Trim())).Kill(); }
         }
     }
 }
