@@ -182,6 +182,24 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(morador.Nome, acesso.NomePessoa);
         }
 
+        [Fact]
+        public async Task AlphaLPR_placa_de_veiculo_cadastrado_grava_acesso()
+        {
+            api.Parametro();
+            string id = ApiFixture.Unico();
+            var camera = api.Salvar(new PRO_AlphaLPRDTO { Descricao = "LPR " + id, Serial = "ALPHA" + id, Host = "127.0.0.1", Porta = "80" });
+            var veiculo = api.Salvar(new APL_VeiculoDTO { Placa = "L" + id.Substring(0, 6), Marca = "FIAT", Modelo = "UNO", Cor = "PRATA", Unidade = id.Substring(0, 10), Bloco = "A" });
+
+            var alarme = new { AlarmInfoPlate = new { channel = 0, deviceName = "ALPHA-STANDIN", ipaddr = "127.0.0.1", serialno = camera.Serial, result = new { PlateResult = new { license = veiculo.Placa, confidence = 90, triggerType = 0, type = 1 } } } };
+            var resposta = await http.PostAsync("LPR", Json(alarme));
+            Assert.Equal(HttpStatusCode.OK, resposta.StatusCode);
+            Assert.Equal("Ok", (string)JObject.Parse(await resposta.Content.ReadAsStringAsync())["stream"]["info"]);
+
+            var acesso = UltimoAcesso(camera.Codigo, veiculo.CodigoVeiculo);
+            Assert.NotNull(acesso);
+            Assert.Equal(("LPR", "ENTRADA", veiculo.Placa, "FIAT - UNO - PRATA"), (acesso.TipoEquipamento, acesso.Observacao, acesso.Card, acesso.NomePessoa));
+        }
+
         private HttpRequestMessage Universal(HttpMethod metodo, string rota, string tokenUsuario, object corpo = null)
         {
             var pedido = new HttpRequestMessage(metodo, "universal/" + rota);
