@@ -200,6 +200,21 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(("LPR", "ENTRADA", veiculo.Placa, "FIAT - UNO - PRATA"), (acesso.TipoEquipamento, acesso.Observacao, acesso.Card, acesso.NomePessoa));
         }
 
+        [Fact]
+        public async Task IntelbrasLPR_placa_de_veiculo_cadastrado_grava_acesso()
+        {
+            string id = ApiFixture.Unico();
+            var camera = api.Salvar(new PRO_IntelbrasLPRDTO { Descricao = "LPR " + id, Serial = "INT" + id, Host = "127.0.0.1", Porta = "80", UltimoAcesso = new DateTime(2000, 1, 1) });
+            var veiculo = api.Salvar(new APL_VeiculoDTO { Placa = "I" + id.Substring(0, 6), Marca = "FIAT", Modelo = "UNO", Cor = "PRATA", Unidade = id.Substring(0, 10), Bloco = "A" });
+
+            var foto = new { Picture = new { Plate = new { PlateNumber = veiculo.Placa }, SnapInfo = new { DeviceID = camera.Serial } } };
+            Assert.Equal(HttpStatusCode.OK, (await http.PostAsync("Intelbras/LPR", Json(foto))).StatusCode);
+
+            var acesso = UltimoAcesso(camera.Codigo, 0);
+            Assert.NotNull(acesso);
+            Assert.Equal(("INTELBRAS - LPR", veiculo.Placa, veiculo.Unidade), (acesso.TipoEquipamento, acesso.NomePessoa, acesso.Unidade));
+        }
+
         private HttpRequestMessage Universal(HttpMethod metodo, string rota, string tokenUsuario, object corpo = null)
         {
             var pedido = new HttpRequestMessage(metodo, "universal/" + rota);
