@@ -652,6 +652,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
             {
                 using (csConexaoZKTerminal placa = new csConexaoZKTerminal(3, false))
                 {
+                    placa.Terminal = pTerminal;
                     if (placa.InicializaComRetorno())
                     {
                         return placa.Acionar(5);
