@@ -13,41 +13,13 @@ namespace Rennerio.Acesso.Framework.SDK
     public static class ControlDAntenaUHF
     {
         /// <summary>
-        /// Sends one synchronous request, using a new client built from the full URL, and
-        /// returns the response as it is; the caller must read the status, content and any
-        /// transport error from it. A null body sends the request with the header only.
+        /// The antenna takes the terminals' requests: both overloads are the terminal client's.
         /// </summary>
         public static IRestResponse RetornaWSControlID(string pURL, RestSharp.Method pTipoMetodo, object pObjetoBody = null)
-        {
-            RestClient client = new RestClient(pURL);
+            => ControlIDTerminalBiometrico.RetornaWSControlID(pURL, pTipoMetodo, pObjetoBody);
 
-            RestRequest request = new RestRequest(pTipoMetodo);
-            if (pObjetoBody != null)
-            {
-                request.AddJsonBody(pObjetoBody);
-            }
-            request.AddHeader("Content-Type", "application/json");
-            IRestResponse response = client.Execute(request);
-            return response;
-        }
-
-        /// <summary>
-        /// Works like the object overload but takes the body as text, which fits the JSON
-        /// strings built by Metodos. Passing a string variable selects this overload, and any
-        /// other type selects the one above.
-        /// </summary>
         public static IRestResponse RetornaWSControlID(string pURL, RestSharp.Method pTipoMetodo, string pObjetoBody = null)
-        {
-            RestClient client = new RestClient(pURL);
-            RestRequest request = new RestRequest(pTipoMetodo);
-            if (pObjetoBody != null)
-            {
-                request.AddJsonBody(pObjetoBody);
-            }
-            request.AddHeader("content-type", "application/json");
-            IRestResponse response = client.Execute(request);
-            return response;
-        }
+            => ControlIDTerminalBiometrico.RetornaWSControlID(pURL, pTipoMetodo, pObjetoBody);
 
         /// <summary>
         /// Credentials sent to the login endpoint; the lowercase property names become the JSON
@@ -350,38 +322,22 @@ namespace Rennerio.Acesso.Framework.SDK
         {
             public class ObjectsWS
             {
+                /// <summary>
+                /// The terminal client's JSON bodies, which the antenna reads the same way.
+                /// </summary>
                 public class Metodos
                 {
-                    /// <summary>
-                    /// Builds a body that names only the object, with no where clause.
-                    /// </summary>
                     public static string RetornaObjeto(string pObjeto)
-                    {
-                        return "{ \"object\":\"" + pObjeto + "\" }";
-                    }
-                    /// <summary>
-                    /// pValores is inserted as raw JSON and must already be a complete value,
-                    /// such as an array of objects.
-                    /// </summary>
+                        => ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.RetornaObjeto(pObjeto);
+
                     public static string GravarObjeto(string pObjeto, string pValores)
-                    {
-                        return "{\"object\":\"" + pObjeto + "\",\"values\":" + pValores + "}";
-                    }
-                    /// <summary>
-                    /// Modifica um objeto no equipamento
-                    /// </summary>
-                    /// <param name="pValores">Objeto json "{"valor":"teste"}"</param>
+                        => ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.GravarObjeto(pObjeto, pValores);
+
                     public static string ModificarObjeto(string pObjeto, string pValores, string pPropriedade, string pID)
-                    {
-                        // pID goes in without brackets, so it must be a single JSON value such
-                        // as 12, or bring its own brackets for a list.
-                        return "{\"object\":\"" + pObjeto + "\",\"values\":" + pValores + ",\"where\":{\"" + pObjeto + "\":{\"" + pPropriedade + "\":" + pID + "}}}";
-                    }
+                        => ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.ModificarObjeto(pObjeto, pValores, pPropriedade, pID);
+
                     public static string DestruirObjeto(string pObjeto, string pPropriedade, string pID)
-                    {
-                        // pID is inserted without brackets, just as in ModificarObjeto.
-                        return "{\"object\":\"" + pObjeto + "\",\"where\":{\"" + pObjeto + "\":{\"" + pPropriedade + "\":" + pID + "}}}";
-                    }
+                        => ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.DestruirObjeto(pObjeto, pPropriedade, pID);
                 }
             }
         }
