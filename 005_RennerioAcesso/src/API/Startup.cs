@@ -28,6 +28,13 @@ namespace Rennerio.Acesso.API
 {
     public class Startup
     {
+        // QueryOver's string.Contains (reports, name and plate searches) as LIKE '%x%'; registered once per process.
+        static Startup()
+        {
+            NHibernate.Impl.ExpressionProcessor.RegisterCustomMethodCall(() => "".Contains(""), m => NHibernate.Criterion.Restrictions.Like(
+                NHibernate.Impl.ExpressionProcessor.FindMemberProjection(m.Object).AsProjection(), (string)NHibernate.Impl.ExpressionProcessor.FindValue(m.Arguments[0]), NHibernate.Criterion.MatchMode.Anywhere));
+        }
+
         public Startup(IConfiguration configuration)
         {
             Configuration = configuration;

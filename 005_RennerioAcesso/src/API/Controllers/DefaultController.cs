@@ -1105,8 +1105,12 @@ namespace Rennerio.Acesso.API.Controllers
                             }
                         }
                     }
-                    HTML.Clear();
-                    return Ok();
+                    if (SendEmail(parametro, mail))
+                    {
+                        HTML.Clear();
+                        return Ok();
+                    }
+                    return BadRequest();
                 }
             }
             catch (Exception e)

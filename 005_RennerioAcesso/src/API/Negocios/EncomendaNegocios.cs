@@ -16,7 +16,7 @@ namespace Rennerio.Acesso.API.Negocios
 
         public List<APL_EncomendaDTO> retornaListaPorBlocoEUnidadeStatus(string bloco, string unidade, string status)
         {
-            return encomendaRepository.retornaListaPorBlocoEUnidadeStatus(bloco, unidade, status).ToList();
+            return encomendaRepository.retornaListaPorBlocoEUnidadeStatus(unidade, bloco, status).ToList();
         }
 
         public List<APL_EncomendaDTO> retornaListaEncomendasPorUnidadeEBloco(string unidade, string bloco)
