@@ -41,6 +41,7 @@ namespace Rennerio.Acesso.WindowsForms
                         {
                             CodigoCliente = s.CodigoCliente,
                             Unidade = s.Unidade,
+                            Bloco = _negocios.RetornaAutorizadoPorCodigo(s.CodigoPessoa)?.Bloco,
                             TipoEquipamento = s.TipoEquipamento,
                             CodigoEquipamento = s.CodigoEquipamento,
                             DescricaoEquipamento = s.DescricaoEquipamento,

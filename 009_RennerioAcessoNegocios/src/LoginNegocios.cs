@@ -27,7 +27,7 @@ namespace Rennerio.Acesso.Negocios
             ADM_UsuarioDTO usuario = null; 
             usuario = usuarioDAO.retornaUsuarioSistema();
             if (usuario == null)
-                usuarioDAO.salvarOuAtualizar(new ADM_UsuarioDTO("Master", "<MASTER_PASSWORD_HASH>", "SISTEMA", null, true));
+                usuarioDAO.salvarOuAtualizar(new ADM_UsuarioDTO("Master", "SYSTEM_PASSWORD_HASH_PLACEHOLDER", "SISTEMA", null, true));
 
             try
             {

@@ -261,7 +261,7 @@ namespace Rennerio.Acesso.Negocios
                         DateTime dataHoraInicial = new DateTime(diaFiltrado.Year, diaFiltrado.Month, diaFiltrado.Day, horaInicial.Hour, horaInicial.Minute, horaInicial.Second);
                         DateTime dataHoraFinal = new DateTime(diaFiltrado.Year, diaFiltrado.Month, diaFiltrado.Day, horaFinal.Hour, horaFinal.Minute, horaFinal.Second);
 
-                        List<PRO_AcessosDTO> acessos = RetornaAcessosPorData(dataHoraInicial, dataHoraFinal);
+                        List<PRO_AcessosDTO> acessos = acessosDAO.retornaListaPorDataHoraBetween(dataHoraInicial, dataHoraFinal);
 
                         listaAcessos.AddRange(acessos);
                     }

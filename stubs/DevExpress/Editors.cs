@@ -482,7 +482,8 @@ namespace DevExpress.XtraEditors
             applying = true;
             try
             {
-                if (value == null || base.DataSource == null) SelectedIndex = -1;
+                // twice: a bound ComboBox's first -1 moves its CurrencyManager, which cannot stand at -1, back to item 0
+                if (value == null || base.DataSource == null) { SelectedIndex = -1; SelectedIndex = -1; }
                 else if (string.IsNullOrEmpty(Properties.ValueMember)) SelectedItem = value;
                 else
                 {

@@ -21,12 +21,12 @@ namespace Rennerio.Acesso.DataAccess.Maps
             Property(p => p.Tipo, p => { Id(key => key.Tipo, key => { key.Generator(Generators.Assigned); key.Column("Codigo"); p.Length(35); }); });
             Property(p => p.CodigoPessoa, p => { Id(key => key.CodigoPessoa, key => { key.Generator(Generators.Assigned); key.Column("Codigo"); }); });
             Property(p => p.CodigoTemplate, p => { Id(key => key.CodigoTemplate, key => { key.Generator(Generators.Native); key.Column("Codigo"); }); });
-            // Template1 to Template4 have no length or SQL type set here, so they take
-            // NHibernate's default mapping for their type.
-            Property(p => p.Template1);
-            Property(p => p.Template2);
-            Property(p => p.Template3);
-            Property(p => p.Template4);
+            Id(key => key.CodigoTemplate, key => { key.Generator(Generators.Native); });
+            // varchar(MAX), as in the template map, so a whole template's text fits.
+            Property(p => p.Template1, p => { p.Column(c => { c.SqlType("varchar(MAX)"); }); });
+            Property(p => p.Template2, p => { p.Column(c => { c.SqlType("varchar(MAX)"); }); });
+            Property(p => p.Template3, p => { p.Column(c => { c.SqlType("varchar(MAX)"); }); });
+            Property(p => p.Template4, p => { p.Column(c => { c.SqlType("varchar(MAX)"); }); });
             // Each Dedo and Format column is limited to 30 characters, so longer text will not fit
             // a schema generated from this map.
             Property(p => p.Dedo1, p => p.Length(30));

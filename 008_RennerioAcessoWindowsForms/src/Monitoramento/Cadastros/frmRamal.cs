@@ -102,7 +102,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void btnExcluir_Click(object sender, EventArgs e)
         {
-            if (_negocios.SalvarOuAtualizarRamal())
+            if (_negocios.ExcluirRamal())
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Baixa dada com sucesso!", "Atenção");
             }

@@ -22,7 +22,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
-                var pessoas = this.pessoaDAO.retornaListaPorTipoPessoa("VISITANTE").FirstOrDefault();
+                var pessoas = this.pessoaDAO.retornaListaPorTipoCadastro("VISITANTE").FirstOrDefault();
                 if (pessoas != null)
                 {
                     return pessoas;

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess;
+using Rennerio.Acesso.Interfaces;
+using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
+using Rennerio.Acesso.Negocios;
+using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
+using Rennerio.Acesso.Tests.Forms;
+using Rennerio.Acesso.Tests.Menus;
+using Rennerio.Acesso.WindowsForms;
+using Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros;
+using Rennerio.Acesso.WindowsForms.Processador.Cadastros;
+using Xunit;
+
+namespace Rennerio.Acesso.Tests
+{
+    // Issue 21: client jobs that gave a wrong result when used from the menu.
+    public class ClienteCorrecoesTests
+    {
+        class RelatorioViewFalsa : IRelatorioView { }
+
+        class TemplateMaoViewFalsa : ITemplateMaoView
+        {
+            public APL_PessoaDTO Pessoa { get; set; }
+            public APL_TemplateMaoDTO Template { get; set; }
+            public List<APL_TemplateMaoDTO> ListaTemplate { get; set; }
+        }
+
+        [Fact]
+        public void RelatorioComFiltroDeHorarioTrazSoOsAcessosDoHorario()
+        {
+            string pessoa = Operador.Unico("HORARIO ");
+            var dia = new DateTime(2001, 1, 1).AddDays(new Random().Next(0, 3000));
+            new PRO_AcessosDAO().salvarOuAtualizar(new PRO_AcessosDTO { NomePessoa = pessoa, DataHora = dia.AddHours(11.5), DataHoraGerou = dia });
+            new PRO_AcessosDAO().salvarOuAtualizar(new PRO_AcessosDTO { NomePessoa = pessoa, DataHora = dia.AddHours(15), DataHoraGerou = dia });
+
+            var acessos = new RelatorioNegocios(new RelatorioViewFalsa()).RetornaAcessosPorPeriodo(dia, dia.AddHours(23.9), "11:00", "12:00", new List<string>());
+
+            Assert.Equal(new[] { dia.AddHours(11.5) }, acessos.Where(a => a.NomePessoa == pessoa).Select(a => a.DataHora));
+        }
+
+        [Fact]
+        public void RamalExcluidoSaiDoCadastro()
+        {
+            Operador.Entrar();
+            string descricao = Operador.Unico("RAMAL ");
+            var ramal = new APL_RamalDAO().salvarOuAtualizar(new APL_RamalDTO { Descricao = descricao, Ramal = "10" });
+            string erro = null;
+            Telas.Rodar(() => erro = Telas.Abrir("frmRamal", () => new frmRamal(0), f => { ((frmRamal)f).Ramal = ramal; Telas.Clicar(f, "btnExcluir_Click"); }));
+            Assert.Null(erro);
+            Assert.DoesNotContain(new APL_RamalDAO().retornaTodos(), r => r.Descricao == descricao);
+        }
+
+        [Fact]
+        public void CartaoDeVisitanteSalvoApareceAoReabrir()
+        {
+            Operador.Entrar();
+            string code = Operador.Unico("C");
+            bool listado = false;
+            Telas.Rodar(() =>
+            {
+                Assert.Null(Telas.Abrir("frmDispositivoVisitante", () => new frmDispositivoVisitante(), f => { Telas.Campo<TextEdit>(f, "txtCode").Text = code; Telas.Clicar(f, "btnSalvar_Click"); }));
+                Assert.Null(Telas.Abrir("frmDispositivoVisitante", () => new frmDispositivoVisitante(), f => listado = Telas.Linhas(f).Any(l => Telas.Contem(l, code))));
+            });
+            Assert.True(listado);
+        }
+
+        [Fact]
+        public void TemplateDaMaoColetadoEGravado()
+        {
+            Operador.Entrar();
+            var pessoa = new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", Operador.Unico("MAO "), 0));
+            var view = new TemplateMaoViewFalsa { Pessoa = pessoa };
+            // A Morpho PK_COMP template as the terminal gives it: 256 bytes in Base64.
+            string template = Convert.ToBase64String(Enumerable.Range(0, 256).Select(i => (byte)i).ToArray());
+            var mao = new APL_TemplateMaoDTO { CodigoPessoa = pessoa.CodigoPessoa, Tipo = "DIREITA", Template1 = template, Dedo1 = "FINGER_RIGHT_INDEX", Format1 = "MORPHO_PK_COMP" };
+
+            Assert.True(new TemplateMaoNegocios(view).SalvarOuAtualizarTemplate(mao));
+            Assert.Equal(template, new TemplateMaoNegocios(view).RetornaTemplatePeloLado("DIREITA").Template1);
+        }
+
+        [Fact]
+        public void LoginNaoCriaOutroUsuarioMaster()
+        {
+            Operador.Entrar();
+            int antes = new ADM_UsuarioDAO().retornaTodos().Count(u => u.NomeUsuario == "Master");
+            Operador.Entrar();
+            Assert.Equal(antes, new ADM_UsuarioDAO().retornaTodos().Count(u => u.NomeUsuario == "Master"));
+        }
+
+        [Fact]
+        public void UltimoEventoTrazOBlocoDaPessoa()
+        {
+            Operador.Entrar();
+            string nome = Operador.Unico("EVENTO ");
+            var pessoa = new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", nome, 0) { Bloco = "B7", Unidade = "701" });
+            var menu = Tela.Abrir(() => new frmMenuPrincipal());
+            try
+            {
+                new APL_EventoDAO().salvarOuAtualizar(new APL_EventoDTO { CodigoCliente = 1, Unidade = "701", CodigoPessoa = pessoa.CodigoPessoa, NomePessoa = nome, DataHora = DateTime.Now, TipoEvento = "E001", TipoEquipamento = "Control ID - Terminal Biométrico", DescricaoEquipamento = "PORTA" });
+
+                var gvAcessos = Tela.Campo<GridView>(menu, "gvAcessos");
+                Tela.Esperar(() => Tela.Ler(menu, () => Enumerable.Range(0, gvAcessos.RowCount).Select(i => (PRO_AcessosDTO)gvAcessos.GetRow(i)).Any(a => a.NomePessoa == nome && a.Bloco == "B7")),
+                    "o evento não chegou com o bloco da pessoa");
+            }
+            finally { Tela.Fechar(menu); }
+        }
+
+        [Fact]
+        public void UsuarioSalvoSemPerfilFicaSemPerfil()
+        {
+            Operador.Entrar();
+            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL ") });
+            string comPerfil = Operador.Unico("COMPERFIL"), semPerfil = Operador.Unico("SEMPERFIL");
+            string erro = null;
+            Telas.Rodar(() => erro = Telas.Abrir("frmUsuario", () => new frmUsuario(), f =>
+            {
+                // The operator saves one user with a profile chosen, then the next without choosing one.
+                Telas.Campo<TextEdit>(f, "txtNomeUsuario").Text = comPerfil;
+                Telas.Campo<TextEdit>(f, "txtSenha").Text = "senha1";
+                Telas.Campo<LookUpEdit>(f, "luPerfil").EditValue = perfil.CodigoPerfil;
+                Telas.Clicar(f, "btnSalvar_Click");
+                Telas.Campo<TextEdit>(f, "txtNomeUsuario").Text = semPerfil;
+                Telas.Campo<TextEdit>(f, "txtSenha").Text = "senha1";
+                Telas.Clicar(f, "btnSalvar_Click");
+            }));
+            Assert.Null(erro);
+            Assert.Equal(perfil.CodigoPerfil, new ADM_UsuarioDAO().retornaPorUsuario(comPerfil).Perfil.CodigoPerfil);
+            Assert.Null(new ADM_UsuarioDAO().retornaPorUsuario(semPerfil).Perfil);
+        }
+    }
+}
