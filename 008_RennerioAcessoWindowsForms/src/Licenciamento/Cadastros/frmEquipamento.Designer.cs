@@ -221,6 +221,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
             this.btnLimpar.Size = new System.Drawing.Size(86, 24);
             this.btnLimpar.TabIndex = 3;
             this.btnLimpar.Text = "LIMPAR";
+            this.btnLimpar.Click += new System.EventHandler(this.btnLimpar_Click);
             // 
             // btnExcluir
             // 
@@ -231,6 +232,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
             this.btnExcluir.Size = new System.Drawing.Size(86, 24);
             this.btnExcluir.TabIndex = 4;
             this.btnExcluir.Text = "EXCLUIR";
+            this.btnExcluir.Click += new System.EventHandler(this.btnExcluir_Click);
             // 
             // btnValidar
             // 
@@ -310,6 +312,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
             this.gvEquipamento.OptionsView.ShowGroupPanel = false;
             this.gvEquipamento.OptionsView.ShowViewCaption = true;
             this.gvEquipamento.ViewCaption = "LISTA DE EQUIPAMENTOS";
+            this.gvEquipamento.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gvEquipamento_RowClick);
             // 
             // colCodigoEquipamento
             // 

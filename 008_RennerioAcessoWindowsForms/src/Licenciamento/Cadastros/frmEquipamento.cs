@@ -286,9 +286,36 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
 
         }
 
-        private void gcEquipamentos_Click(object sender, EventArgs e)
+        private void btnLimpar_Click(object sender, EventArgs e)
         {
+            Equipamento = null;
+        }
 
+        private void btnExcluir_Click(object sender, EventArgs e)
+        {
+            if (_negocios.ExcluirEquipamento())
+            {
+                _negocios.RetornaListaEquipamento();
+                Equipamento = null;
+                XtraMessageBox.Show("Excluido com sucesso!", "Atenção");
+            }
+            else
+            {
+                XtraMessageBox.Show("Erro ao excluir!", "Atenção");
+            }
+        }
+
+        private void gvEquipamento_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
+        {
+            if (e.RowHandle < 0)
+            {
+                return;
+            }
+
+            if (e.Clicks == 2 && e.Button == MouseButtons.Left)
+            {
+                Equipamento = (EquipamentoDTO)gvEquipamento.GetRow(e.RowHandle);
+            }
         }
     }
 }

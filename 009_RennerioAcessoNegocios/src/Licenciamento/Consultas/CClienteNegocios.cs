@@ -3,7 +3,7 @@ using Rennerio.Acesso.Negocios.Licenciamento.LBase;
 
 namespace Rennerio.Acesso.Negocios.Licenciamento.Consultas
 {
-    public class CClienteNegocios : Base<ICClienteView>
+    public class CClienteNegocios : LBase<ICClienteView>
     {
         public CClienteNegocios(ICClienteView view) : base(view)
         {

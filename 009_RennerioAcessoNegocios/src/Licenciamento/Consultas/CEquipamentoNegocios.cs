@@ -3,7 +3,7 @@ using Rennerio.Acesso.Negocios.Licenciamento.LBase;
 
 namespace Rennerio.Acesso.Negocios.Licenciamento.Consultas
 {
-    public class CEquipamentoNegocios : Base<ICEquipamentoView>
+    public class CEquipamentoNegocios : LBase<ICEquipamentoView>
     {
         public CEquipamentoNegocios(ICEquipamentoView view) : base(view)
         {

@@ -3,7 +3,7 @@ using Rennerio.Acesso.Negocios.Licenciamento.LBase;
 
 namespace Rennerio.Acesso.Negocios.Licenciamento.Consultas
 {
-    public class CIntegradorNegocios : Base<ICIntegradorView>
+    public class CIntegradorNegocios : LBase<ICIntegradorView>
     {
         public CIntegradorNegocios(ICIntegradorView view) : base(view)
         {
