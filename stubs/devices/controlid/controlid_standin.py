@@ -10,8 +10,8 @@ Framework.SDK.ControlIDTerminalBiometrico / ControlDAntenaUHF. Not the vendor's 
   10 (portal opened through the API); identify.fcgi?user_id=N (or card=V) stands for a person at the
   reader: event 7 when the user exists and is inside begin_time/end_time, else 3 (or 6 when expired).
   Each access log is pushed to the monitor set by set_configuration.fcgi ({"monitor":{hostname,port,
-  path}}) as one JSON line {"object_changes":[...],"device_id":...}, the form the Processador and
-  the API's api/notification/dao read.
+  path}}) as one JSON line {"object_changes":[...],"device_id":...} POSTed to <path>/dao (path
+  "api/notification" when none is set, as on the device), the form the Processador and the API read.
 - remote_enroll.fcgi/enroller_state.fcgi, user_set_image.fcgi, set_system_time.fcgi,
   logo_change.fcgi, system_information.fcgi answer from what was sent.
 
@@ -55,7 +55,7 @@ def push_to_monitor(values, obj="access_logs"):
         return
     line = json.dumps({"object_changes": [{"object": obj, "type": "inserted", "values": values}],
                        "device_id": str(ARGS.device_id)})
-    path = "/" + (MONITOR.get("path") or "").lstrip("/")
+    path = "/%s/dao" % (MONITOR.get("path") or "api/notification").strip("/")  # the device's default path
     host = MONITOR.get("hostname") or "127.0.0.1"
     req = ("POST %s HTTP/1.1\r\nHost: %s\r\nContent-Type: application/json\r\nContent-Length: %d\r\n\r\n%s\n"
            % (path, host, len(line) + 1, line)).encode()

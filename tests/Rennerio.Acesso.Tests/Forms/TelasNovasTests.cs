@@ -78,6 +78,13 @@ namespace Rennerio.Acesso.Tests.Forms
                     return new APL_PessoaDAO().retornaPorCodigo(morador.CodigoPessoa).Email == m + "@app";
                 });
                 Salvar("frmCameraIP", () => new frmCameraIP(MarcasCameraIP.DAHUA, 0), f => f.CameraIP = new PRO_CameraIPDTO { Descricao = "CAMERA " + m, Host = "127.0.0.1", Porta = "1" });
+                Verificar("frmCameraIP (edição)", () => new frmCameraIP(MarcasCameraIP.DAHUA, 0), f =>
+                {
+                    f.CameraIP = Telas.Linhas(f).Cast<PRO_CameraIPDTO>().Single(c => c.Descricao == "CAMERA " + m);
+                    Telas.Campo<TextEdit>(f, "txtFuncao").Text = "LPR";
+                    Telas.Clicar(f, "btnSalvar_Click");
+                    return new PRO_CameraIPDAO().retornaTodos().Single(c => c.Descricao == "CAMERA " + m).Funcao == "LPR";
+                });
                 Salvar("frmIntelbrasLPR", () => new frmIntelbrasLPR(), f => f.LPR = new PRO_IntelbrasLPRDTO { Descricao = "LPR " + m, Host = "127.0.0.1", Porta = "1" });
                 Salvar("frmNUCSemParar", () => new frmNUCSemParar(), f => f.NUC = new PRO_NUCSemPararDTO { Descricao = "NUC " + m, Host = "127.0.0.1", Porta = "1" });
                 Salvar("frmPlacaBravasModulo", () => new frmPlacaBravasModulo(rota.CodigoRota), f => f.Modulo = new PRO_PlacaBravasModuloDTO { Descricao = "MODULO " + m });

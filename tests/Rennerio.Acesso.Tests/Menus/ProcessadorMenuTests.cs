@@ -36,6 +36,70 @@ namespace Rennerio.Acesso.Tests.Menus
             return Path.Combine(pasta.FullName, "stubs", caminho);
         }
 
+        // The menu binds UDP 7550 when built; another test may hold it for a moment.
+        static MenuProcessador Menu()
+        {
+            for (int i = 0; ; i++)
+                try { return new MenuProcessador(); }
+                catch (SocketException) when (i < 100) { System.Threading.Thread.Sleep(200); }
+        }
+
+        [Fact]
+        public void AbaAcessosListaAsLinhasGravadas()
+        {
+            var menu = Menu();
+            try
+            {
+                string pessoa = Operador.Unico("ACESSO ");
+                new PRO_AcessosDAO().salvarOuAtualizar(new PRO_AcessosDTO { CodigoCliente = 1, TipoEquipamento = "Control ID - Terminal", NomePessoa = pessoa, DataHora = DateTime.Now, DataHoraGerou = DateTime.Now });
+                typeof(MenuProcessador).GetMethod("tmrAcessos_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { null, EventArgs.Empty });
+                Assert.Contains(Tela.Campo<System.Windows.Forms.BindingSource>(menu, "BSAcessosDTO").Cast<PRO_AcessosDTO>(), a => a.NomePessoa == pessoa);
+            }
+            finally { Tela.Campo<UdpClient>(menu, "serverUDP").Close(); }
+        }
+
+        // Nobody logs in to the Processador: its monitor thread saves the terminal's serial and sets the monitor to the
+        // API (ADM_Parametro UsuarioAPI:SenhaAPI, here a listener of the test's), where the terminal then posts its accesses.
+        [Fact]
+        public void MonitorDoTerminalControlIDApontaParaAApiSemUsuarioLogado()
+        {
+            int porta = PortaLivre(), api = PortaLivre(), serial = new Random().Next(100000, int.MaxValue);
+            var logado = Memoria.usuarioLogado;
+            Memoria.usuarioLogado = null;
+            MenuProcessador menu = null;
+            using (var ouvinte = new HttpListener())
+            using (new Aparelho("controlid/controlid_standin.py", "--port " + porta + " --device-id " + serial, porta))
+                try
+                {
+                    ouvinte.Prefixes.Add("http://127.0.0.1:" + api + "/");
+                    ouvinte.Start();
+                    var chamada = ouvinte.GetContextAsync();
+                    Servico.Parametro(p => { p.UsuarioAPI = "127.0.0.1"; p.SenhaAPI = api.ToString(); });
+                    new PRO_TerminalBiometricoDAO().salvarOuAtualizar(new PRO_TerminalBiometricoDTO(Util.MarcasTermBiometrico.CONTROLID)
+                    { CodigoCliente = 1, Descricao = "ControlID monitor", Host = "127.0.0.1", Porta = porta.ToString(), Usuario = "admin", Senha = "admin", UltimoEvento = DateTime.Now });
+
+                    menu = Menu();
+                    new System.Threading.Thread(menu.SetCentralMonitoramentoControlID) { IsBackground = true }.Start();
+
+                    // A person at the reader until the monitor is set and the terminal posts the access.
+                    using (var web = new WebClient())
+                        Tela.Esperar(() =>
+                        {
+                            string url = "http://127.0.0.1:" + porta + "/", sessao = JsonConvert.DeserializeAnonymousType(web.UploadString(url + "login.fcgi", "{\"login\":\"admin\",\"password\":\"admin\"}"), new { session = "" }).session;
+                            web.UploadString(url + "identify.fcgi?session=" + sessao + "&user_id=1", "");
+                            return chamada.Wait(1000);
+                        }, "o terminal não enviou o acesso ao monitor", 60);
+                    var pedido = chamada.Result.Request;
+                    Assert.Equal("/api/notification/dao", pedido.Url.AbsolutePath);
+                    Assert.Contains("\"device_id\": \"" + serial + "\"", new StreamReader(pedido.InputStream).ReadToEnd());
+                }
+                finally
+                {
+                    Memoria.usuarioLogado = logado;
+                    if (menu != null) Tela.Campo<UdpClient>(menu, "serverUDP").Close();
+                }
+        }
+
         [Fact]
         public void AcionarRecebidoNaPorta7550AbreOReleDaPlacaLinear()
         {

@@ -1411,7 +1411,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
         {
             try
             {
-                List<PRO_AcessosDTO> listaAcessos = null;
+                List<PRO_AcessosDTO> listaAcessos = _negocios.RetornaAcessos();
 
                 if (listaAcessos != null && listaAcessos.Count > 0)
                 {

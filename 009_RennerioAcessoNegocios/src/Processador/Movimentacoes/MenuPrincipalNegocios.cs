@@ -139,7 +139,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }   
 
             this.terminalBiometricoDAO.salvarOuAtualizar(pTerminalDTO);
-            GravarLog(pTerminalDTO, UsuarioLogado.NomeUsuario, "CADASTRO - TERMINAL",  CodigoTerminal_logStr);
+            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - TERMINAL",  CodigoTerminal_logStr);
         }
 
         public void SalvarOuAtualizarAntena(PRO_AntenaUHFDTO pAntenaDTO)
@@ -154,7 +154,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }
 
             this.antenaUHFDAO.salvarOuAtualizar(pAntenaDTO);
-            GravarLog(pAntenaDTO, UsuarioLogado.NomeUsuario,"CADASTRO - ANTENA", CodigoAntena_logStr);
+            GravarLog(pAntenaDTO, UsuarioLogado?.NomeUsuario,"CADASTRO - ANTENA", CodigoAntena_logStr);
         }
 
         public void SalvarOuAtualizarFacial(PRO_LeitorFacialDTO pTerminalDTO)
@@ -185,7 +185,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             }
 
             this.catracaDAO.salvarOuAtualizar(pCatraca);
-            GravarLog(pCatraca, UsuarioLogado.NomeUsuario, "CADASTRO - CATRACA", CodigoCatraca_logStr);
+            GravarLog(pCatraca, UsuarioLogado?.NomeUsuario, "CADASTRO - CATRACA", CodigoCatraca_logStr);
         }
 
         public void SalvarOuAtualizarParametros(string pHost)
