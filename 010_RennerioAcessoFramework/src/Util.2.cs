@@ -1,11 +1,13 @@
 /*
  * Util (net48 half): images as Base64 strings, the machine's disk id for the licence check, and the
  * e-mail/SMS tests of frmConfiguracaoInicial (the same sending as Negocios Base.EnviaEmail/EnviaSMSTake/
- * EnviaSMSSendPulse, with the settings passed in instead of read from ADM_Parametro).
+ * EnviaSMSSendPulse, with the settings passed in instead of read from ADM_Parametro). SendPulse's token URL is the
+ * appSettings key "UrlTokenSendPulse" when the exe's config names one (a run points it at a local stand-in).
  */
 using Newtonsoft.Json;
 using RestSharp;
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -228,7 +230,7 @@ namespace Rennerio.Acesso.Framework
             try
             {
                 var pTelefoneWhats = SomenteDigitosTelefone(pTelefone);
-                var client = new RestClient("https://api.sendpulse.com/oauth/access_token");
+                var client = new RestClient(ConfigurationManager.AppSettings["UrlTokenSendPulse"] ?? "https://api.sendpulse.com/oauth/access_token");
 
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("content-type", "application/json");

@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # Stand-in for the FTP server ServiceBackup uploads the .bak to (ADM_Parametro HostFTP/PortaFTP/UsuarioFTP/SenhaFTP):
 # a small FTP server on 127.0.0.1 (passive mode, binary) that checks the one user/password it is given and stores
-# each STOR under --dir with the name sent.
+# each STOR under --dir with the name sent; NLST (F12 > BACKUP "VALIDAR FTP") lists what --dir holds.
 import argparse, os, socket, socketserver
 
 class Sessao(socketserver.StreamRequestHandler):
@@ -58,6 +58,12 @@ class Sessao(socketserver.StreamRequestHandler):
                         f.write(b)
                 dados.close(); passivo.close(); passivo = None
                 self.responder("226 Transfer complete")
+            elif verbo == "NLST" and passivo:
+                self.responder("150 Here comes the directory listing")
+                dados, _ = passivo.accept()
+                dados.sendall("".join(nome + "\r\n" for nome in sorted(os.listdir(self.server.pasta))).encode("utf-8"))
+                dados.close(); passivo.close(); passivo = None
+                self.responder("226 Directory send OK")
             else:
                 self.responder("502 Command not implemented")
 

@@ -3289,7 +3289,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                client = new RestClient("https://onesignal.com/api/v1/notifications");
+                client = new RestClient((((IConfiguration)HttpContext?.RequestServices.GetService(typeof(IConfiguration)))?["UrlOneSignal"] ?? "https://onesignal.com") + "/api/v1/notifications");
                 request = new RestRequest(Method.POST);
 
                 request.AddHeader("Authorization", "Basic <ONESIGNAL_REST_API_KEY>");

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
@@ -139,7 +140,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             placa = placa.Replace("-", "");
             placa = placa.Replace(" ", "");
-            var client = new RestClient("https://prod.apisemparar.com.br/condominio/v3/consultarIdentificador");
+            var client = new RestClient((ConfigurationManager.AppSettings["UrlSemParar"] ?? "https://prod.apisemparar.com.br") + "/condominio/v3/consultarIdentificador");
             var request = new RestRequest(Method.POST);
             request.AddHeader("x-api-key", "YOUR_SEMPARAR_API_KEY");            
             string json= @"{""placa"":""" + placa + @"""}";
@@ -165,7 +166,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             var p = this.ParametroDTO;
             var veiculo = this.veiculoDAO.retornaPorCodigo(pCodigoVeiculoDTO);
             var pessoa = this.pessoaDAO.retornaPorCodigo(veiculo.SCondPessoa);            
-            var client = new RestClient("https://prod.apisemparar.com.br/condominio/v3/salvarCliente");
+            var client = new RestClient((ConfigurationManager.AppSettings["UrlSemParar"] ?? "https://prod.apisemparar.com.br") + "/condominio/v3/salvarCliente");
             var request = new RestRequest(Method.POST);
             request.AddHeader("x-api-key", "YOUR_SEMPARAR_API_KEY");            
             String ddd = "";

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using System.Linq;
@@ -240,7 +241,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             try
             {
-                var client = new RestClient("https://api.liberadoapp.com/basic-person");
+                var client = new RestClient((ConfigurationManager.AppSettings["UrlLiberadoAPI"] ?? "https://api.liberadoapp.com") + "/basic-person");
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("api-key",ParametroDTO.KeyLiberado);
                 request.AddHeader("Content-Type", "application/json");
@@ -274,7 +275,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
-                var client = new RestClient("https://integration.liberadoapp.com/advanced-person");
+                var client = new RestClient((ConfigurationManager.AppSettings["UrlLiberadoIntegracao"] ?? "https://integration.liberadoapp.com") + "/advanced-person");
                 var request = new RestRequest(Method.POST);                
                 request.AddHeader("api-key", ParametroDTO.KeyLiberado);
                 request.AddHeader("Content-Type", "application/json");
@@ -330,7 +331,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
-                var client = new RestClient("https://integration.liberadoapp.com/basic-person");
+                var client = new RestClient((ConfigurationManager.AppSettings["UrlLiberadoIntegracao"] ?? "https://integration.liberadoapp.com") + "/basic-person");
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("api-key", ParametroDTO.KeyLiberado);
                 request.AddHeader("Content-Type", "application/json");
