@@ -329,7 +329,7 @@ namespace Rennerio.Acesso.Negocios
                         pTelefoneWhats += caracter.ToString();
                     }
                 }
-                client = new RestClient("https://api.sendpulse.com/oauth/access_token");
+                client = new RestClient(System.Configuration.ConfigurationManager.AppSettings["UrlTokenSendPulse"] ?? "https://api.sendpulse.com/oauth/access_token");
 
                 request = new RestRequest(Method.POST);
                 request.AddHeader("content-type", "application/json");

@@ -1,8 +1,8 @@
 /*
  * Generic data-access base that loads, lists, pages, counts, saves and deletes one entity type
- * through the session ManagerSession keeps for the current web request or call context. The
- * constructor captures that session once. Every read of Sessao clears it before returning the
- * context's current session, so entities loaded by earlier calls are no longer tracked. Read
+ * through the session ManagerSession keeps for the current web request or call context. Every read
+ * of Sessao clears the context's current session before returning it, so entities loaded by earlier
+ * calls are no longer tracked, whichever context built the DAO. Read
  * methods turn failures into null, zero or default values, while write methods rethrow.
  */
 using NHibernate;
@@ -52,8 +52,9 @@ namespace Rennerio.Acesso.DataAccess.Base
                 // Clearing first drops every entity tracked by earlier calls. Callers that need
                 // one session across several steps must hold the returned value, as the save
                 // methods do.
-                sessao.Clear();
-                return this.GetSession;
+                ISession atual = this.GetSession;
+                atual.Clear();
+                return atual;
             }
         }
 

@@ -10,6 +10,8 @@ using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Framework.SDK;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
+using Rennerio.Acesso.Negocios.Processador.Cadastros;
+using Rennerio.Acesso.Tests.Menus;
 using Rennerio.Acesso.WindowsForms;
 using Rennerio.Acesso.WindowsForms.Monitoramento;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros;
@@ -78,13 +80,6 @@ namespace Rennerio.Acesso.Tests.Forms
                     return new APL_PessoaDAO().retornaPorCodigo(morador.CodigoPessoa).Email == m + "@app";
                 });
                 Salvar("frmCameraIP", () => new frmCameraIP(MarcasCameraIP.DAHUA, 0), f => f.CameraIP = new PRO_CameraIPDTO { Descricao = "CAMERA " + m, Host = "127.0.0.1", Porta = "1" });
-                Verificar("frmCameraIP (edição)", () => new frmCameraIP(MarcasCameraIP.DAHUA, 0), f =>
-                {
-                    f.CameraIP = Telas.Linhas(f).Cast<PRO_CameraIPDTO>().Single(c => c.Descricao == "CAMERA " + m);
-                    Telas.Campo<TextEdit>(f, "txtFuncao").Text = "LPR";
-                    Telas.Clicar(f, "btnSalvar_Click");
-                    return new PRO_CameraIPDAO().retornaTodos().Single(c => c.Descricao == "CAMERA " + m).Funcao == "LPR";
-                });
                 Salvar("frmIntelbrasLPR", () => new frmIntelbrasLPR(), f => f.LPR = new PRO_IntelbrasLPRDTO { Descricao = "LPR " + m, Host = "127.0.0.1", Porta = "1" });
                 Salvar("frmNUCSemParar", () => new frmNUCSemParar(), f => f.NUC = new PRO_NUCSemPararDTO { Descricao = "NUC " + m, Host = "127.0.0.1", Porta = "1" });
                 Salvar("frmPlacaBravasModulo", () => new frmPlacaBravasModulo(rota.CodigoRota), f => f.Modulo = new PRO_PlacaBravasModuloDTO { Descricao = "MODULO " + m });
@@ -118,6 +113,26 @@ namespace Rennerio.Acesso.Tests.Forms
             });
 
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
+        }
+
+        // A saved camera edited by a call that reaches the open screen from another thread (Control.Invoke): the DAOs'
+        // session is the caller's context's, so the row read for the log must not stay beside the one saved.
+        [Fact]
+        public void CameraSalvaEditadaPorInvokeEGravada()
+        {
+            Operador.Entrar();
+            string m = Operador.Unico("C");
+            new PRO_CameraIPDAO().salvarOuAtualizar(new PRO_CameraIPDTO { Descricao = "CAM " + m, Host = "127.0.0.1", Porta = "1", Marca = "DAHUA" });
+            var f = Tela.Abrir(() => new frmCameraIP(MarcasCameraIP.DAHUA, 0));
+            bool salvo = Tela.Ler(f, () =>
+            {
+                f.CameraIP = Telas.Linhas(f).Cast<PRO_CameraIPDTO>().Single(c => c.Descricao == "CAM " + m);
+                Telas.Campo<TextEdit>(f, "txtFuncao").Text = "LPR";
+                return Telas.Campo<CameraIPNegocios>(f, "_negocios").SalvarOuAtualizarCameraIP();
+            });
+            Tela.Fechar(f);
+            Assert.True(salvo);
+            Assert.Equal("LPR", new PRO_CameraIPDAO().retornaTodos().Single(c => c.Descricao == "CAM " + m).Funcao);
         }
     }
 }

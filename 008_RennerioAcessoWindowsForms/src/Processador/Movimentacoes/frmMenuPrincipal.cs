@@ -967,6 +967,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
             {
                 Conexao conexao = new Conexao();
 
+                conexao.TipoEquipamento = "CONTROLID-SETMONITORMAENTO-ANTENAUHF";
+
+                conexao.ObjetoThread = new Thread(SetCentralMonitoramentoControlIDAntenaUHF);
+
+                conexao.ObjetoThread.Start();
+
                 ListaConexoes.Add(conexao);
             }
             catch (Exception exc)
