@@ -4,8 +4,8 @@
 # "Bearer <token>". The JPEG image is decoded (its size read from its frame header) and the document's
 # fields are computed from its bytes: RG and CPF (with its check digits) from their digest, names spelt from it,
 # a birth date from it. A body that holds no JPEG image is answered 400. Each reading is kept in --dir/leituras.jsonl.
-import argparse, base64, binascii, datetime, hashlib, json, os, struct
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import base64, binascii, datetime, hashlib, json, os, struct
+from servico_json import ServicoJson, servidor
 
 # Width and height from a JPEG's frame header (the client sends its photos as JPEG), None for anything else.
 def tamanho(b):
@@ -27,15 +27,7 @@ def cpf(base):
         base += str(resto)
     return base
 
-class BigData(BaseHTTPRequestHandler):
-    def responder(self, status, corpo):
-        dados = json.dumps(corpo).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
-
+class BigData(ServicoJson):
     def do_POST(self):
         if not (self.headers.get("Authorization") or "").startswith("Bearer ") or len(self.headers["Authorization"]) < 8:
             return self.responder(401, {"message": "token required"})
@@ -60,15 +52,6 @@ class BigData(BaseHTTPRequestHandler):
             f.write(json.dumps(resposta) + "\n")
         self.responder(200, resposta)
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8098)
-    a.add_argument("--dir", default="bigdata")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), BigData)
-    s.pasta = o.dir
+    s = servidor(BigData, 8098, "bigdata")
     s.serve_forever()

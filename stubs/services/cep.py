@@ -2,15 +2,15 @@
 # Stand-in for the CEP (Brazilian postcode) lookup service, ViaCEP (appSettings UrlConsultaCEP, F12 > Cep):
 # GET <base>/<8 digits>/json/ answers the address of that CEP: the state from the CEP's leading digits (the postal
 # regions), street, district and town named after the CEP's own digits. Each lookup is kept in --dir/consultas.jsonl.
-import argparse, json, os, re
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import json, os, re
+from servico_json import ServicoJson, servidor
 
 # Upper bound of the CEP's first two digits -> state.
 FAIXAS = ((19, "SP"), (28, "RJ"), (29, "ES"), (39, "MG"), (48, "BA"), (49, "SE"), (56, "PE"), (57, "AL"), (58, "PB"),
           (59, "RN"), (63, "CE"), (64, "PI"), (65, "MA"), (68, "PA"), (69, "AM"), (72, "DF"), (76, "GO"), (77, "TO"),
           (78, "MT"), (79, "MS"), (87, "PR"), (89, "SC"), (99, "RS"))
 
-class Cep(BaseHTTPRequestHandler):
+class Cep(ServicoJson):
     def responder(self, status, corpo):
         dados = json.dumps(corpo, ensure_ascii=False).encode("utf-8")
         self.send_response(status)
@@ -32,15 +32,6 @@ class Cep(BaseHTTPRequestHandler):
             f.write(json.dumps({"cep": d, "resposta": resposta}, ensure_ascii=False) + "\n")
         self.responder(200, resposta)
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8096)
-    a.add_argument("--dir", default="cep")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), Cep)
-    s.pasta = o.dir
+    s = servidor(Cep, 8096, "cep")
     s.serve_forever()

@@ -6,8 +6,8 @@
 # - POST advanced-person {document: {rg, cnh: {frontal, back}}, face} of "data:image/...;base64," images: each image
 #   is decoded and its size kept; answered with an id and the sizes, 400 when no document image decodes.
 # Every call is kept in --dir/chamadas.jsonl.
-import argparse, base64, binascii, hashlib, json, os
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import base64, binascii, hashlib, json, os
+from servico_json import ServicoJson, servidor
 
 def cpf_valido(d):
     if len(d) != 11 or not d.isdigit() or len(set(d)) == 1:
@@ -23,15 +23,7 @@ def tamanho(url):
     except (IndexError, binascii.Error):
         return None
 
-class Liberado(BaseHTTPRequestHandler):
-    def responder(self, status, corpo):
-        dados = json.dumps(corpo).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
-
+class Liberado(ServicoJson):
     def do_POST(self):
         corpo = json.loads(self.rfile.read(int(self.headers.get("Content-Length", 0))) or b"{}")
         rota = self.path.rstrip("/").rsplit("/", 1)[-1]
@@ -54,15 +46,6 @@ class Liberado(BaseHTTPRequestHandler):
             f.write(json.dumps({"rota": rota, "status": status, "resposta": resposta}, ensure_ascii=False) + "\n")
         self.responder(status, resposta)
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8099)
-    a.add_argument("--dir", default="liberado")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), Liberado)
-    s.pasta = o.dir
+    s = servidor(Liberado, 8099, "liberado")
     s.serve_forever()

@@ -3,18 +3,10 @@
 # POST api/v1/notifications with "Basic <REST key>" and {app_id, headings, contents, include_player_ids or
 # included_segments}: kept in --dir/notificacoes.jsonl and answered with an id derived from it and the number of
 # recipients named; 400 {"errors"} without app_id, contents or recipients.
-import argparse, hashlib, json, os, threading, uuid
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import hashlib, json, os, uuid
+from servico_json import ServicoJson, servidor
 
-class OneSignal(BaseHTTPRequestHandler):
-    def responder(self, status, corpo):
-        dados = json.dumps(corpo).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
-
+class OneSignal(ServicoJson):
     def do_POST(self):
         if not self.path.rstrip("/").endswith("api/v1/notifications"):
             return self.responder(404, {"errors": ["not found"]})
@@ -29,15 +21,6 @@ class OneSignal(BaseHTTPRequestHandler):
             f.write(json.dumps(dict(corpo, id=resposta["id"]), ensure_ascii=False) + "\n")
         self.responder(200, resposta)
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8101)
-    a.add_argument("--dir", default="onesignal")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), OneSignal)
-    s.pasta, s.trava = o.dir, threading.Lock()
+    s = servidor(OneSignal, 8101, "onesignal")
     s.serve_forever()

@@ -3,19 +3,11 @@
 # POST oauth/token (grant_type=password with username/password, or grant_type=refresh_token with a refresh token it
 # issued) hands out tokens derived from the request; PUT psim/webhook with "Bearer <access token it issued>" and the
 # tenant header keeps each JSON event in --dir/webhooks.jsonl.
-import argparse, hashlib, json, os, threading
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import hashlib, json, os
+from servico_json import ServicoJson, servidor
 from urllib.parse import parse_qs
 
-class SCond(BaseHTTPRequestHandler):
-    def responder(self, status, corpo):
-        dados = json.dumps(corpo).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
-
+class SCond(ServicoJson):
     def corpo(self):
         return self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("utf-8")
 
@@ -50,15 +42,7 @@ class SCond(BaseHTTPRequestHandler):
             f.write(json.dumps(evento) + "\n")
         self.responder(200, {"recebido": evento.get("id")})
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8091)
-    a.add_argument("--dir", default="scond")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), SCond)
-    s.pasta, s.acessos, s.renovacoes, s.trava = o.dir, set(), set(), threading.Lock()
+    s = servidor(SCond, 8091, "scond")
+    s.acessos, s.renovacoes = set(), set()
     s.serve_forever()

@@ -5,19 +5,14 @@
 #   binds the tag to the plate (kept in --dir/clientes.jsonl, read back on start) and answers the contract number;
 # - POST condominio/v3/consultarIdentificador {"placa"} answers the tag bound to that plate in listaDispositivo, no
 #   list for a plate without one, and 400 for a text that is no Brazilian plate.
-import argparse, hashlib, json, os, re, threading
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import hashlib, json, os, re
+from servico_json import ServicoJson, servidor
 
 PLACA = re.compile(r"^[A-Z]{3}[0-9][A-Z0-9][0-9]{2}$")
 
-class SemParar(BaseHTTPRequestHandler):
+class SemParar(ServicoJson):
     def responder(self, status, mensagem, **extra):
-        dados = json.dumps(dict(status={"codigoRetorno": status, "status": 0 if status == 200 else 1, "message": mensagem}, **extra)).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
+        ServicoJson.responder(self, status, dict(status={"codigoRetorno": status, "status": 0 if status == 200 else 1, "message": mensagem}, **extra))
 
     def do_POST(self):
         corpo = json.loads(self.rfile.read(int(self.headers.get("Content-Length", 0))) or b"{}")
@@ -44,19 +39,11 @@ class SemParar(BaseHTTPRequestHandler):
             return self.responder(200, "Cliente salvo", numeroContrato=hashlib.sha1((contrato["tag"] + placa).encode()).hexdigest()[:10])
         self.responder(404, "Not found")
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8100)
-    a.add_argument("--dir", default="semparar")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), SemParar)
-    s.pasta, s.trava, s.tags = o.dir, threading.Lock(), {}
-    if os.path.exists(os.path.join(o.dir, "clientes.jsonl")):
-        for linha in open(os.path.join(o.dir, "clientes.jsonl"), encoding="utf-8"):
+    s = servidor(SemParar, 8100, "semparar")
+    s.tags = {}
+    if os.path.exists(os.path.join(s.pasta, "clientes.jsonl")):
+        for linha in open(os.path.join(s.pasta, "clientes.jsonl"), encoding="utf-8"):
             c = json.loads(linha)["contrato"]
             s.tags[c["cliente"]["veiculo"]["placa"].replace("-", "").upper()] = c["tag"]
     s.serve_forever()

@@ -7,18 +7,10 @@
 #   automation URL (ADM_Parametro SendPulseURLAutomacao) of {email, phone, mensagem} with "Bearer <that token>" is
 #   kept and answered {"result": true, "id": ...}.
 # Every message is kept in --dir/mensagens.jsonl.
-import argparse, hashlib, json, os, threading
-from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+import hashlib, json, os
+from servico_json import ServicoJson, servidor
 
-class Sms(BaseHTTPRequestHandler):
-    def responder(self, status, corpo):
-        dados = json.dumps(corpo).encode("utf-8")
-        self.send_response(status)
-        self.send_header("Content-Type", "application/json")
-        self.send_header("Content-Length", str(len(dados)))
-        self.end_headers()
-        self.wfile.write(dados)
-
+class Sms(ServicoJson):
     def guardar(self, servico, corpo):
         corpo = dict(corpo, servico=servico, id=corpo.get("id") or hashlib.sha1(json.dumps(corpo).encode()).hexdigest()[:16])
         with self.server.trava, open(os.path.join(self.server.pasta, "mensagens.jsonl"), "a", encoding="utf-8") as f:
@@ -42,15 +34,7 @@ class Sms(BaseHTTPRequestHandler):
             return self.responder(400, {"error": "Authorization and to are required"})
         self.responder(202, {"id": self.guardar("take", corpo)})
 
-    def log_message(self, *args):
-        pass
-
 if __name__ == "__main__":
-    a = argparse.ArgumentParser()
-    a.add_argument("--port", type=int, default=8097)
-    a.add_argument("--dir", default="sms")
-    o = a.parse_args()
-    os.makedirs(o.dir, exist_ok=True)
-    s = ThreadingHTTPServer(("127.0.0.1", o.port), Sms)
-    s.pasta, s.tokens, s.trava = o.dir, set(), threading.Lock()
+    s = servidor(Sms, 8097, "sms")
+    s.tokens = set()
     s.serve_forever()
