@@ -1,6 +1,7 @@
 /*
  * Stand-in for SQL Server (stubs/database): the PostgreSQL dialect with what the program's SQL Server maps need
- * from it: a string of Length(int.MaxValue) (SQL Server's varchar(max)) is a text column, not varchar(255).
+ * from it: string columns compare text without case, as SQL Server's default collation does (citext, which
+ * start.sh installs, of any length: a string of Length(int.MaxValue), SQL Server's varchar(max), is not cut to 255).
  */
 using System.Data;
 using NHibernate.Dialect;
@@ -11,8 +12,12 @@ namespace Rennerio.Acesso.Database.Stub
     {
         public SqlServerFormDialect()
         {
-            RegisterColumnType(DbType.String, int.MaxValue, "text");
-            RegisterColumnType(DbType.AnsiString, int.MaxValue, "text");
+            foreach (var tipo in new[] { DbType.String, DbType.AnsiString })
+            {
+                RegisterColumnType(tipo, "citext");
+                RegisterColumnType(tipo, 10485760, "citext"); // the base dialect's varchar($l)
+                RegisterColumnType(tipo, int.MaxValue, "citext");
+            }
         }
     }
 }

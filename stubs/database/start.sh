@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Stand-in for the SQL Server the code is written for: PostgreSQL from Debian on 127.0.0.1:1433, trust for
 # loopback, role sa (superuser), database RENNERIO-ACESSO, and the SQL Server pieces the program relies on
-# (getdate(), COUNT(*) as int, 0/1 defaults on boolean columns). Installs PostgreSQL if absent,
+# (getdate(), COUNT(*) as int, 0/1 defaults on boolean columns, text compared without case as its default collation
+# does). Installs PostgreSQL if absent,
 # starts a cluster of its own (run as root; postgres runs as the postgres user) and is safe to run again.
 set -euo pipefail
 PORT=${RENNERIO_DB_PORT:-1433}
@@ -36,5 +37,16 @@ CREATE OR REPLACE AGGREGATE public.count(*) (SFUNC = int4inc, STYPE = int4, INIT
 ALTER DATABASE "RENNERIO-ACESSO" SET search_path = public, pg_catalog;
 -- Boolean columns take the maps' Default(0)/Default(1) the way a SQL Server bit does.
 UPDATE pg_cast SET castcontext = 'a' WHERE castsource = 'int4'::regtype AND casttarget = 'bool'::regtype;
+-- Text compared without case (SQL Server's default collation): the dialect makes string columns citext, and a
+-- citext column compared with a text parameter stays citext's comparison.
+CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
+CREATE OR REPLACE FUNCTION public.citext_eq_text(citext, text) RETURNS bool LANGUAGE sql IMMUTABLE AS 'SELECT $1 = $2::citext';
+CREATE OR REPLACE FUNCTION public.citext_ne_text(citext, text) RETURNS bool LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> $2::citext';
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = '=' AND oprleft = 'citext'::regtype AND oprright = 'text'::regtype) THEN
+    CREATE OPERATOR public.= (LEFTARG = citext, RIGHTARG = text, FUNCTION = public.citext_eq_text, NEGATOR = <>);
+    CREATE OPERATOR public.<> (LEFTARG = citext, RIGHTARG = text, FUNCTION = public.citext_ne_text, NEGATOR = =);
+  END IF;
+END $$;
 SQL
 echo "database stand-in ready on 127.0.0.1:$PORT (RENNERIO-ACESSO, sa)"
