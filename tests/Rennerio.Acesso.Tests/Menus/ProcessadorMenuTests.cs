@@ -58,6 +58,17 @@ namespace Rennerio.Acesso.Tests.Menus
             finally { Tela.Campo<UdpClient>(menu, "serverUDP").Close(); }
         }
 
+        // frmCatraca saves Marca "ControlID"; the turnstile monitor asks for "CONTROLID" (SQL Server's collation ignores case).
+        [Fact]
+        public void CatracaGravadaPeloCadastroEAchadaPeloMonitorDeCatracas()
+        {
+            string descricao = "Catraca " + Guid.NewGuid();
+            new PRO_CatracaDAO().salvarOuAtualizar(new PRO_CatracaDTO { CodigoCliente = 1, Marca = "ControlID", Descricao = descricao, UltimoEvento = DateTime.Now });
+            var menu = Menu();
+            try { Assert.Contains(Tela.Campo<Negocios.Processador.Movimentacoes.MenuPrincipalNegocios>(menu, "_negocios").RetornaListaCatracaPorMarca("CONTROLID"), c => c.Descricao == descricao); }
+            finally { Tela.Campo<UdpClient>(menu, "serverUDP").Close(); }
+        }
+
         // Nobody logs in to the Processador: its monitor thread saves the terminal's serial and sets the monitor to the
         // API (ADM_Parametro UsuarioAPI:SenhaAPI, here a listener of the test's), where the terminal then posts its accesses.
         [Fact]
