@@ -135,21 +135,34 @@ namespace Rennerio.Acesso.Tests
         }
 
         [Fact]
-        public void LiberadoDaONomeDoVisitantePeloCpf()
+        public void LiberadoDaONomeDoVisitantePeloCpfERecebeSeusDocumentos()
         {
-            string nome = null;
+            string nome = null, pasta = Servico.PastaTemporaria();
             Operador.Entrar();
-            using (Iniciar("liberado.py", 18099, Servico.PastaTemporaria()))
+            using (Iniciar("liberado.py", 18099, pasta))
             {
                 Servico.Parametro(p => { p.UtilizaLiberado = true; p.KeyLiberado = "chave-liberado"; });
                 try
                 {
-                    // The main screen opens the visitor register with the document typed in.
-                    Telas.Rodar(() => Assert.Null(Telas.Abrir("frmVisitante", () => new frmVisitante(0, "52998224725"), f => nome = Campo<Control>(f, "mtxtNome").Text)));
+                    // The main screen opens the visitor register with the document typed in; the operator saves it with
+                    // its RG scanned, then a second visitor without documents.
+                    Telas.Rodar(() => Assert.Null(Telas.Abrir("frmVisitante", () => new frmVisitante(0, "52998224725"), f =>
+                    {
+                        nome = Campo<Control>(f, "mtxtNome").Text;
+                        Campo<PictureBox>(f, "mpbxVisitanteDocFrente").Image = new Bitmap(120, 80);
+                        Campo<DevExpress.XtraEditors.CheckEdit>(f, "ckRG").Checked = true;
+                        Telas.Clicar(f, "btnSalvar_Click");
+                        Campo<Control>(f, "mtxtNome").Text = Operador.Unico("VISITANTE ");
+                        Campo<Control>(f, "txtRG").Text = "11144477735";
+                        Telas.Clicar(f, "btnSalvar_Click");
+                    })));
                 }
                 finally { Servico.Parametro(p => p.UtilizaLiberado = false); }
             }
             Assert.Equal("BIPUGI RIPIVA", nome);
+            // Sent once, with the RG decodable.
+            var envio = JObject.Parse(File.ReadAllLines(Path.Combine(pasta, "chamadas.jsonl")).Single(l => l.Contains("advanced-person")));
+            Assert.Equal(200, (int)envio["status"]);
         }
 
         [Fact]

@@ -38,6 +38,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
+                frenteRG = versoRG = frenteCNH = versoCNH = faceP = "";
                 APL_VisitanteDTO lVisitante = View.Visitante;
                 if (pImagem != null)
                 {
@@ -280,11 +281,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 request.AddHeader("api-key", ParametroDTO.KeyLiberado);
                 request.AddHeader("Content-Type", "application/json");
                 request.AddHeader("accept", "*/*");                
-                string frenteRGBase64 = "data:image/jpeg;base64,/"+frenteRG;
-                string versoRGBase64 = "data:image/jpeg;base64,/"+versoRG;
-                string frenteCNHBase64 = "data:image/jpeg;base64,/"+frenteCNH;
-                string versoCNHBase64 = "data:image/jpeg;base64,/"+versoCNH;
-                string facePBase64 = "data:image/jpeg;base64,/"+faceP;
+                string frenteRGBase64 = "data:image/jpeg;base64,"+frenteRG;
+                string versoRGBase64 = "data:image/jpeg;base64,"+versoRG;
+                string frenteCNHBase64 = "data:image/jpeg;base64,"+frenteCNH;
+                string versoCNHBase64 = "data:image/jpeg;base64,"+versoCNH;
+                string facePBase64 = "data:image/jpeg;base64,"+faceP;
 
                 // Criar a estrutura do corpo da requisição
                 var body = new
