@@ -106,6 +106,20 @@ namespace Rennerio.Acesso.API.Tests
         }
 
         [Fact]
+        public async Task Interno_encomendaUnidade_lista_as_encomendas_abertas_da_unidade_pedida()
+        {
+            string[] unidades = { "E" + ApiFixture.Unico(), "E" + ApiFixture.Unico() };
+            foreach (string unidade in unidades)
+            {
+                api.Salvar(new APL_PessoaDTO { Nome = "MORADOR " + unidade, Unidade = unidade, Bloco = "A" });
+                api.Salvar(new APL_EncomendaDTO { Unidade = unidade, Bloco = "A", Descricao = "CAIXA " + unidade, Status = "A" });
+            }
+            string corpo = await http.GetStringAsync($"WebAPI/Interno/cliente/{unidades[1]}/encomendaUnidade/");
+            Assert.Contains("CAIXA " + unidades[1], corpo);
+            Assert.DoesNotContain("CAIXA " + unidades[0], corpo);
+        }
+
+        [Fact]
         public async Task SCond_contas_exige_token_e_devolve_o_condominio()
         {
             var parametro = api.Parametro();

@@ -585,11 +585,11 @@ namespace Rennerio.Acesso.API.Controllers
         }
 
         [HttpGet("cliente/{pUnidade}/encomendaUnidade/")]
-        public ActionResult APL_EncomendaDTO_GetUnidade()
+        public ActionResult APL_EncomendaDTO_GetUnidade(string pUnidade)
         {
             try
             {
-                APL_PessoaDTO pessoa = pessoaRepository.retornaTodos().FirstOrDefault();
+                APL_PessoaDTO pessoa = pessoaRepository.retornaTodos().Where(w => w.Unidade == pUnidade).FirstOrDefault();
                 if (pessoa != null)
                 {
                     List<APL_EncomendaDTO> retorno = encomendaRepository.retornaTodos().Where(w => w.IDScondBloco == pessoa.IDScondBloco && w.IDScondUnidade == pessoa.IDScondUnidade && w.Unidade == pessoa.Unidade && w.Status == "A").ToList();
