@@ -82,6 +82,29 @@ namespace Rennerio.Acesso.Tests.Forms
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
         }
 
+        // Issue 27: "Filtrar pelo horário" with no weekday ticked lists, over two days, each day's rows within the hours only.
+        [Fact]
+        public void AcessosComFiltroPeloHorarioListaCadaDiaNasHoras()
+        {
+            Operador.Entrar();
+            string m = Operador.Unico("H");
+            var dia = new DateTime(2020, 3, 2);
+            foreach (var (nome, hora) in new[] { ("DENTRO ", 11.5), ("FORA ", 13.5) })
+                new PRO_AcessosDAO().salvarOuAtualizar(new PRO_AcessosDTO { NomePessoa = nome + m, DataHora = dia.AddHours(hora), DataHoraGerou = dia.AddHours(hora), TipoEquipamento = "CONTROLID" });
+            var nomes = new List<string>();
+            Telas.Rodar(() => Assert.Null(Telas.Abrir("frmRAcessosFiltros", () => new frmRAcessosFiltros(), f =>
+            {
+                Telas.Campo<DateEdit>(f, "dtInicial").DateTime = dia.AddHours(15); // dates picked on a screen opened at 15:00
+                Telas.Campo<DateEdit>(f, "dtFinal").DateTime = dia.AddDays(1).AddHours(15);
+                Telas.Campo<CheckEdit>(f, "ckFiltrarHorario").Checked = true;
+                Telas.Campo<TimeEdit>(f, "tmHoraInicial").Time = dia.AddHours(11);
+                Telas.Campo<TimeEdit>(f, "tmHoraFinal").Time = dia.AddHours(12);
+                Consultar(f);
+                nomes = Telas.Linhas(f).Cast<PRO_AcessosDTO>().Select(a => a.NomePessoa).Where(n => n.Contains(m)).ToList();
+            })));
+            Assert.Equal(new[] { "DENTRO " + m }, nomes);
+        }
+
         static void Consultar(Form f) => Telas.Clicar(f, "btnConsultar_Click");
     }
 }

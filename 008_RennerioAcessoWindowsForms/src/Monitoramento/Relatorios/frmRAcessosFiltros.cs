@@ -74,7 +74,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 string horaInicial = ckFiltrarHorario.Checked ? tmHoraInicial.Time.ToString("HH:mm") : null;
                 string horaFinal = ckFiltrarHorario.Checked ? tmHoraFinal.Time.ToString("HH:mm") : null;
 
-                this.Acessos = _negocios.RetornaAcessosPorPeriodo((DateTime?)dtInicial.EditValue, (DateTime?)dtFinal.EditValue, horaInicial, horaFinal, diasEscolhidos);
+                this.Acessos = _negocios.RetornaAcessosPorPeriodo(((DateTime?)dtInicial.EditValue)?.Date, ((DateTime?)dtFinal.EditValue)?.Date.AddDays(1).AddSeconds(-1), horaInicial, horaFinal, diasEscolhidos);
 #if (DEBUG)
                 _negocios.GravarLog("", "", "RELATORIO - ACESSOS COM FILTROS", "GEROU RELATORIO", false);
 #endif
