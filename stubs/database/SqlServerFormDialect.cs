@@ -5,19 +5,17 @@
  */
 using System.Data;
 using NHibernate.Dialect;
+using NHibernate.SqlTypes;
 
 namespace Rennerio.Acesso.Database.Stub
 {
     public class SqlServerFormDialect : PostgreSQL83Dialect
     {
-        public SqlServerFormDialect()
-        {
-            foreach (var tipo in new[] { DbType.String, DbType.AnsiString })
-            {
-                RegisterColumnType(tipo, "citext");
-                RegisterColumnType(tipo, 10485760, "citext"); // the base dialect's varchar($l)
-                RegisterColumnType(tipo, int.MaxValue, "citext");
-            }
-        }
+        static bool Texto(SqlType tipo) => tipo.DbType == DbType.String || tipo.DbType == DbType.AnsiString;
+
+        public override string GetTypeName(SqlType sqlType) => Texto(sqlType) ? "citext" : base.GetTypeName(sqlType);
+
+        public override string GetTypeName(SqlType sqlType, int length, int precision, int scale) =>
+            Texto(sqlType) ? "citext" : base.GetTypeName(sqlType, length, precision, scale);
     }
 }
