@@ -29,8 +29,13 @@ namespace Rennerio.Acesso.Tests
             _processo.OutputDataReceived += (s, e) => { };
             _processo.BeginOutputReadLine();
             _processo.BeginErrorReadLine();
-            if (!Ate(() => { try { using (new TcpClient("127.0.0.1", pPortaEspera)) return true; } catch (SocketException) { return false; } }, 10000))
+            if (!Ate(() => Escuta(pPortaEspera), 10000))
                 throw new TimeoutException(pScript + " did not start");
+        }
+
+        public static bool Escuta(int pPorta)
+        {
+            try { using (new TcpClient("127.0.0.1", pPorta)) return true; } catch (SocketException) { return false; }
         }
 
         public static void Linha(int pPorta, string pTexto)

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Xunit;
@@ -42,7 +41,7 @@ namespace Rennerio.Acesso.Tests
             Func<APL_ImagemDTO, string> url = i => "http://127.0.0.1:18102/rennerio-acesso/" + cliente + "/" + i.CodigoImagem + ".jpg";
             try
             {
-                Assert.True(Aparelho.Ate(() => { try { using (new TcpClient("127.0.0.1", 18102)) return true; } catch (SocketException) { return false; } }, 120000));
+                Assert.True(Aparelho.Ate(() => Aparelho.Escuta(18102), 120000));
                 var web = new WebClient();
                 web.UploadData(url(imagens[1]), "PUT", new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 }); // the second one's earlier backup
                 Servico.Parametro(p => { p.UtilizaImagemArquivo = true; p.UtilizaAWS = true; p.AWSAccessKey = "CHAVE-" + cliente; p.AWSSecretKey = "segredo"; p.NomeCliente = cliente; });
