@@ -270,9 +270,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
                     {
                         monitor = new
                         {
-                            port = "3000",
-                            user = p.UsuarioAPI,
-                            password = p.SenhaAPI,
+                            request_timeout = "3000",
+                            hostname = p.UsuarioAPI,
+                            port = p.SenhaAPI,
                             path = "api/notification"
                         }
                     };
