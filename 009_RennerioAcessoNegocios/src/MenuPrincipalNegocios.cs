@@ -275,7 +275,7 @@ namespace Rennerio.Acesso.Negocios
         {
             RestClient client = new RestClient($"http://{ParametroDTO.UsuarioAPI}:{ParametroDTO.SenhaAPI}/api/v2/imagem/object/{pCodigo}");
             RestRequest request = new RestRequest();
-            request.AddHeader("pTokenAPI", "API_TOKEN_PLACEHOLDER");
+            request.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
 
             var response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)
@@ -747,7 +747,7 @@ namespace Rennerio.Acesso.Negocios
             {
                 RestClient Imagemclient = new RestClient($"http://{ParametroDTO.UsuarioAPI}:{ParametroDTO.SenhaAPI}/api/v2/imagem/object/{visit.CodigoImagem}");
                 RestRequest Imagemrequest = new RestRequest();
-                Imagemrequest.AddHeader("pTokenAPI", "API_TOKEN_PLACEHOLDER");
+                Imagemrequest.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
 
                 var Imagemresponse = Imagemclient.Execute(Imagemrequest);
                 if (Imagemresponse.StatusCode == HttpStatusCode.OK)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
 using Xunit;
@@ -114,6 +115,22 @@ namespace Rennerio.Acesso.Tests
             var morador = Assert.Single(view.ListaMoradores);
             Assert.Equal("Maria Teste", morador.Nome);
             Assert.Equal(1, morador.PerfilFenmeto);
+        }
+
+        // Issue 30: the resident's picture is read and deleted through the API's ImagemController, which wants its token.
+        [Fact]
+        public void FotoDoMoradorLidaEExcluidaPelaApi()
+        {
+            using (var api = new Api())
+            {
+                var negocios = new UnidadeNegocios(new UnidadeViewFalsa()) { ParametroDTO = new ADM_ParametroDTO { UsuarioAPI = "127.0.0.1", SenhaAPI = api.Porta.ToString() } };
+                string foto = Convert.ToBase64String(Guid.NewGuid().ToByteArray());
+                int codigo = negocios.SalvarOuAtualizarImagem(new APL_ImagemDTO { Img = foto, Tipo = "MORADOR" });
+
+                Assert.Equal(foto, negocios.RetornarImagemPorCodigo(codigo)?.Img);
+                Assert.True(negocios.ExcluirImagemPorCodigo(codigo));
+                Assert.Null(new APL_ImagemDAO().retornaImagemPorCodigo(codigo));
+            }
         }
 
         [Fact]

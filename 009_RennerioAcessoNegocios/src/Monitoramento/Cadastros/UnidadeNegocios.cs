@@ -877,7 +877,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             RestClient client = new RestClient("http://" + ParametroDTO.UsuarioAPI + ":" + ParametroDTO.SenhaAPI.ToString() + "/api/v2/imagem/object/" + pCodigo.ToString());
             RestRequest request = new RestRequest();
-            request.AddHeader("pTokenAPI", "<API_TOKEN>");
+            request.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
 
             IRestResponse response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)
@@ -898,7 +898,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             RestClient client = new RestClient("http://" + ParametroDTO.UsuarioAPI + ":" + ParametroDTO.SenhaAPI.ToString() + "/api/v2/imagem/excluir/");
             RestRequest request = new RestRequest();
-            request.AddHeader("pTokenAPI", "<API_TOKEN>");
+            request.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
             request.AddHeader("pCodigoImagem", pCodigo.ToString());
 
             IRestResponse response = client.Execute(request);

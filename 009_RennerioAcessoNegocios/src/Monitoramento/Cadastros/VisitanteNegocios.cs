@@ -194,7 +194,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             var client = new RestClient("http://" + ParametroDTO.UsuarioAPI + ":" + ParametroDTO.SenhaAPI.ToString() + "/api/v2/imagem/excluir/");
             var request = new RestRequest();
-            request.AddHeader("pTokenAPI", "API_TOKEN_PLACEHOLDER");
+            request.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
             request.AddHeader("pCodigoImagem", pCodigo.ToString());
             IRestResponse response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)
@@ -208,7 +208,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             var client = new RestClient("http://" + ParametroDTO.UsuarioAPI + ":" + ParametroDTO.SenhaAPI.ToString() + "/api/v2/imagem/object/" + pCodigo.ToString());
             var request = new RestRequest();
-            request.AddHeader("pTokenAPI", "API_TOKEN_PLACEHOLDER");
+            request.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
             IRestResponse response = client.Execute(request);
             if (response.StatusCode == HttpStatusCode.OK)
             {

@@ -424,7 +424,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
         {
             var clienteRest = new RestSharp.RestClient("http://" + ParametroDTO.UsuarioAPI + ":" + ParametroDTO.SenhaAPI + "/api/v2/imagem/object/" + pCodigo);
             var requestRest = new RestSharp.RestRequest();
-            requestRest.AddHeader("pTokenAPI", "API_TOKEN_PLACEHOLDER");
+            requestRest.AddHeader("pTokenAPI", "YOUR_API_TOKEN");
 
             var responseRest = clienteRest.Execute(requestRest);
             if (responseRest.StatusCode == HttpStatusCode.OK)
