@@ -315,7 +315,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 var client = new RestClient(URI + "/SemPararEmail/");
                 var request = new RestRequest(Method.POST);
                 request.AddHeader("Content-Type", "application/json");
-                request.AddParameter("pTokenAPI", "YOUR_API_TOKEN", ParameterType.UrlSegment);
+                request.AddHeader("pTokenAPI", "<API_TOKEN>");
                 request.AddJsonBody(itens);                
                 var response = client.Execute(request);
                 if (response.IsSuccessful)
