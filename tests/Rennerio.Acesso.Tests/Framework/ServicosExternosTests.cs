@@ -175,9 +175,12 @@ namespace Rennerio.Acesso.Tests
                 { CPF = "52998224725", Email = "dono@condominio.test", Celular = "11987654321", Telefone = "1133334444" });
             var veiculo = new APL_VeiculoDAO().salvarOuAtualizar(new APL_VeiculoDTO { Placa = placa, Marca = "FIAT", Modelo = "UNO", SCondPessoa = pessoa.CodigoPessoa });
             string pasta = Servico.PastaTemporaria();
+            var smtp = new SmtpLoopback();
+            using (var api = new Api())
             using (Iniciar("semparar.py", 18100, pasta))
             {
-                Servico.Parametro(p => { p.UtilizaSemParar = true; p.Endereco = "RUA A"; p.Numero = "1"; p.Bairro = "CENTRO"; p.Cidade = "SAO PAULO"; p.UF = "SP"; p.Cep = "01001-000"; });
+                Servico.Parametro(p => { p.UtilizaSemParar = true; p.Endereco = "RUA A"; p.Numero = "1"; p.Bairro = "CENTRO"; p.Cidade = "SAO PAULO"; p.UF = "SP"; p.Cep = "01001-000";
+                    p.UsuarioAPI = "127.0.0.1"; p.SenhaAPI = api.Porta.ToString(); Servico.Email(p, smtp.Porta); });
                 try
                 {
                     Telas.Rodar(() => Assert.Null(Telas.Abrir("frmDispositivo", () => new frmDispositivo("SEM PARAR", null, veiculo), f =>
@@ -191,6 +194,8 @@ namespace Rennerio.Acesso.Tests
             }
             Assert.Contains(new APL_DispositivoDAO().retornaListaPorVeiculoETipo(veiculo, "SEM PARAR"), d => d.Code == tag);
             Assert.Equal(placa, (string)JObject.Parse(File.ReadAllLines(Path.Combine(pasta, "clientes.jsonl")).Single())["contrato"]["cliente"]["veiculo"]["placa"]);
+            smtp.Esperar();
+            Assert.Contains("RCPT TO:<dono@condominio.test>", smtp.Recebido.ToString());
         }
     }
 }
