@@ -2,8 +2,10 @@
 # Stands for Amazon S3, where ServiceImagemArquivo (ImagemArquivoNegocios through 010's UtilAWS) keeps each client's
 # image files when ADM_Parametro UtilizaAWS is on: s3rver 3.7.1 from the npm registry, installed on first use into
 # stubs/services/s3rver/ (gitignored), answering path-style S3 calls on 127.0.0.1:<port> and keeping the objects under
-# <folder>/<bucket>/. It knows one key pair, the given one (ADM_Parametro AWSAccessKey/AWSSecretKey), and creates the
-# bucket (appSettings AWSBucket, UtilAWS's default rennerio-acesso) at start; appSettings AWSServiceURL points UtilAWS here.
+# <folder>/<bucket>/. It knows the given key pair (ADM_Parametro AWSAccessKey/AWSSecretKey) and its own S3RVER/S3RVER;
+# of AWSSDK.S3's SigV4 requests it checks only the access key (a wrong secret is taken), and it takes unsigned ones. It
+# creates the bucket (appSettings AWSBucket, UtilAWS's default rennerio-acesso) at start; appSettings AWSServiceURL
+# points UtilAWS here.
 # Usage: s3.sh <access key> <secret key> [port, 8102] [folder, /var/tmp/s3-stand-in-<port>] [bucket]; runs until killed.
 set -e
 chave=$1 segredo=$2 porta=${3:-8102}
