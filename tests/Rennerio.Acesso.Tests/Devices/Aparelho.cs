@@ -23,14 +23,19 @@ namespace Rennerio.Acesso.Tests
         }
 
         public Aparelho(string pScript, string pArgumentos, int pPortaEspera)
+            : this(new ProcessStartInfo("python3", "\"" + Path.Combine(Raiz(), "stubs", "devices", pScript) + "\" " + pArgumentos), pScript, pPortaEspera, 10000) { }
+
+        // Any other program the tests start (the API's dll): its output is drained, and it must listen on pPortaEspera in time.
+        public Aparelho(ProcessStartInfo pInicio, string pNome, int pPortaEspera, int pMilissegundos)
         {
-            _processo = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Raiz(), "stubs", "devices", pScript) + "\" " + pArgumentos)
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            pInicio.UseShellExecute = false;
+            pInicio.RedirectStandardOutput = pInicio.RedirectStandardError = true;
+            _processo = Process.Start(pInicio);
             _processo.OutputDataReceived += (s, e) => { };
             _processo.BeginOutputReadLine();
             _processo.BeginErrorReadLine();
-            if (!Ate(() => Escuta(pPortaEspera), 10000))
-                throw new TimeoutException(pScript + " did not start");
+            if (!Ate(() => Escuta(pPortaEspera), pMilissegundos))
+                throw new TimeoutException(pNome + " did not start");
         }
 
         public static bool Escuta(int pPorta)

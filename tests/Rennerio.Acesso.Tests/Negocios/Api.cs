@@ -8,28 +8,18 @@ namespace Rennerio.Acesso.Tests
 {
     public sealed class Api : IDisposable
     {
-        private readonly Process _processo;
+        private readonly Aparelho _processo;
         public int Porta { get; } = StandIn.PortaLivre();
 
         public Api()
         {
             string configuracao = Path.GetFileName(Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)));
             string pasta = Path.Combine(Aparelho.Raiz(), "005_RennerioAcesso", "bin", configuracao, "net10.0");
-            var inicio = new ProcessStartInfo("dotnet", "Rennerio.Acesso.API.dll")
-            { WorkingDirectory = pasta, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var inicio = new ProcessStartInfo("dotnet", "Rennerio.Acesso.API.dll") { WorkingDirectory = pasta };
             inicio.EnvironmentVariables["Kestrel__Endpoints__Http__Url"] = "http://127.0.0.1:" + Porta;
-            _processo = Process.Start(inicio);
-            _processo.OutputDataReceived += (s, e) => { };
-            _processo.BeginOutputReadLine();
-            _processo.BeginErrorReadLine();
-            if (!Aparelho.Ate(() => Aparelho.Escuta(Porta), 30000))
-                throw new TimeoutException(Path.Combine(pasta, "Rennerio.Acesso.API.dll") + " did not start");
+            _processo = new Aparelho(inicio, Path.Combine(pasta, "Rennerio.Acesso.API.dll"), Porta, 30000);
         }
 
-        public void Dispose()
-        {
-            try { if (!_processo.HasExited) _processo.Kill(); } catch (InvalidOperationException) { }
-            _processo.Dispose();
-        }
+        public void Dispose() => _processo.Dispose();
     }
 }
