@@ -41,7 +41,7 @@ namespace Rennerio.Acesso.Classes
             CodigoRota =item.CodigoRota;
             TipoCadastro = item.TipoCadastro;
             DataExclusao = item.DataExclusao;
-            DataCadastroPessoa = item.DataCadastro;
+            DataCadastroPessoa = item.DataCadastroPessoa;
             Inicio = inicio;
             Saida = saida;
             Excluido = true;
