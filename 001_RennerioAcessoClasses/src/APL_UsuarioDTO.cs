@@ -15,10 +15,10 @@ namespace Rennerio.Acesso.Classes
         [MaxLength(10)]
         public virtual string Unidade { get; set; }
 
-        [MaxLength(1)]
+        [MaxLength]
         public virtual string Usuario { get; set; }
 
-        [MaxLength(1)]
+        [MaxLength]
         public virtual string Senha { get; set; }
 
         [MaxLength(1)]
@@ -26,7 +26,7 @@ namespace Rennerio.Acesso.Classes
 
         public virtual int CodigoPessoa { get; set; }
 
-        [MaxLength(1)]
+        [MaxLength]
         public virtual string Nome { get; set; }
 
         public virtual int CodigoImagem { get; set; }
