@@ -159,7 +159,7 @@ namespace Rennerio.Acesso.Classes
             Empresa = visitante.Empresa;
             Bloco = visita.Bloco;
             CodigoCartao = visita.CodigoCartao;
-            CodigoCliente = visita.CodigoPessoaVisitada;
+            CodigoCliente = visita.CodigoCliente;
             CodigoPessoaVisitada = visita.CodigoPessoaVisitada;
             CodigoPrevisaoSCond = visita.CodigoPrevisaoSCond;
             CodigoVeiculo = visita.CodigoVeiculo;
@@ -189,7 +189,7 @@ namespace Rennerio.Acesso.Classes
             Documento = visitante.RG;
             Bloco = visita.Bloco;
             CodigoCartao = visita.CodigoCartao;
-            CodigoCliente = visita.CodigoPessoaVisitada;
+            CodigoCliente = visita.CodigoCliente;
             CodigoPessoaVisitada = visita.CodigoPessoaVisitada;
             CodigoPrevisaoSCond = visita.CodigoPrevisaoSCond;
             CodigoVeiculo = visita.CodigoVeiculo;
