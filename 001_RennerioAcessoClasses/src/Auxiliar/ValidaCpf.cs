@@ -12,6 +12,10 @@ namespace Rennerio.Acesso.Classes.Auxiliar
             if (cpf.Length != 11)
                 return false;
 
+            foreach (char c in cpf)
+                if (c < '0' || c > '9')
+                    return false;
+
             // Verifica se todos os dígitos são iguais
             bool todosDigitosIguais = true;
             for (int i = 1; i < cpf.Length; i++)
