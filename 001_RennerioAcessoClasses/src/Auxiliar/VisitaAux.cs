@@ -28,8 +28,8 @@ namespace Rennerio.Acesso.Classes.Auxiliar
             DataHoraChegou =  pVisita.DataHoraChegou;
             DataHoraSaiu =  pVisita.DataHoraSaiu;
             RG =  pVisitante != null? pVisitante.Documento:  null;
-            CodigoVisitante =  pVisitante.CodigoVisitante;
-            NomeVisitante =  pVisitante.Nome;
+            CodigoVisitante =  pVisitante != null? pVisitante.CodigoVisitante:  0;
+            NomeVisitante =  pVisitante != null? pVisitante.Nome:  null;
             QrCodeVisitante = pVisita.QrCodeVisitante;
             CodigoPessoaAutorizado = 0;
             PessoaVisitada =  pVisita.PessoaVisitada;
