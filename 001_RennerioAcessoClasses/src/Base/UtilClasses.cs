@@ -91,7 +91,7 @@ namespace Rennerio.Acesso.Classes.Base
         {
             try
             {
-                byte[] encData_byte = System.Text.Encoding.ASCII.GetBytes(texto);
+                byte[] encData_byte = System.Text.Encoding.UTF8.GetBytes(texto);
                 string TextoNovo = Convert.ToBase64String(encData_byte);
                 return TextoNovo.ToString();
             }
