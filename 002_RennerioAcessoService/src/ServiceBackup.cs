@@ -102,7 +102,7 @@ namespace Rennerio.Acesso.Service
                                 }
                                 client1.Disconnect();
                             }
-                            catch (Exception ex) { Console.WriteLine("Erro: " + ex.Message); }
+                            catch (Exception ex) { Console.WriteLine("Erro: " + ex.Message); throw; }
                         }
                     }
                     else
