@@ -39,6 +39,8 @@ namespace Rennerio.Acesso.Service
 
         protected override void OnStop()
         {
+            this.tmr.Stop();
+            this.tmr.Dispose();
         }
 
         private async void Tmr_Elapsed(object sender, ElapsedEventArgs e)
