@@ -144,7 +144,10 @@ namespace Rennerio.Acesso.Service
                     report.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
 
                     report.ExportToPdf(outputPath, new DevExpress.XtraPrinting.PdfExportOptions { PdfACompatibility = PdfACompatibility.PdfA2b });
+                    report.Dispose();
                 }
+
+                gridControl.Dispose();
 
                 EnviarRelatorio();
 
