@@ -106,8 +106,6 @@ namespace Rennerio.Acesso.Service
                                     .SetTextAlignment(TextAlignment.CENTER)
                                     .SetFontSize(12);
                             document.Add(header);
-
-                            document.Add(header);
                         }
                     }
                 }
@@ -134,14 +132,15 @@ namespace Rennerio.Acesso.Service
                     DateTime dataInicioMes = new DateTime(dataMesAnterior.Year, dataMesAnterior.Month, 1);
 
                     var titulo = "Relatório de Ativos " + dataInicioMes.ToString("dd/MM/yyyy") + " - " + dataInicioMes.AddMonths(1).AddDays(-1).ToString("dd/MM/yyyy");
-                    xrlGenerico report = new xrlGenerico($"{titulo}  {(!string.IsNullOrEmpty(this._negocios.ParametroDTO.CabecalhoRelatorio) ? this._negocios.ParametroDTO.CabecalhoRelatorio : "")}", !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : "");
+                    using (xrlGenerico report = new xrlGenerico($"{titulo}  {(!string.IsNullOrEmpty(this._negocios.ParametroDTO.CabecalhoRelatorio) ? this._negocios.ParametroDTO.CabecalhoRelatorio : "")}", !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : ""))
+                    {
+                        report.Detail.Controls.Add(new WinControlContainer() { WinControl = gcListaPessoas });
+                        report.Detail1.Controls.Add(new WinControlContainer() { WinControl = gcListaRotaEquipamentos });
 
-                    report.Detail.Controls.Add(new WinControlContainer() { WinControl = gcListaPessoas });
-                    report.Detail1.Controls.Add(new WinControlContainer() { WinControl = gcListaRotaEquipamentos });
-
-                    PdfExportOptions advOptions = new PdfExportOptions();
-                    advOptions.PdfACompatibility = PdfACompatibility.PdfA2b;
-                    report.ExportToPdf(caminho, advOptions);
+                        PdfExportOptions advOptions = new PdfExportOptions();
+                        advOptions.PdfACompatibility = PdfACompatibility.PdfA2b;
+                        report.ExportToPdf(caminho, advOptions);
+                    }
                 }
 
                 GerarCorpoEmail(dataMesAnterior);
