@@ -33,7 +33,11 @@ namespace Rennerio.Acesso.Service
 
         private void Tmr_Elapsed(object sender, ElapsedEventArgs e)
         {
-            thread = new Thread(new ParameterizedThreadStart(t => _negocios.syncronizaDados(this._negocios.Parametro(0))));
+            thread = new Thread(new ParameterizedThreadStart(t =>
+            {
+                try { _negocios.syncronizaDados(this._negocios.Parametro(0)); }
+                catch (Exception ex) { EventLog.WriteEntry(ex.ToString(), System.Diagnostics.EventLogEntryType.Error); }
+            }));
             thread.Start();
         }
 
