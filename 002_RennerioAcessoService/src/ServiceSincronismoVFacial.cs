@@ -16,6 +16,8 @@ namespace Rennerio.Acesso.Service
         SincronismoVFacialNegocios _negocios;
         System.Timers.Timer tmrSincronismo = new System.Timers.Timer();
         ADM_ParametroDTO _parametro;
+        DateTime _ultimaVerificacao = DateTime.Now;
+        readonly object _lockVerificacao = new object();
 
         public ServiceSincronismoVFacial()
         {
@@ -27,9 +29,15 @@ namespace Rennerio.Acesso.Service
         private void TmrSincronismo_Elapsed(object sender, ElapsedEventArgs e)
         {
             var horaAtual = DateTime.Now;
-            if (_parametro.HoraRelatorio.Hour == horaAtual.Hour &&
-                _parametro.HoraRelatorio.Minute == horaAtual.Minute &&
-                _parametro.HoraRelatorio.Second == horaAtual.Second)
+            var horaAlvo = horaAtual.Date + new TimeSpan(_parametro.HoraRelatorio.Hour,
+                _parametro.HoraRelatorio.Minute, _parametro.HoraRelatorio.Second);
+            bool executar;
+            lock (_lockVerificacao)
+            {
+                executar = _ultimaVerificacao < horaAlvo && horaAlvo <= horaAtual;
+                _ultimaVerificacao = horaAtual;
+            }
+            if (executar)
                 {
                     Sincronizar();
                 }
