@@ -101,6 +101,7 @@ namespace Rennerio.Acesso.Processador
                     {
                         result = DialogResult.Retry;
                         Debug.Print(ex.Message);
+                        try { EventLog.WriteEntry("RENNERIO", ex.ToString(), EventLogEntryType.Error); } catch (Exception) { }
                     }
                 }
             }
