@@ -71,7 +71,7 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
                     case "Idemia - Morpho":
                         PRO_IdemiaMorphoDTO idemiaMorpho = session.QueryOver<PRO_IdemiaMorphoDTO>().Where(w => w.Codigo == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
                         if (idemiaMorpho != null)
-                            AcionarIdemiaMorpho(idemiaMorpho, pAcionadorDTO);
+                            result = AcionarIdemiaMorpho(idemiaMorpho, pAcionadorDTO);
                         break;
                     case "Intelbras - Leitor Facial":
                         PRO_LeitorFacialDTO facialInteblrasDTO = session.QueryOver<PRO_LeitorFacialDTO>().Where(w => w.CodigoLeitor == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
@@ -446,7 +446,7 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
 
                     var resultado = response.StatusCode == HttpStatusCode.OK;
 
-                    return true;
+                    return resultado;
                 }
             }
             catch (Exception)
