@@ -58,10 +58,11 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
                     foreach (var item in equipamentos)
                     {
                         var leitor = leitores.Where(W => W.CodigoLeitor == item.CodigoEquipamento).FirstOrDefault();
+                        int inicio = erro.Length;
 
                         // A brand other than the three below sends nothing and adds nothing to
                         // erro.
-                        switch (leitor.Marca)
+                        switch (leitor?.Marca)
                         {
                             case "INTELBRAS":
                                 using (csConexaoIntelbrasFacial con = new csConexaoIntelbrasFacial())
@@ -91,17 +92,16 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
                             // Both markers give EXCLUSAO PARCIAL, SUCESSO alone gives EXCLUIDO,
                             // and anything else, including an empty erro, gives NAO EXCLUIDO.
                             fotoCadastrada.Status = erro.Contains("ERRO") && erro.Contains("SUCESSO") ? "EXCLUSAO PARCIAL" : (erro.Contains("SUCESSO") ? "EXCLUIDO" : "NAO EXCLUIDO");
-                            fotoCadastrada.Log += "\nEXCLUSAO "+DateTime.Now.ToString()+" - " + erro;
+                            fotoCadastrada.Log += "\nEXCLUSAO "+DateTime.Now.ToString()+" - " + erro.Substring(inicio);
                             visitanteFacialRepository.salvarOuAtualizar(fotoCadastrada);
                         }
 
-                        // The visit is closed inside the loop, so it is saved once per equipment,
-                        // and a route with no equipment leaves the visit unchanged.
-                        pVisita.Status = "F";
-                        pVisita.DataHoraSaiu = DateTime.Now;
-                        visitaRepository.salvarOuAtualizar(pVisita);
                     }
 
+                // The visit is closed once, after every equipment on the route is handled.
+                pVisita.Status = "F";
+                pVisita.DataHoraSaiu = DateTime.Now;
+                visitaRepository.salvarOuAtualizar(pVisita);
             }
             catch (Exception)
             {
