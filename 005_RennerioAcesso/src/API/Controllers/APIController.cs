@@ -121,7 +121,7 @@ namespace Rennerio.Acesso.API.Controllers
                             List<APL_VagaDTO> Vagas;
                             APL_VagaDTO Vaga;
 
-                            if (parametro.UtilizaControleVagasAlphaLPR)
+                            if (parametro != null && parametro.UtilizaControleVagasAlphaLPR)
                             {
                                 Vagas = vagaRepository.retornaPorUnidadeEIdBloco(veiculo.Unidade, veiculo.IDScondBloco);
 
@@ -129,7 +129,7 @@ namespace Rennerio.Acesso.API.Controllers
                                 {
                                     if (ALPR.Direcao == "ENTRADA")
                                     {
-                                        var LivresVagas = Vagas.Where(w => w.EmUso == false).ToList();
+                                        var LivresVagas = Vagas.Where(w => w.EmUso == false || w.CodigoVeiculo == veiculo.CodigoVeiculo).OrderByDescending(w => w.CodigoVeiculo == veiculo.CodigoVeiculo).ToList();
 
                                         if (LivresVagas != null && LivresVagas.Count > 0)
                                         {
