@@ -68,19 +68,19 @@ namespace Rennerio.Acesso.API.Controllers
                                     if (dispositivo != null)
                                     {
                                         veiculo = veiculoRepository.retornaPorCodigo(dispositivo.CodigoVeiculo);
-
-                                        if (veiculo != null)
-                                        {
-                                            acesso.NomePessoa = veiculo.Marca + " " + veiculo.Modelo + " " + veiculo.Cor + " (" + veiculo.Placa + ")";
-                                            acesso.CodigoImagem = veiculo.CodigoImagem;
-                                            acesso.CodigoPessoa = veiculo.CodigoVeiculo;
-                                            acesso.Unidade = veiculo.Unidade;
-                                            acesso.Bloco = veiculo.Bloco;
-                                            acesso.IDBloco = veiculo.IDScondBloco;
-                                            acesso.Observacao = "Pedestre";
-                                            acesso.Card = evento.@event.data;
-                                        }
                                     }
+                                }
+
+                                if (veiculo != null)
+                                {
+                                    acesso.NomePessoa = veiculo.Marca + " " + veiculo.Modelo + " " + veiculo.Cor + " (" + veiculo.Placa + ")";
+                                    acesso.CodigoImagem = veiculo.CodigoImagem;
+                                    acesso.CodigoPessoa = veiculo.CodigoVeiculo;
+                                    acesso.Unidade = veiculo.Unidade;
+                                    acesso.Bloco = veiculo.Bloco;
+                                    acesso.IDBloco = veiculo.IDScondBloco;
+                                    acesso.Observacao = "Veiculo";
+                                    acesso.Card = evento.@event.data;
                                 }
                             }
                             else
@@ -132,25 +132,25 @@ namespace Rennerio.Acesso.API.Controllers
                             APL_PessoaDTO pessoa = null;
                             APL_VeiculoDTO veiculo = null;
 
-                            if (evento.@event.user_uuid.Contains("VE"))
+                            if (evento.@event.user_uuid != null && evento.@event.user_uuid.Contains("VE"))
                             {
                                 int codigoVeiculo = Convert.ToInt32(evento.@event.user_uuid.Substring(2));
                                 veiculo = veiculoRepository.retornaPorCodigo(codigoVeiculo);
                             }
-                            else
+                            else if (!string.IsNullOrEmpty(evento.@event.user_uuid))
                             {
                                 int codigoPessoa = Convert.ToInt32(evento.@event.user_uuid);
                                 pessoa = pessoaRepository.retornaPorCodigo(codigoPessoa);
                             }
 
                             evt.CodigoCliente = codigo.CodigoCliente;
-                            evt.Unidade = pessoa == null ? veiculo.Unidade : pessoa.Unidade;
+                            evt.Unidade = pessoa == null ? (veiculo == null ? default : veiculo.Unidade) : pessoa.Unidade;
                             evt.TipoEquipamento = "Bravas - Placa";
-                            evt.CodigoPessoa = pessoa == null ? veiculo.CodigoVeiculo : pessoa.CodigoPessoa;
-                            evt.NomePessoa = pessoa == null ? veiculo.Modelo : pessoa.Nome;
+                            evt.CodigoPessoa = pessoa == null ? (veiculo == null ? default : veiculo.CodigoVeiculo) : pessoa.CodigoPessoa;
+                            evt.NomePessoa = pessoa == null ? (veiculo == null ? default : veiculo.Modelo) : pessoa.Nome;
                             evt.DataHora = codigo.UltimoRecebimento;
                             evt.Observacao = "";
-                            evt.CodigoImagem = pessoa == null ? veiculo.CodigoImagem : pessoa.CodigoImagem;
+                            evt.CodigoImagem = pessoa == null ? (veiculo == null ? default : veiculo.CodigoImagem) : pessoa.CodigoImagem;
 
 
 
