@@ -66,7 +66,7 @@ namespace Rennerio.Acesso.API.Controllers
                 RetornoControlIDLogsCollection retorno = JsonConvert.DeserializeObject<RetornoControlIDLogsCollection>(value.ToString());
                 if (retorno != null && retorno.device_id != "" && retorno.object_changes.ToList().Count > 0)
                 {
-                    RetornoControlID(retorno);
+                    RetornoControlID(retorno).GetAwaiter().GetResult();
                 }
             }
             catch (Exception erro)
@@ -201,7 +201,7 @@ namespace Rennerio.Acesso.API.Controllers
                                                 pessoa.Nome = "VISITANTE - " + visitante.Nome;
                                                 pessoa.CodigoImagem = visitante.CodigoImagem;
                                                 pessoa.CodigoPessoa = Convert.ToInt32(visitanteFacial.CodigoFacialVisitante);
-                                                if (leitorFacial.BaixaVisitante)
+                                                if (leitorFacial != null && leitorFacial.BaixaVisitante)
                                                 {
                                                     FacialVisitante baixaFacialVisitante = new FacialVisitante(pessoaRepository.Sessao);
                                                     baixaFacialVisitante.BaixaFacialVisitante(visita, pessoa, visitante, false);
@@ -224,7 +224,7 @@ namespace Rennerio.Acesso.API.Controllers
                                             pessoa.Nome = "VISITANTE - " + visitante.Nome;
                                             pessoa.CodigoImagem = visitante.CodigoImagem;
                                             pessoa.CodigoPessoa = Convert.ToInt32(visitanteFacial.CodigoFacialVisitante);
-                                            if (leitorFacial.BaixaVisitante)
+                                            if (leitorFacial != null && leitorFacial.BaixaVisitante)
                                             {
                                                 FacialVisitante baixaFacialVisitante = new FacialVisitante(pessoaRepository.Sessao);
                                                 baixaFacialVisitante.BaixaFacialVisitante(visita, pessoa, visitante, false);
@@ -357,15 +357,15 @@ namespace Rennerio.Acesso.API.Controllers
                         {
                             APL_EventoDTO ev = new APL_EventoDTO();
                             ev.CodigoCliente = CodigoCliente;
-                            ev.Unidade = (pessoa == null ? veiculo.Unidade: pessoa.Unidade);
+                            ev.Unidade = (pessoa == null ? veiculo?.Unidade: pessoa.Unidade);
                             ev.TipoEquipamento = eqp.TipoEquipamento;
                             ev.CodigoEquipamento = eqp.CodigoEquipamento;
                             ev.DescricaoEquipamento = eqp.Descricao;
                             ev.CodigoPessoa = log.values.user_id != "" ? Convert.ToInt32(log.values.user_id) : 0;
-                            ev.NomePessoa = (pessoa == null ? veiculo.Modelo : pessoa.Nome);
+                            ev.NomePessoa = (pessoa == null ? veiculo?.Modelo : pessoa.Nome);
                             ev.DataHora = eqp.UltimoAcesso;
                             ev.Observacao = "";
-                            ev.CodigoImagem = (pessoa == null ? veiculo.CodigoImagem : pessoa.CodigoImagem);
+                            ev.CodigoImagem = (pessoa == null ? (veiculo?.CodigoImagem ?? 0) : pessoa.CodigoImagem);
 
                             switch (log.values.cause)
                             {
@@ -614,7 +614,7 @@ namespace Rennerio.Acesso.API.Controllers
                             string[] dados = new string[2];
                             dados = ConvertHexaToFacilityCode(card_value);
                             disp = dispositivoRepository.retornaPorFacilityECode(dados[0], dados[1]);
-                            visita = visitaRepository.retornaAbertoPorCartao(disp.CodigoDispositivo);
+                            visita = disp == null ? null : visitaRepository.retornaAbertoPorCartao(disp.CodigoDispositivo);
                             if (visita != null)
                             {
                                 APL_VisitanteDTO visitante = visitanteRepository.retornaPorCodigo(visita.CodigoVisitante);
@@ -625,6 +625,9 @@ namespace Rennerio.Acesso.API.Controllers
                         }
 
                         acessosRespository.salvarOuAtualizar(acesso);
+
+                        if (pessoa.TipoCadastro == "CARTÕES DOS VISITANTE" && visita == null)
+                            return BadRequest();
 
                         if (pessoa.TipoCadastro == "CARTÕES DOS VISITANTE" && visita.StatusCatraca == "S")
                             nd = sendMessageBaixaVisitante(acesso, portal_id, identifier_id, catracaVenda.SentidoEntrada);
