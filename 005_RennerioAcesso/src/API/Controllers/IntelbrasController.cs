@@ -198,7 +198,7 @@ namespace Rennerio.Acesso.API.Controllers
 
 
                                                         }
-                                                        else if (evento.Events[0].Data.Method == 4)//caso de acesso pela botoeira
+                                                        else if (eve.Data.Method == 4)//caso de acesso pela botoeira
                                                         {
                                                             PRO_AcessosDTO acesso = new PRO_AcessosDTO();
                                                             acesso.CodigoCliente = facial.CodigoCliente;
