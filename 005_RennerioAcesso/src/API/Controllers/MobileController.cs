@@ -88,7 +88,7 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     acesso = ConvertEventoEmAcesso(panico).FirstOrDefault();
                 }
-                else if (acesso == null)
+                if (acesso == null)
                 {
                     //Enquanto nao tiver passagem nenhuma nao vai apresentar nada em tela
                     return NoContent();
