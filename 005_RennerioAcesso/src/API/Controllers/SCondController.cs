@@ -49,6 +49,11 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/login/from-token/")]
         public string FromToken()
         {
+            if (!VaildaToken(Request.Headers["token"]))
+            {
+                return null;
+            }
+
             return Token;
         }
 
@@ -981,6 +986,11 @@ namespace Rennerio.Acesso.API.Controllers
                         notificacaoRepository.salvarOuAtualizar(notificacaodto);
                     }
 
+                    if (pessoadto == null)
+                    {
+                        return BadRequest("Nenhuma unidade atrelada!");
+                    }
+
                     return Ok(RetornaIDPost(pessoadto.CodigoPessoa));
                 }
                 else
@@ -1262,7 +1272,7 @@ namespace Rennerio.Acesso.API.Controllers
                 }
                 catch (Exception ex)
                 {
-                    BadRequest(ex.Message);
+                    return BadRequest(ex.Message);
                 }
             
             return null;
@@ -1301,7 +1311,7 @@ namespace Rennerio.Acesso.API.Controllers
                 }
                 catch (Exception ex)
                 {
-                    BadRequest(ex.Message);
+                    return BadRequest(ex.Message);
                 }
             
             return null;
@@ -1319,9 +1329,8 @@ namespace Rennerio.Acesso.API.Controllers
             try
             {
                 var acionador = acionadorRepository.retornaPorCodigo(pIDDoor);
-                if (acionador != null)
+                if (acionador != null && Acionar(acionador))
                 {
-                    Acionar(acionador);
                     return Ok();
                 }
             }
@@ -1475,8 +1484,8 @@ namespace Rennerio.Acesso.API.Controllers
                         data_inicio = s.data_inicio.ToString("dd/MM/yyyy"),
                         domingo = s.domingo,
                         enviar_chave_virtual = s.enviar_chave_virtual,
-                        hora_fim = s.hora_fim.Hours + ":" + s.hora_fim.Minutes,
-                        hora_inicio = s.hora_inicio.Hours + ":" + s.hora_inicio.Minutes,
+                        hora_fim = s.hora_fim.ToString(@"hh\:mm"),
+                        hora_inicio = s.hora_inicio.ToString(@"hh\:mm"),
                         id = s.id,
                         informar_chegada = s.informar_chegada,
                         quarta = s.quarta,
@@ -1531,21 +1540,24 @@ namespace Rennerio.Acesso.API.Controllers
 
                     var veiculo = (visitante != null && visitante.Observacao != null && visitante.Observacao.Split(Environment.NewLine).Count() > 2);
 
-                    previsaoVisita.Visitante = new()
+                    if (visitante != null)
                     {
-                        id = visitante.CodigoVisitante,
-                        documento = visitante.Documento,
-                        email = veiculo ? visitante.Observacao.Split(Environment.NewLine)[0] : "",
-                        fotoBase64 = imagem != null ? imagem.Img : "",
-                        nome = visitante.Nome.Split(' ').FirstOrDefault(),
-                        placa = veiculo ? visitante.Observacao.Split(Environment.NewLine)[2] : "",
-                        sobrenome = visitante.Nome.Split(' ').LastOrDefault(),
-                        telefone = visitante.Telefone
-                    };
+                        previsaoVisita.Visitante = new()
+                        {
+                            id = visitante.CodigoVisitante,
+                            documento = veiculo ? visitante.Observacao.Split(Environment.NewLine)[1] : "",
+                            email = veiculo ? visitante.Observacao.Split(Environment.NewLine)[0] : "",
+                            fotoBase64 = imagem != null ? imagem.Img : "",
+                            nome = visitante.Nome.Split(' ').FirstOrDefault(),
+                            placa = veiculo ? visitante.Observacao.Split(Environment.NewLine)[2] : "",
+                            sobrenome = visitante.Nome.Split(' ').LastOrDefault(),
+                            telefone = visitante.Telefone
+                        };
 
-                    if (visitante.TipoDocumento == "CPF")
-                    {
-                        previsaoVisita.Visitante.cpf = visitante.Documento;
+                        if (visitante.TipoDocumento == "CPF")
+                        {
+                            previsaoVisita.Visitante.cpf = visitante.Documento;
+                        }
                     }
 
                     return Ok(previsaoVisita != null ? new visitschedule(previsaoVisita) : new visitschedule());
@@ -1574,6 +1586,11 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
+                if (!VaildaToken(token))
+                {
+                    return Unauthorized("Token invalido.");
+                }
+
                 var previsaoVisita = new APL_PrevisaoVisitaDTO()
                 {
                     acompanhado = pPrevisaoVisita.acompanhado,
@@ -1740,7 +1757,7 @@ namespace Rennerio.Acesso.API.Controllers
                     previsaoVisita.hora_fim = TimeSpan.Parse(pPrevisaoVisita.hora_fim);
                     previsaoVisita.domingo = Convert.ToBoolean(pPrevisaoVisita.domingo);
                     previsaoVisita.enviar_chave_virtual = pPrevisaoVisita.enviar_chave_virtual;
-                    previsaoVisita.id = Convert.ToInt32(pPrevisaoVisita.id);
+                    previsaoVisita.id = pIDVisitSchedule;
                     previsaoVisita.informar_chegada = pPrevisaoVisita.informar_chegada;
                     previsaoVisita.observacao = pPrevisaoVisita.observacao;
                     previsaoVisita.quarta = Convert.ToBoolean(pPrevisaoVisita.quarta);
