@@ -93,7 +93,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sincronizacao/")]
         public IActionResult GetAllUserMorador([FromHeader]string pTokenAPI)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -105,7 +105,7 @@ namespace Rennerio.Acesso.API.Controllers
                     bool update = false;
                     pessoaDTOs.ForEach(f =>
                     {
-                        if (string.IsNullOrEmpty(f.Token.Trim()))
+                        if (string.IsNullOrWhiteSpace(f.Token))
                         {
                             f.Token = System.Guid.NewGuid().ToString();
                             update = true;
@@ -131,7 +131,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Login/")]
         public IActionResult Login([FromHeader]string pTokenAPI, [FromHeader]string pUsuario, [FromHeader]string pSenha)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -170,7 +170,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("LoginMulti/")]
         public IActionResult LoginMulti([FromHeader]string pTokenAPI, [FromHeader]string pUsuario, [FromHeader]string pSenha)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -212,7 +212,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AlterarSenha/")]
         public IActionResult AlterarSenha([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pSenhaAtual, [FromHeader]string pSenhaNova, [FromHeader]string pSenhaNovaConfirma)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -243,7 +243,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Perfil/Imagem/")]
         public IActionResult AlterarPerfil([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -284,7 +284,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Parametro/DadosCliente/")]
         public IActionResult DadosCliente([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -311,7 +311,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/")]
         public IActionResult GetAllMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -337,7 +337,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/{pCodigo}/")]
         public IActionResult GetByIdMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -364,7 +364,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/")]
         public IActionResult SaveOrUpdateMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APT_MuralDTO pMural)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pMural.DataExpiracao != UtilClasses.DataHoraMinima && pMural.Codigo == 0)
@@ -404,7 +404,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Mural/")]
         public IActionResult GetAllUserMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -430,7 +430,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AreaComum/Orientacoes/{pCodigoArea}/")]
         public IActionResult PutAreaComumOrientacoes([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, [FromBody]string pOrientacoes)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -464,7 +464,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zealdor/Encomendas/ListarEncomendas")]
         public IActionResult EncomendasDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
             try
             {
@@ -499,7 +499,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zealdor/Encomendas/ListarMoradores")]
         public IActionResult MoradoresDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
             try
             {
@@ -526,7 +526,7 @@ namespace Rennerio.Acesso.API.Controllers
         public IActionResult SindicoSaveOrUpdateEncomenda([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_EncomendaDTO pEncomenda, [FromHeader]string pUnidade,
                                                           int pCodigoMorador)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -555,7 +555,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zelador/Encomendas/Imagem/")]
         public IActionResult SaveOrUpdateImagemEncomenda([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoEncomenda, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -605,7 +605,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("VersionApp/")]
         public IActionResult VersionApp([FromHeader]string pTokenAPI)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -629,7 +629,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("VersionAppChave/")]
         public IActionResult VersionAppChave([FromHeader]string pTokenAPI)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -755,7 +755,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -781,7 +781,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -807,7 +807,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -848,7 +848,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/")]
         public IActionResult SaveOrUpdateMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pResidente)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pResidente.CodigoPessoa == 0 && pResidente.Nome.Trim().Length <= 0)
@@ -883,7 +883,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/")]
         public IActionResult SindicoSaveOrUpdateMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pResidente, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pResidente.CodigoPessoa == 0 && pResidente.Nome.Trim().Length <= 0)
@@ -893,7 +893,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -921,7 +921,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/Imagem/")]
         public IActionResult SaveOrUpdateImagemMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoMorador, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -972,14 +972,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoMorador, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1025,7 +1025,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/Deletar")]
         public ActionResult DeleteMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodMorador)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1035,6 +1035,8 @@ namespace Rennerio.Acesso.API.Controllers
                 if (pessoaDTO != null)
                 {
                     APL_PessoaDTO pessoa = pessoaRepository.retornaPorCodigo(pCodMorador);
+                    if (pessoa == null || pessoa.Unidade != pessoaDTO.Unidade || pessoa.Bloco != pessoaDTO.Bloco)
+                        return Unauthorized("Usuario sem permissão!");
                     pessoaRepository.excluir(pessoa);
 
                     return Ok();
@@ -1052,14 +1054,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/Deletar")]
         public ActionResult SindicoDeleteMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodMorador)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1109,7 +1111,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1135,7 +1137,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1158,7 +1160,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/")]
         public IActionResult SaveOrUpdateFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pFuncionario)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pFuncionario.CodigoPessoa == 0 && pFuncionario.Nome.Trim().Length <= 0)
@@ -1193,7 +1195,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/")]
         public IActionResult SindicoSaveOrUpdateFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pFuncionario, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pFuncionario.CodigoPessoa == 0 && pFuncionario.Nome.Trim().Length <= 0)
@@ -1203,7 +1205,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1231,7 +1233,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/Imagem/")]
         public IActionResult SaveOrUpdateImagemFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoFuncionario, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1281,14 +1283,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoFuncionario, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1333,7 +1335,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/Deletar")]
         public ActionResult DeleteFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodFuncionario)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1343,6 +1345,8 @@ namespace Rennerio.Acesso.API.Controllers
                 if (pessoaDTO != null)
                 {
                     APL_PessoaDTO pessoa = pessoaRepository.retornaPorCodigo(pCodFuncionario);
+                    if (pessoa == null || pessoa.Unidade != pessoaDTO.Unidade || pessoa.Bloco != pessoaDTO.Bloco)
+                        return Unauthorized("Usuario sem permissão!");
                     pessoaRepository.excluir(pessoa);
 
                     return Ok();
@@ -1360,14 +1364,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/Deletar")]
         public ActionResult SindicoDeleteFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodFuncionario)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1417,7 +1421,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1444,7 +1448,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1467,7 +1471,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/")]
         public IActionResult SaveOrUpdateAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pAutorizado)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pAutorizado.CodigoPessoa == 0 && pAutorizado.Nome.Trim().Length <= 0)
@@ -1502,7 +1506,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/")]
         public IActionResult SindicoSaveOrUpdateAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pAutorizado, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pAutorizado.CodigoPessoa == 0 && pAutorizado.Nome.Trim().Length <= 0)
@@ -1512,7 +1516,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1540,7 +1544,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/Imagem/")]
         public IActionResult SaveOrUpdateImagemAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1590,14 +1594,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/Imagem/")]
         public IActionResult SaveOrUpdateSindicoImagemAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1642,7 +1646,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/Deletar")]
         public ActionResult DeleteAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1652,6 +1656,8 @@ namespace Rennerio.Acesso.API.Controllers
                 if (pessoaDTO != null)
                 {
                     APL_PessoaDTO pAutorizado = pessoaRepository.retornaPorCodigo(pCodigoAutorizado);
+                    if (pAutorizado == null || pAutorizado.Unidade != pessoaDTO.Unidade || pAutorizado.Bloco != pessoaDTO.Bloco)
+                        return Unauthorized("Usuario sem permissão!");
                     pessoaRepository.excluir(pAutorizado);
 
                     return Ok();
@@ -1669,14 +1675,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/Deletar")]
         public ActionResult SindicoDeleteAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1726,7 +1732,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1752,7 +1758,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1775,7 +1781,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/")]
         public IActionResult SaveOrUpdateVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_VeiculoDTO pVeiculo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pVeiculo.CodigoVeiculo == 0 && pVeiculo.Placa.Trim().Length <= 0)
@@ -1809,7 +1815,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/")]
         public IActionResult SindicoSaveOrUpdateVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_VeiculoDTO pVeiculo, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pVeiculo.CodigoVeiculo == 0 && pVeiculo.Placa.Trim().Length <= 0)
@@ -1819,7 +1825,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1846,7 +1852,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/Imagem/")]
         public IActionResult SaveOrUpdateImagemVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1896,14 +1902,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -1948,7 +1954,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/Deletar")]
         public ActionResult DeleteVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1975,14 +1981,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/Deletar")]
         public ActionResult SindicoDeleteVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2006,7 +2012,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/BaseImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetBaseImageByIdBase([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!TA.Equals(Tokeb))
+            if (!Tokeb.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2043,7 +2049,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!TA.Equals(Tokeb))
+            if (!Tokeb.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2080,7 +2086,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileThumbImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileThumbImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!TA.Equals(Tokeb))
+            if (!Tokeb.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2131,7 +2137,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/BaseThumbImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetBaseThumbImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!TA.Equals(Tokeb))
+            if (!Tokeb.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2182,7 +2188,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileDownloadImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileDownloadImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!TA.Equals(Tokeb))
+            if (!Tokeb.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2218,7 +2224,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/ObjectImage/{pCodigoImagem}/")]
         public IActionResult GetObjectImageById([FromHeader]string pTokenAPI, int pCodigoImagem)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2242,7 +2248,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Acionadores/")]
         public IActionResult GetAllUserAcionadores([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2280,7 +2286,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RetornaCameraPorID/{pCodigoCamera}/")]
         public IActionResult GetCameraAcionador([FromHeader]string pTokenAPI, [FromRoute]int pCodigoCamera)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2304,7 +2310,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Visitant/Acionadores/")]
         public IActionResult GetAllVisitantAcionadores([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2330,7 +2336,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Cameras/")]
         public IActionResult GetAllUserCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2356,7 +2362,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AllCameras/")]
         public IActionResult GetAllCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pTipo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2385,7 +2391,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("CameraRTSP/{pCodigo}")]
         public IActionResult GetCameraById([FromHeader]string pTokenAPI, int pCodigo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2408,14 +2414,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/CamerasSalvar/")]
         public IActionResult SaveOrUpdateCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]PRO_CameraIPDTO pCamera)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2440,7 +2446,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RelatorioAcessos/Pedestre")]
         public IActionResult RetornaAcessosPedestres([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2475,7 +2481,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/RelatorioAcessos/Pedestre")]
         public IActionResult SindicoRetornaAcessosPedestres([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2490,7 +2496,7 @@ namespace Rennerio.Acesso.API.Controllers
 
                 var pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2513,7 +2519,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RelatorioAcessos/Veiculos")]
         public IActionResult RetornaAcessosVeiculos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2548,7 +2554,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/RelatorioAcessos/Veiculos")]
         public IActionResult SindicoRetornaAcessosVeiculos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal, [FromHeader]string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2563,7 +2569,7 @@ namespace Rennerio.Acesso.API.Controllers
 
                 var pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2588,7 +2594,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/AreasDisponiveis")]
         public IActionResult MeusEventosAreasDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2630,7 +2636,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/AreaHorario/{pCodigoArea}/")]
         public IActionResult MeusEventosAreasHorario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2683,7 +2689,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2718,7 +2724,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/MeusEventos/")]
         public IActionResult SindicoMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2733,7 +2739,7 @@ namespace Rennerio.Acesso.API.Controllers
 
                 var pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2756,7 +2762,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/{pCodigo}/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2785,14 +2791,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/MeusEventos/{pCodigo}/")]
         public IActionResult SindicoMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -2817,7 +2823,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Visitante/MeusEventos/{pCodigo}/")]
         public IActionResult VisitanteMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2849,7 +2855,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("EventosDoMes/{pCodigoArea}/{pMes}/{pAno}/")]
         public IActionResult EventosDoMes([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, int pMes, int pAno)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2879,7 +2885,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("EventosDoDia/{pCodigoArea}/{pDia}/{pMes}/{pAno}/")]
         public IActionResult EventosDoDia([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, int pDia, int pMes, int pAno)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2909,7 +2915,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APT_ReservaAreaComumDTO pReserva)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3022,7 +3028,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/Deletar")]
         public ActionResult DeleteReserva([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoReserva)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3049,14 +3055,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Eventos/AguardandoAprovacao/")]
         public IActionResult SindicoEventosAguardandoAprovacao([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -3106,7 +3112,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
@@ -3128,7 +3134,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Portas")]
         public IActionResult GetAllUserArmario([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3154,7 +3160,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Encomendas")]
         public IActionResult GetAllUserEncomendas([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3179,7 +3185,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Lista")]
         public IActionResult GetAllUsersLista([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3214,7 +3220,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!pTokenAPI.Equals(Tokeb))
+                if (!Tokeb.Equals(pTokenAPI))
                     return Unauthorized();
 
                 try
@@ -3225,6 +3231,9 @@ namespace Rennerio.Acesso.API.Controllers
                         int lcodigo = Convert.ToInt32(pCodigoEncomenda);
 
                         APL_EncomendaDTO encomendaDTO = encomendaRepository.retornaPorCodigo(lcodigo);
+
+                        if (encomendaDTO == null || encomendaDTO.Unidade != pessoaDTO.Unidade)
+                            return BadRequest("Usuário sem permissão!");
 
                         encomendaDTO.Status = "ENTREGUE";
                         encomendaDTO.DataRetirada = DateTime.Now;
@@ -3252,14 +3261,14 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Armario/Lista")]
         public IActionResult GetAllSindicoLista([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser, [FromHeader] string pUnidade)
         {
-            if (!pTokenAPI.Equals(Tokeb))
+            if (!Tokeb.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
             {
                 APL_PessoaDTO pessoaDTO = pessoaRepository.retornaPorToken(pTokenUser);
 
-                if (!pessoaDTO.TipoPessoa.Equals("SINDICO"))
+                if (pessoaDTO != null && !pessoaDTO.TipoPessoa.Equals("SINDICO"))
                     return NotFound();
 
                 if (pessoaDTO != null)
