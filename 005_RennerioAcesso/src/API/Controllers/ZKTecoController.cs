@@ -130,6 +130,10 @@ namespace Rennerio.Acesso.API.Controllers
                     }
 
                     }
+                    catch (NHibernate.HibernateException)
+                    {
+                        return StatusCode(StatusCodes.Status500InternalServerError);
+                    }
                     catch (Exception)
                     {
                     }
