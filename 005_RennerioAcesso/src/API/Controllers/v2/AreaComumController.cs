@@ -22,6 +22,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
         }
 
+        [Authorize]
         [HttpPut]
         [Route("AreaComum/Orientacoes/{pCodigoArea}/")]
         public IActionResult PutAreaComumOrientacoes(int pCodigoArea, [FromBody] TextoRequest pOrientacoes)
