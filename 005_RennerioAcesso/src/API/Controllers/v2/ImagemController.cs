@@ -219,6 +219,11 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
+                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
+                {
+                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
+                }
+
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
                     using (MemoryStream memory = new MemoryStream(Convert.FromBase64String(imagem.Img)))
@@ -274,6 +279,11 @@ namespace Rennerio.Acesso.API.Controllers.v2
                 }
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
+
+                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
+                {
+                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
+                }
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -331,6 +341,11 @@ namespace Rennerio.Acesso.API.Controllers.v2
                 }
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
+
+                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
+                {
+                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
+                }
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
