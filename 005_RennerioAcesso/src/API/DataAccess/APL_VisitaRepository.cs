@@ -36,6 +36,7 @@ namespace Rennerio.Acesso.API.DataAccess
             return
                 Sessao.QueryOver<APL_VisitaDTO>().Where(w => w.Status == "F")
                                                 .And(a => a.CodigoVisitante == codigoVisitante)
+                                                .OrderBy(o => o.CodigoVisita).Asc
                                                 .List().LastOrDefault();
 
         }
