@@ -46,13 +46,13 @@ namespace Rennerio.Acesso.API.DataAccess
         }
 
         /// <summary>
-        /// A booking matches when horaInicial or horaFinal falls strictly inside its span. An
+        /// A booking matches when its span overlaps the span from horaInicial to horaFinal. An
         /// existing 10:00–12:00 booking matches a request for 11:00–13:00. A booking of 10:30–11:30
-        /// checked against 10:00–12:00 meets neither test.
+        /// checked against 10:00–12:00 also matches.
         /// </summary>
         public List<APT_ReservaAreaComumDTO> retornaPorHoraInicialFinal(DateTime horaInicial, DateTime horaFinal)
         {
-            return Sessao.QueryOver<APT_ReservaAreaComumDTO>().Where(w => (w.HoraInicial < horaInicial && w.HoraFinal > horaInicial) || (w.HoraInicial < horaFinal && w.HoraFinal > horaFinal)).List().ToList();
+            return Sessao.QueryOver<APT_ReservaAreaComumDTO>().Where(w => w.HoraInicial < horaFinal && w.HoraFinal > horaInicial).List().ToList();
         }
 
         /// <summary>
