@@ -156,13 +156,16 @@ namespace Rennerio.Acesso.API.DataAccess
             try
             {
                 ISession currentSession = Sessao;
-
-                foreach (var item in objetos)
+                using (ITransaction transaction = currentSession.BeginTransaction())
                 {
-                    currentSession.SaveOrUpdate(item);
-                }
+                    foreach (var item in objetos)
+                    {
+                        currentSession.SaveOrUpdate(item);
+                    }
 
-                currentSession.Flush();
+                    currentSession.Flush();
+                    transaction.Commit();
+                }
 
                 return true;
             }
@@ -233,7 +236,7 @@ namespace Rennerio.Acesso.API.DataAccess
             string hql = "UPDATE " + pNomeTabela + " SET " + pNomePropriedade + " = :valorPadrao WHERE " + pNomePropriedade + " IS NULL";
             var query = this.Sessao.CreateQuery(hql);
             query.SetParameter("valorPadrao", false);
-            var result = query.ExecuteUpdateAsync();
+            var result = query.ExecuteUpdate();
         }
     }
 }
