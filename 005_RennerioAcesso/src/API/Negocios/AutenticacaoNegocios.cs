@@ -69,6 +69,10 @@ namespace Rennerio.Acesso.API.Negocios
         public bool excluirUsuario(int codigo)
         {
             var dto = pessoaRepository.retornaPorCodigo(codigo);
+            if (dto == null)
+            {
+                throw new System.Exception("Usuario não existe");
+            }
             dto.BloqueioApp = true;
             dto.DescBloqueio = "Solicitou excluir dados pelo app.";
             pessoaRepository.salvarOuAtualizar(dto);
