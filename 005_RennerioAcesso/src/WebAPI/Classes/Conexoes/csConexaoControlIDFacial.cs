@@ -176,10 +176,9 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
 
                             }
                             var retorno2 = EnviarImagem(imagem, pessoaDTO.CodigoPessoa);
-                            // Only the lower-case "erro" marks failure here. "erro : ..." and
-                            // "erro de seção..." fail, while "Imagem nulo" or a returned exception
-                            // message lead to "SUCESSO".
-                            if (!retorno2.Contains("erro"))
+                            // Only the "true" returned by EnviarImagem leads to "SUCESSO"; any
+                            // other text is returned as the failure.
+                            if (retorno2 == "true")
                             {
                                 return "SUCESSO";
 
