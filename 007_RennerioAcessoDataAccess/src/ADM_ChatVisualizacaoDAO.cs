@@ -17,7 +17,9 @@ namespace Rennerio.Acesso.DataAccess
         {
             return Sessao.QueryOver<ADM_ChatVisualizacaoDTO>()
                 .Where(w => w.CodigoPostagem == pCodPostagem && w.CodigoUsuario == pCodUsuario)
-                .List().LastOrDefault();
+                .OrderBy(o => o.CodigoComentario).Desc
+                .Take(1)
+                .SingleOrDefault();
         }
 
         public ADM_ChatVisualizacaoDTO RetornaUltimoComentarioUsuarioLeu(int codUsuario)
