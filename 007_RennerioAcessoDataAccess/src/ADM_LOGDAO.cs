@@ -42,7 +42,10 @@ namespace Rennerio.Acesso.DataAccess
                     DateTime fim = DateTime.Now;
                     TimeSpan tempoDeExec = fim - inicio;
 
-                    EventLog eventLog = new EventLog();
+                    try
+                    {
+                    using (EventLog eventLog = new EventLog())
+                    {
 
                     // Verificar se o log de eventos já existe
                     if (!EventLog.SourceExists("ServiceGerenciaDB"))
@@ -57,6 +60,12 @@ namespace Rennerio.Acesso.DataAccess
 
                     eventLog.WriteEntry($"{logsParaRemover} linhas removidas da tabela ADM_Log.\n" +
                         $"\n E levou {tempoDeExec.Hours}:{tempoDeExec.Minutes}:{tempoDeExec.Seconds} horas para completar.", EventLogEntryType.Information);
+                    }
+                    }
+                    catch (Exception exLog)
+                    {
+                        Console.WriteLine("Erro ao registrar no log de eventos: " + exLog.Message);
+                    }
                 }
 
                 return true;
