@@ -126,7 +126,7 @@ namespace Rennerio.Acesso.DataAccess
 
         public APL_DispositivoDTO retornaPorCode(string code)
         {
-            return Sessao.QueryOver<APL_DispositivoDTO>().WhereRestrictionOn(w => w.Code).IsLike(code, NHibernate.Criterion.MatchMode.Anywhere).Take(1).SingleOrDefault();
+            return Sessao.QueryOver<APL_DispositivoDTO>().WhereRestrictionOn(w => w.Code).IsLike(code, NHibernate.Criterion.MatchMode.End).List().FirstOrDefault(d => d.Code.TrimStart('0').Equals(code.TrimStart('0'), System.StringComparison.OrdinalIgnoreCase));
         }
 
         public APL_DispositivoDTO retornaPorFacilityECode(string facility, string code)
