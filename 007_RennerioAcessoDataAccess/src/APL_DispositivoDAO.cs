@@ -176,13 +176,13 @@ namespace Rennerio.Acesso.DataAccess
 
         public APL_DispositivoDTO retornaPorCode(string code)
         {
-            // Code is matched as a substring, so "123" also matches a Code of "A1234". Take(1)
-            // caps the result at one row, which SingleOrDefault returns, or null when nothing
-            // matches. With no ordering, the database decides which of several matches comes back.
+            // Code must match exactly but for leading zeros, so "123" does not match a Code of "A1234"
+            // while a serial the Linear board sends without them ("X") still matches the code the USB reader
+            // stored padded ("X7"). Returns the first match, or null when nothing matches.
             return Sessao.QueryOver<APL_DispositivoDTO>()
                 .WhereRestrictionOn(w => w.Code)
-                .IsLike(code, NHibernate.Criterion.MatchMode.Anywhere)
-                .Take(1).SingleOrDefault();
+                .IsLike(code, NHibernate.Criterion.MatchMode.End)
+                .List().FirstOrDefault(d => d.Code.TrimStart('0').Equals(code.TrimStart('0'), System.StringComparison.OrdinalIgnoreCase));
         }
 
         public APL_DispositivoDTO retornaPorFacilityECode(string facility , string code)
