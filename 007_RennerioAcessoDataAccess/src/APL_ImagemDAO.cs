@@ -65,7 +65,7 @@ namespace Rennerio.Acesso.DataAccess
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
-                return 0;
+                throw;
             }
         }
     }
