@@ -19,7 +19,7 @@ namespace Rennerio.Acesso.DataAccess
             }
             catch (Exception)
             {
-                unidade = null;
+                throw;
             }
             return unidade;
         }
