@@ -4,6 +4,7 @@
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess.Base;
 using NHibernate.Criterion;
+using NHibernate.Linq;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -24,7 +25,7 @@ namespace Rennerio.Acesso.DataAccess
         {
             // Strips hyphens and spaces from the stored plate only, so the caller must pass it
             // already bare: stored AB-12 3 matches AB123 but not AB-123.
-            return Sessao.QueryOver<APL_VeiculoDTO>().Where(w => w.Placa.Replace("-", "").Replace(" ", "") == placa).Take(1).SingleOrDefault();
+            return Sessao.Query<APL_VeiculoDTO>().Where(w => w.Placa.Replace("-", "").Replace(" ", "") == placa).FirstOrDefault();
         }
 
         public List<APL_VeiculoDTO> RetornaListaPorResponsavel(int pCodigoPessoa)
