@@ -50,7 +50,8 @@ namespace Rennerio.Acesso.DataAccess
 
                     transacao.Commit();
                     var diff = DateTime.Now - inicio;
-                    System.Diagnostics.EventLog log = new System.Diagnostics.EventLog();
+                    using (System.Diagnostics.EventLog log = new System.Diagnostics.EventLog())
+                    {
                     // The event source is created on first use. This step runs after the commit,
                     // so if it throws, the deleted rows stay deleted while the method still
                     // returns false.
@@ -63,6 +64,7 @@ namespace Rennerio.Acesso.DataAccess
                     log.WriteEntry($"{linhasRemovidas} linhas removidas da tabela APL_VisitanteFacialStatus.\n" +
                                                                   $"\n E levou {diff.Hours}:{diff.Minutes}:{diff.Seconds}" +
                                                                   $" horas para completar.", System.Diagnostics.EventLogEntryType.Information);
+                    }
                 }
                     
                 return true;
