@@ -228,7 +228,7 @@ namespace Rennerio.Acesso.DataAccess.Base
             var updateSql = $"UPDATE {pNomeTabela} SET {pNomePropriedade} = :valorPadrao WHERE {pNomePropriedade} IS NULL";
             var tu = Sessao.CreateQuery($"{updateSql}")
                 .SetParameter("valorPadrao", false)
-                .ExecuteUpdateAsync();
+                .ExecuteUpdate();
         }
 
         #endregion
