@@ -21,11 +21,11 @@ namespace Rennerio.Acesso.DataAccess.Maps
             // This is the same 10-character limit the unit column gets in the unit, parking-space
             // and vehicle maps, so unit codes share one width across tables.
             Property(p => p.Unidade, p => p.Length(10));
-            Property(p => p.Usuario, p => p.Length(1));
-            Property(p => p.Senha, p => p.Length(1));
+            Property(p => p.Usuario);
+            Property(p => p.Senha);
             Property(p => p.Perfil, p => p.Length(1));
             Property(p => p.CodigoPessoa);
-            Property(p => p.Nome, p => p.Length(1));
+            Property(p => p.Nome);
             Property(p => p.CodigoImagem);
             Table("APL_Usuario");
         }
