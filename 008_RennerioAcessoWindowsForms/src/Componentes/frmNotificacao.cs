@@ -249,19 +249,20 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
 
                             if (pessoaDTO != null)
                             {
+                                string nomeVisitante = this.visitanteDTO != null ? this.visitanteDTO.Nome : "Visitante";
                                 if (this.pessoaDTO.Email != null && this.pessoaDTO.Email.Trim().Length > 0)
                                 {
                                     if (_negocios.ParametroDTO.UtilizaNotificacaoEmail)
-                                        _negocios.EnviaEmail("Notificação de entrada", this.visitanteDTO.Nome + " já está entrando em seu condomínio.", new string[] { this.pessoaDTO.Email });
+                                        _negocios.EnviaEmail("Notificação de entrada", nomeVisitante + " já está entrando em seu condomínio.", new string[] { this.pessoaDTO.Email });
                                     if (_negocios.ParametroDTO.UtilizaNotificacaoEmailTake)
-                                        _negocios.EnviaEmailTake(this.pessoaDTO.Email, this.visitanteDTO.Nome + " já está entrando em seu condomínio.");
+                                        _negocios.EnviaEmailTake(this.pessoaDTO.Email, nomeVisitante + " já está entrando em seu condomínio.");
                                 }
                                 if (this.pessoaDTO.Celular != null && this.pessoaDTO.Celular.Trim().Length > 0)
                                 {
                                     if (_negocios.ParametroDTO.UtilizaNotificacaoSMSTake)
-                                        _negocios.EnviaSMSTake(this.pessoaDTO.Celular, this.visitanteDTO.Nome + " já está entrando em seu condomínio.");
+                                        _negocios.EnviaSMSTake(this.pessoaDTO.Celular, nomeVisitante + " já está entrando em seu condomínio.");
                                     if (_negocios.ParametroDTO.UtilizaNotificacaoSMSSendPulse)
-                                        _negocios.EnviaSMSSendPulse(this.pessoaDTO.Celular, this.visitanteDTO.Nome + " já está entrando em seu condomínio.");
+                                        _negocios.EnviaSMSSendPulse(this.pessoaDTO.Celular, nomeVisitante + " já está entrando em seu condomínio.");
                                 }
                             }
                         }
