@@ -39,8 +39,18 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
         {
             if (ofdImagem.ShowDialog() == DialogResult.OK)
             {
-                Image img = Image.FromFile(ofdImagem.FileName);
-                Imagem = Util.ConvertImageInString(img);
+                try
+                {
+                    using (Image img = Image.FromFile(ofdImagem.FileName))
+                    {
+                        Imagem = Util.ConvertImageInString(img);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "Atenção");
+                    return;
+                }
                 if (Validar ? Util.ValidaImage(ref Imagem) : true)
                 {
                     DialogResult = DialogResult.OK;
@@ -99,7 +109,7 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                     }
                     catch (Exception ex)
                     {
-                        System.Diagnostics.Debug.Print(ex.Message);
+                        XtraMessageBox.Show(ex.Message, "Atenção");
                     }
                 }
             }
@@ -123,7 +133,7 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                             PRO_DVRDTO dvr = _negocios.RetornaDVRPorCodigo(tela.CameraSelecionada.CodigoCliente, tela.CameraSelecionada.CodigoDVR);
                             if(dvr != null)
                             {
-                                frmTirarFotoDVR telaTirarFoto = new frmTirarFotoDVR(dvr, tela.CameraSelecionada);
+                                using (frmTirarFotoDVR telaTirarFoto = new frmTirarFotoDVR(dvr, tela.CameraSelecionada))
 
                                 if (telaTirarFoto.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
