@@ -65,7 +65,9 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                 {
                     pbxImagem.Invoke((MethodInvoker)(() =>
                     {
+                        System.Drawing.Image old = pbxImagem.Image;
                         pbxImagem.Image = img;
+                        if (old != null) old.Dispose();
                         pbxImagem.Tag = strFrame;
                         pbxImagem.Refresh();
                     }));
@@ -248,7 +250,12 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                     tmrFoto.Stop();
                 else
                 {
+                    AForge.Video.DirectShow.VideoCaptureDevice vs = videoSource;
+                    if (vs != null && vs.IsRunning)
+                        vs.SignalToStop();
                 }
+                if (_capture != null)
+                    _capture.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -302,7 +309,9 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                     {
                         _capture.Read(frame);
 
-                        string strFrame = Util.ConvertImageInString(frame.ToBitmap(), System.Drawing.Imaging.ImageFormat.Bmp);
+                        string strFrame;
+                        using (Bitmap bmpFrame = frame.ToBitmap())
+                            strFrame = Util.ConvertImageInString(bmpFrame, System.Drawing.Imaging.ImageFormat.Bmp);
 
                         try
                         {
@@ -310,14 +319,18 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                             {
                                 pbxImagem.Invoke((MethodInvoker)(() =>
                                 {
+                                    System.Drawing.Image old = pbxImagem.Image;
                                     pbxImagem.Image = frame.ToBitmap();
+                                    if (old != null) old.Dispose();
                                     pbxImagem.Tag = strFrame;
                                     pbxImagem.Refresh();
                                 }));
                             }
                             else
                             {
+                                System.Drawing.Image old = pbxImagem.Image;
                                 pbxImagem.Image = frame.ToBitmap();
+                                if (old != null) old.Dispose();
                                 pbxImagem.Tag = strFrame;
                                 pbxImagem.Refresh();
                             }
