@@ -76,6 +76,7 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
             {
                 IntPtr newPlayID;
                 newPlayID = NETClient.RealPlay(m_LoginID, this._camera.NumeroCamera - 1, pbxImagem.Handle, EM_RealPlayType.Realplay);
+                m_RealPlayID = newPlayID;
 
                 NETClient.SetRealDataCallBack(newPlayID, m_RealDataCallBackEx2, IntPtr.Zero, EM_REALDATA_FLAG.RAW_DATA | EM_REALDATA_FLAG.DATA_WITH_FRAME_INFO | EM_REALDATA_FLAG.YUV_DATA | EM_REALDATA_FLAG.PCM_AUDIO_DATA);
             }
@@ -95,7 +96,8 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
         {
             if (m_LoginID != IntPtr.Zero)
             {
-                NETClient.StopRealPlay(this.pbxImagem.Handle);
+                NETClient.StopRealPlay(m_RealPlayID);
+                m_RealPlayID = IntPtr.Zero;
 
                 bool logout = NETClient.Logout(m_LoginID);
                 if (!logout) XtraMessageBox.Show(this, NETClient.GetLastError(), "Erro ao fechar conexão.");
