@@ -139,7 +139,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
             }
             catch (Exception e)
             {
-                Console.WriteLine(e.Message);
+                XtraMessageBox.Show(this, e.Message, "Atenção");
             }
         }
 
@@ -157,8 +157,8 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
                     })
                      .ContinueWith((Download) =>
                      {
-                         MensagemRecebidaSocket(receiveBytes);
-                     }, TaskScheduler.FromCurrentSynchronizationContext());
+                         InvokeGUIThread(() => MensagemRecebidaSocket(receiveBytes));
+                     }, TaskScheduler.Default);
                 }
             }
             catch (Exception e)
@@ -206,7 +206,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
 
                                         if (DVRSelecionar == null)
                                         {
-                                            DVRSelecionar = ListaDeDVR.FirstOrDefault();
+                                            DVRSelecionar = leituraDVR[0];
                                         }
                                     }
                                     else
@@ -618,7 +618,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
             }
             catch (Exception E)
             {
-                Debug.Print(E.Message);
+                XtraMessageBox.Show(this, E.Message, "Atenção");
             }
         }
         private void btnTodasAsCameras_Click(object sender, EventArgs e)
