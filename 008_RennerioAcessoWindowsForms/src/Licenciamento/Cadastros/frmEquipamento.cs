@@ -27,6 +27,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
         public frmEquipamento(int pCodigoEquipamento = 0, string pCodigoIntegrador = "0", string pCodigoCliente = "0")
         {
             InitializeComponent();
+            FormClosed += (sender, e) => _serverSocket.Close();
             _negocios = new EquipamentoNegocios(this);
             Equipamento = null;
             CodigoEquipamento = pCodigoEquipamento;
@@ -125,7 +126,8 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
         }
         private void ReceiveCallback(IAsyncResult asyncronousResult)
         {
-            Socket currentSocket = (Socket)asyncronousResult.AsyncState;
+            Tuple<Socket, byte[]> estado = (Tuple<Socket, byte[]>)asyncronousResult.AsyncState;
+            Socket currentSocket = estado.Item1;
             int readData;
 
             try
@@ -134,6 +136,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
             }
             catch(SocketException)
             {
+                currentSocket.Close();
                 return;
             }
             if (readData == 0)
@@ -142,7 +145,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
                 return;
             }
             byte[] buffercopia = new byte[readData];
-            Array.Copy(_buffer,buffercopia,readData);
+            Array.Copy(estado.Item2,buffercopia,readData);
 
             string dado = ConverterByteToString(buffercopia);
 
@@ -163,7 +166,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
                 byte[] _bufferaux = new byte[254];
             }
 
-            currentSocket.BeginReceive(_buffer, 0, _BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), currentSocket);
+            currentSocket.BeginReceive(estado.Item2, 0, _BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), estado);
             
             
 
@@ -180,7 +183,14 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
         private void Thread_Segura()
         {
             Thread.Sleep(2000);
-            Connect();
+            try
+            {
+                Connect();
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
         }
         private void Connect()
         {
@@ -236,7 +246,8 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento.Cadastros
                 return;
             }
 
-            socket.BeginReceive(_buffer, 0, _BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), socket);
+            byte[] bufferSocket = new byte[_BUFFER_SIZE];
+            socket.BeginReceive(bufferSocket, 0, _BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), Tuple.Create(socket, bufferSocket));
             _serverSocket.BeginAccept(new AsyncCallback(AcceptCallback), null);
         }
         private void invocarTexto(string texto, string controle)
