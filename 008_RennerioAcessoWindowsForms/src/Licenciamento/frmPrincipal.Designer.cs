@@ -198,7 +198,7 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento
             this.elblSerialProc.Name = "elblSerialProc";
             this.elblSerialProc.Size = new System.Drawing.Size(115, 13);
             this.elblSerialProc.TabIndex = 5;
-            this.elblSerialProc.Text = "Razao Social Integrador";
+            this.elblSerialProc.Text = "Serial Processador";
             // 
             // elblSerialPm
             // 
