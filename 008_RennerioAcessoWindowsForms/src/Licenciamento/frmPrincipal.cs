@@ -84,7 +84,13 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento
             {
                 if (itxtCodigo.Text != "")
                 {
-                    f.ListaIntegradores = _negocios.RetornaIntegradorCodigo(Convert.ToInt32(itxtCodigo.Text));
+                    int codigoIntegrador;
+                    if (!int.TryParse(itxtCodigo.Text, out codigoIntegrador))
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Código do integrador inválido.");
+                        return;
+                    }
+                    f.ListaIntegradores = _negocios.RetornaIntegradorCodigo(codigoIntegrador);
                 }
                 else 
                 {
@@ -134,7 +140,14 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento
         {
             if (ctxtCodigo.Text != "")
             {
-                Cliente = _negocios.RetornaCliente(Convert.ToInt32(ctxtCodigo.Text),Convert.ToInt32(itxtCodigo.Text));
+                int codigoCliente;
+                int codigoIntegrador;
+                if (!int.TryParse(ctxtCodigo.Text, out codigoCliente) || !int.TryParse(itxtCodigo.Text, out codigoIntegrador))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Código do cliente ou do integrador inválido.");
+                    return;
+                }
+                Cliente = _negocios.RetornaCliente(codigoCliente, codigoIntegrador);
             }
             else
             {
@@ -168,6 +181,11 @@ namespace Rennerio.Acesso.WindowsForms.Licenciamento
                     ctxtCodigo.Text = f.Cliente.CodigoCliente.ToString();
                     Cliente = f.Cliente;
                 }
+            }
+            if (Cliente != null)
+            {
+                ebtnNovo.Enabled = true;
+                ebtnConsulta.Enabled = true;
             }
         }
 
