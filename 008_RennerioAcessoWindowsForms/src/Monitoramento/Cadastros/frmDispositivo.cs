@@ -146,7 +146,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void btnSalvar_Click(object sender, EventArgs e)
         {
-            if (TipoDispositivo == "SEM PARAR" && (txtCode.Text == "" || txtCode.Text == "NAO CADASTRADO"))
+            if (TipoDispositivo == "SEM PARAR" && (txtCode.Text == "" || txtCode.Text == "NAO CADASTRADO" || txtCode.Text == "PLACA INVÁLIDA"))
             {
                 XtraMessageBox.Show("Insira um code Válido", "Atenção");
             }
@@ -367,7 +367,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             {
                 BarCodeW.Options = EncodingO;
                 BarCodeW.Format = BarcodeFormat.QR_CODE;
-                Bitmap bitmap = new Bitmap(BarCodeW.Write(pTexto));
+                Bitmap bitmap = BarCodeW.Write(pTexto);
 
                 return bitmap; 
             }
@@ -401,7 +401,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 _dispositivo.Panico = this.ckPanico.Checked;
                 
                 //-> Coleta informações da pessoa ou veículo para atualização do dispositivo
-                if (TipoDispositivo == "TAG"  || TipoDispositivo == "TAG_MIFIRE" || TipoDispositivo == "TAG_ZK" || TipoDispositivo == "TAG_CONTROLID")
+                if (TipoDispositivo == "TAG"  || TipoDispositivo == "TAG_MIFIRE" || TipoDispositivo == "TAG_ZK" || TipoDispositivo == "TAG_CONTROLID" || TipoDispositivo == "TAG_INTELBRAS")
                 {
                     _dispositivo.Tipo = "CARTÃO - TAG";
                     _dispositivo.CodigoPessoa = this.Pessoa.CodigoPessoa;
