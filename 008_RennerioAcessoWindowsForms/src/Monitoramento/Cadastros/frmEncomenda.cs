@@ -114,7 +114,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         private void frmEncomenda_Load(object sender, EventArgs e)
         {
             Encomenda = null;
-            btnTratativas.Enabled = (_negocios.ParametroDTO.UtilizaContraSenhaEncomenda &&
+            btnTratativas.Enabled = btnTratativas.Enabled && (_negocios.ParametroDTO.UtilizaContraSenhaEncomenda &&
                 (_negocios.ParametroDTO.UtilizaNotificacaoSMSTake || _negocios.ParametroDTO.UtilizaNotificacaoSMSSendPulse));
             _negocios.RetornaListaEncomenda();
         }
@@ -219,6 +219,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         catch (Exception ex)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Atenção");
+                            return;
                         }
                     }
                     Encomenda.Status = "F";
