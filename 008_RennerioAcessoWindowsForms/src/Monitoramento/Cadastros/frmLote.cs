@@ -67,6 +67,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         Debug.Print(e.Message);
                     }
                 }
+                else
+                {
+                    var vazio = new APL_LoteDTO();
+                    _lote.Bloco = vazio.Bloco;
+                    _lote.IDBloco = vazio.IDBloco;
+                    _lote.Unidade = vazio.Unidade;
+                    _lote.IDUnidade = vazio.IDUnidade;
+                }
 
                 _lote.CodigoCliente = 0;
                 _lote.CodigoQuadra = Quadra.CodigoQuadra;
