@@ -208,6 +208,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         private void luEquipamento_EditValueChanged(object sender, EventArgs e)
         {
             List<APL_ReferenciaPanicoDTO> lista = _negocios.RetornaCamerasPanicoPorCliente(this.CodigoCliente);
+            if (this.luEquipamento.EditValue == null)
+            {
+                this.luCamera.EditValue = null;
+                return;
+            }
             int codigo = Convert.ToInt32(this.luEquipamento.EditValue);
 
             foreach (APL_ReferenciaPanicoDTO item in lista)
