@@ -77,7 +77,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                 _rota.CodigoCliente = this.CodigoCliente;
 
-                _rota.Numero = cbxNumero.SelectedIndex + 1;
+                if (cbxNumero.Properties.Items.Count == 65 && cbxNumero.Text == "FACIAL - VISITA")
+                    _rota.Numero = cbxNumero.SelectedIndex + 2;
+                else
+                    _rota.Numero = cbxNumero.SelectedIndex + 1;
                 _rota.Descricao = txtDescricao.Text.Trim();
                 _rota.Segunda = ckSegunda.Checked;
                 _rota.Terca = ckTerca.Checked;
@@ -142,6 +145,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 else
                 {
                     HabilitaControles();
+                    btnSalvar.Enabled = cbxNumero.Text != "60 - RESERVADO";
+                    btnExcluir.Enabled = cbxNumero.Text != "60 - RESERVADO" && value.CodigoRota > 0;
                 }
 
             }
