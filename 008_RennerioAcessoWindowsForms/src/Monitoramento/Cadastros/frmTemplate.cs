@@ -300,6 +300,12 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                                     aguardouColeta++;
                                 }
+                                else if (++aguardouColeta > 300)
+                                {
+                                    this.lblStatus.Text = "NÃO COLETADO";
+                                    this.lblStatus.Refresh();
+                                    aguardarColeta = false;
+                                }
                             }
 
                             btnColetar.Enabled = true;
@@ -592,6 +598,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 catch (Exception ex)
                 {
                     Debug.Print(ex.Message);
+                    this.lblStatus.Text = "NÃO COLETADO - ERRO NO PROCESSO";
+                    this.lblStatus.Refresh();
                 }
             }
 
