@@ -325,7 +325,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 catch (Exception ex)
                 {
                     Debug.Print(ex.Message);
+                    this.lblStatus.Text = "NÃO COLETADO - ERRO NO PROCESSO";
+                    this.lblStatus.Refresh();
                 }
+            }
+            else
+            {
+                this.lblStatus.Text = "NÃO COLETADO - FALHA NA CONEXÃO COM O EQUIPAMENTO";
+                this.lblStatus.Refresh();
             }
         }
 
