@@ -59,6 +59,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         private void btnMaoDireita_Click(object sender, EventArgs e)
         {
             APL_TemplateMaoDTO apllistatemplate = this._negocios.RetornaTemplatePeloLado("DIREITA");
+            this.Template = null;
             if (apllistatemplate != null)
             {
                 if (XtraMessageBox.Show("Deseja sobrepor o cadastro?", "Atenção", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -119,6 +120,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         private void btnMaoEsquerda_Click(object sender, EventArgs e)
         {
             APL_TemplateMaoDTO apllistatemplate = this._negocios.RetornaTemplatePeloLado("ESQUERDA");
+            this.Template = null;
             if (apllistatemplate != null)
             {
                 if (XtraMessageBox.Show("Deseja sobrepor o cadastro?", "Atenção", MessageBoxButtons.YesNo) == DialogResult.No)
