@@ -654,6 +654,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 {
                     XtraMessageBox.Show("Por favor altere o email, este email ja está cadastrado!", "Atenção");
                     mtxtEmail.Focus();
+                    return;
                 }
             }
 
