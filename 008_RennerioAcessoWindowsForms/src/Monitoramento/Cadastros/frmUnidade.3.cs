@@ -558,8 +558,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         {
                             e.Appearance.BackColor = Color.Red;
                         }
-
-                        if (pessoaDTO.CodigoRota <= 0)
+                        else if (pessoaDTO.CodigoRota <= 0)
                         {
                             e.Appearance.BackColor = Color.Orange;
                         }
