@@ -85,7 +85,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                     }
                 }
                 btnSalvar.Text = value.CodigoVisitante > 0 ? "ATUALIZAR" : "SALVAR";
-                btnExcluir.Enabled = value.CodigoVisitante > 0;
+                btnExcluir.Enabled = value.CodigoVisitante > 0 && _negocios.UsuarioLogado.NomeUsuario == "Master";
             }
         }
 
@@ -294,7 +294,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             if (_visitante == null)
             {
                 string documento = txtRG.Text.Trim();
-                Visitante = _negocios.RetornaVisitantePeloRG(documento);
+                APL_VisitanteDTO encontrado = _negocios.RetornaVisitantePeloRG(documento);
+                if (encontrado != null) Visitante = encontrado;
                 if (_visitante == null)
                 {
                     txtRG.Text = documento;
@@ -438,6 +439,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
             finally
             {
