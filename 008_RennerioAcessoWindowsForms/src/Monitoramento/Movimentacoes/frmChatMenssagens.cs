@@ -150,7 +150,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         {
             if (e.Column.FieldName == "NomeUsuario")
             {
-                string AComparar = "1";
+                string AComparar = usuarioLogado.CodigoUsuario.ToString();
                 string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
                 if (ComparaisonElement != AComparar)
                 {
@@ -160,7 +160,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             }
             else if (e.Column.FieldName == "DataHora")
             {
-                string AComparar = "1";
+                string AComparar = usuarioLogado.CodigoUsuario.ToString();
                 string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
                 if (ComparaisonElement != AComparar)
                 {
@@ -170,7 +170,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             }
             else if (e.Column.FieldName == "Descricao")
             {
-                string AComparar = "1";
+                string AComparar = usuarioLogado.CodigoUsuario.ToString();
                 string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
                 if (ComparaisonElement != AComparar)
                 {
