@@ -30,6 +30,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     if (contador == 10 || indice == pVeiculos.Count - 1)
                     {
                         del comando = new del();
+                        listaExclusao.del_data = listaExclusao.del_data.Take(contador).ToArray();
                         comando.deleteWhiteList = listaExclusao;
                         _negocios.SendComandAlphaLPR(JsonConvert.SerializeObject(comando), pLPR.Codigo);
                         listaExclusao = new DeleteWhiteList();
