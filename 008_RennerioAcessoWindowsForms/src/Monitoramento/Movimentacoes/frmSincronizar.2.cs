@@ -40,6 +40,21 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         var vAcessaLeitor8 = vRelacaoEquipamentos.Where(w => w.Endereco == 8).ToList().Count > 0 ? true : false;
 
                         var vEnviadoComSucesso = vConexao.EnviaUsuarioDispositivo(vItemPessoa, vListaDispositivos, pExclusao, vAcessaLeitorEntrada, vAcessaLeitorSaida, vAcessaLeitor3, vAcessaLeitor4, vAcessaLeitor5, vAcessaLeitor6, vAcessaLeitor7, vAcessaLeitor8);
+
+                        pbItem.EditValue = (int)(pbItem.EditValue) + 1;
+
+                        this.pbItem.Refresh();
+
+                        this.EnvioUsuario.Invoke(new EnvioUsuario
+                            {
+                                TipoEquipamento = "Linear - Modulo Guarita",
+                                CodigoEquipamento = pModulo.CodigoModulo,
+                                DescricaoEquipamento = pModulo.Descricao,
+                                CodigoPessoa = vItemPessoa.CodigoPessoa,
+                                NomePessoa = vItemPessoa.Nome,
+                                Sucesso = vEnviadoComSucesso
+                            }, null
+                        );
                     }
 
                     if (vConexao.AtualizarReceptores())
@@ -315,6 +330,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         {
             var vGrupos = this.BravasRetornaListaGrupos(pHost, pToken);
 
+            if (vGrupos == null) return false;
+
             foreach (var item in pRotas)
             {
                 var vListaEquipamentos = ListaRotasPorEquipamento.Where(w => w.CodigoRota == item.CodigoRota)?.ToList();
@@ -509,7 +526,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
-                return;
+                throw;
             }
         }
         #endregion
