@@ -135,52 +135,41 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                 foreach (APL_PessoaDTO pessoa in pPessoas)
                 {
+                    bool sucesso = true;
                     try
                     {
                         pbItem.EditValue = (int)pbItem.EditValue + 1;
                         pbItem.Refresh();
 
-                        // Helper
-                        this.EnvioUsuario.Invoke(new EnvioUsuario()
-                        {
-                            TipoEquipamento = pTerminal.Marca,
-                            CodigoEquipamento = pTerminal.CodigoTerminal,
-                            DescricaoEquipamento = pTerminal.Descricao,
-                            CodigoPessoa = pessoa.CodigoPessoa,
-                            NomePessoa = pessoa.Nome,
-                            Sucesso = true,
-                        }, null);
-
-
                         // Deleta Templates
                         string json = Metodos.DestruirObjeto("templates", "user_id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         // Deleta Cartões
                         json = Metodos.DestruirObjeto("cards", "user_id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         // Deleta Grupo
                         json = Metodos.DestruirObjeto("user_groups", "user_id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         // Deleta Restrições
                         json = Metodos.DestruirObjeto("user_access_rules", "user_id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         // Deleta Usuário
                         json = Metodos.DestruirObjeto("users", "id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         // Deleta Privilégio
                         json = Metodos.DestruirObjeto("user_roles", "user_id", pessoa.CodigoPessoa.ToString());
                         response = RetornaWSControlID(ip + "destroy_objects.fcgi" + "?" + session, Method.POST, json);
-                        if (response != null && response.StatusCode == HttpStatusCode.OK) { }
+                        if (response == null || response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                         if (!pExclusao)
                         {
@@ -202,14 +191,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     end_time = Convert.ToInt64(((DateTimeOffset)TerminoValidade.Date).AddMinutes(1259).AddSeconds(59).ToUnixTimeSeconds())
                                 };
                                 response = RetornaWSControlID(ip + "create_objects.fcgi" + "?" + session, Method.POST, Metodos.GravarObjeto("users", JsonConvert.SerializeObject(new User[] { user })));
-                                if (response.StatusCode == HttpStatusCode.OK) { }
+                                if (response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                                 // Privilégio
                                 if (pessoa.Administrador)
                                 {
                                     UserRole role = new UserRole { role = pessoa.Administrador ? 1 : 0, user_id = pessoa.CodigoPessoa };
                                     response = RetornaWSControlID(ip + "create_objects.fcgi" + "?" + session, Method.POST, Metodos.GravarObjeto("user_roles", JsonConvert.SerializeObject(new UserRole[] { role })));
-                                    if (response.StatusCode == HttpStatusCode.OK) { }
+                                    if (response.StatusCode != HttpStatusCode.OK) sucesso = false;
                                 }
 
                                 // Grupo
@@ -225,7 +214,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                                 UserGroup ug = new UserGroup() { group_id = grupo.id, user_id = pessoa.CodigoPessoa };
                                 response = RetornaWSControlID(ip + "create_objects.fcgi" + "?" + session, Method.POST, Metodos.GravarObjeto("user_groups", JsonConvert.SerializeObject(new UserGroup[] { ug })));
-                                if (response.StatusCode == HttpStatusCode.OK) { }
+                                if (response.StatusCode != HttpStatusCode.OK) sucesso = false;
 
                                 // Cartões
                                 List<APL_DispositivoDTO> cartoes = _negocios.RetornaDispositivosPorPessoa(pessoa.CodigoPessoa);
@@ -269,7 +258,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                             response = RetornaWSControlID(ip + "create_objects.fcgi" + "?" + session, Method.POST, Metodos.GravarObjeto("templates", JsonConvert.SerializeObject(new Rennerio.Acesso.Framework.SDK.ControlIDTerminalBiometrico.Template[] { c })));
                                             if (response.StatusCode == HttpStatusCode.OK) { }
                                         }
-                                        catch (Exception ex) { System.Diagnostics.Debug.Print(ex.Message); }
+                                        catch (Exception ex) { System.Diagnostics.Debug.Print(ex.Message); sucesso = false; }
                                     }
                                 }
 
@@ -294,13 +283,26 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             }
                             catch (Exception ex)
                             {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("ERRO", ex.Message);
+                                sucesso = false;
+                                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "ERRO");
                             }
                         }
                     }
                     catch (Exception)
                     {
+                        sucesso = false;
                     }
+
+                    // Helper
+                    this.EnvioUsuario.Invoke(new EnvioUsuario()
+                    {
+                        TipoEquipamento = pTerminal.Marca,
+                        CodigoEquipamento = pTerminal.CodigoTerminal,
+                        DescricaoEquipamento = pTerminal.Descricao,
+                        CodigoPessoa = pessoa.CodigoPessoa,
+                        NomePessoa = pessoa.Nome,
+                        Sucesso = sucesso,
+                    }, null);
                 }
             }
             else
