@@ -102,8 +102,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                     if (!pExclusao)
                     {
-                        DateTime _validadeAcessoInicial = new DateTime();
-                        DateTime _validadeAcessoFinal = new DateTime();
+                        DateTime _validadeAcessoInicial = Convert.ToDateTime("2000-01-01");
+                        DateTime _validadeAcessoFinal = DateTime.Now.AddYears(15);
 
                         if (_veiculo.ValidadeAcessoInicial.HasValue)
                         {
@@ -123,7 +123,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             registration = _veiculo.Unidade,
                             salt = "",
                             begin_time = Convert.ToInt32(new DateTimeOffset(_validadeAcessoInicial.Date).AddMinutes(-180).ToUnixTimeSeconds()),
-                            end_time = Convert.ToInt32(new DateTimeOffset(_validadeAcessoFinal.Date).AddMinutes(1440 - 180).AddSeconds(-1).ToUnixTimeSeconds()),
+                            end_time = Convert.ToInt32(Math.Min(new DateTimeOffset(_validadeAcessoFinal.Date).AddMinutes(1440 - 180).AddSeconds(-1).ToUnixTimeSeconds(), int.MaxValue)),
                         };
 
                         #region USERS - POST
@@ -346,7 +346,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             registration = _pessoa.Unidade,
                             salt = "",
                             begin_time = Convert.ToInt32(new DateTimeOffset(_validadeAcessoInicial.Date).AddMinutes(-180).ToUnixTimeSeconds()),
-                            end_time = Convert.ToInt32(new DateTimeOffset(_validadeAcessoFinal.Date).AddMinutes(1440 - 180).AddSeconds(-1).ToUnixTimeSeconds()),
+                            end_time = Convert.ToInt32(Math.Min(new DateTimeOffset(_validadeAcessoFinal.Date).AddMinutes(1440 - 180).AddSeconds(-1).ToUnixTimeSeconds(), int.MaxValue)),
                         };
 
                         #region USERS - POST
