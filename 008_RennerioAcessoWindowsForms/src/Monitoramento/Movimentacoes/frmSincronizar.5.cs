@@ -51,19 +51,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                 // Envio por Id 
                 foreach (APL_PessoaDTO item in pPessoas)
                 {
+                    bool bSucesso = true;
                     try
                     {
                         pbItem.EditValue = Convert.ToInt32(pbItem.EditValue) + 1;
                         pbItem.Refresh();
-                        EnvioUsuario.Invoke(new EnvioUsuario()
-                        {
-                            TipoEquipamento = pTerminal.Marca,
-                            CodigoEquipamento = pTerminal.CodigoLeitor,
-                            DescricaoEquipamento = pTerminal.Descricao,
-                            CodigoPessoa = item.CodigoPessoa,
-                            NomePessoa = item.Nome,
-                            Sucesso = true
-                        }, null);
                         // Deleta todos os registros do usuario no equipamento
                         string strResultado = ObjectsWS.Metodos.DestruirObjeto("templates", "user_id", item.CodigoPessoa.ToString());
                         pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "destroy_objects.fcgi" + "?" + cookieSession, Method.POST, strResultado);
@@ -143,9 +135,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                 end_time = Convert.ToInt32(((DateTimeOffset)dtValidadeVencimentoMem.Date).AddMinutes(1259).AddSeconds(59).ToUnixTimeSeconds())
                             };
                             pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("users", JsonConvert.SerializeObject(new User[] { UCI })));
-                            if (pResposta.StatusCode == HttpStatusCode.OK)
+                            if (pResposta.StatusCode != HttpStatusCode.OK)
                             {
-
+                                bSucesso = false;
                             }
                             if (item.Administrador)
                             {
@@ -163,9 +155,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             }
                             UserGroup UG = new UserGroup() { group_id = Grupo.id, user_id = item.CodigoPessoa };
                             pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("user_groups", JsonConvert.SerializeObject(new UserGroup[] { UG })));
-                            if (pResposta.StatusCode == HttpStatusCode.OK)
+                            if (pResposta.StatusCode != HttpStatusCode.OK)
                             {
-
+                                bSucesso = false;
                             }
                             // Envia Cards
                             List<Rennerio.Acesso.Classes.APL_DispositivoDTO> ListaDispo = _negocios.RetornaDispositivosPorPessoa(item.CodigoPessoa);
@@ -182,13 +174,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                         cardVal = Convert.ToInt64(Convert.ToInt32(item2.Facility) * Math.Pow(2, 32) + Convert.ToInt32(item2.Code));
                                         CardControlId.value = cardVal;
                                         pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("cards", JsonConvert.SerializeObject(new Card[] { CardControlId })));
-                                        if (pResposta.StatusCode == HttpStatusCode.OK)
+                                        if (pResposta.StatusCode != HttpStatusCode.OK)
                                         {
-
+                                            bSucesso = false;
                                         }
                                     }
                                     catch (Exception ex)
                                     {
+                                        bSucesso = false;
                                         Debug.Print(ex.Message);
                                     }
 
@@ -213,13 +206,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                             template = item2.Template
                                         };
                                         pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("templates", JsonConvert.SerializeObject(new Template[] { Templatecontrolid })));
-                                        if (pResposta.StatusCode == HttpStatusCode.OK)
+                                        if (pResposta.StatusCode != HttpStatusCode.OK)
                                         {
-
+                                            bSucesso = false;
                                         }
                                     }
                                     catch (Exception ex)
                                     {
+                                        bSucesso = false;
                                         Debug.Print(ex.Message);
                                     }
                                     
@@ -288,9 +282,20 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         }
                     }                   
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        bSucesso = false;
+                        log.Add("Leitor Facial " + pTerminal.Descricao + "(" + pTerminal.Host + ") - " + item.Nome + " - " + ex.Message);
                     }
+                    EnvioUsuario.Invoke(new EnvioUsuario()
+                    {
+                        TipoEquipamento = pTerminal.Marca,
+                        CodigoEquipamento = pTerminal.CodigoLeitor,
+                        DescricaoEquipamento = pTerminal.Descricao,
+                        CodigoPessoa = item.CodigoPessoa,
+                        NomePessoa = item.Nome,
+                        Sucesso = bSucesso
+                    }, null);
 
                 }
 
