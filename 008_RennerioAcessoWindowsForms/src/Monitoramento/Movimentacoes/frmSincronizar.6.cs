@@ -192,7 +192,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         #endregion AccessRule
                     }
 
-                    if (inserindoGrupo || inserindoAccessRules)
+                    if ((inserindoGrupo || inserindoAccessRules) && mGrupo != null && mAccessRule != null)
                     {
                         var client3 = new RestClient(pHost + "create_objects.fcgi?" + pToken);
                         client3.Timeout = -1;
@@ -204,7 +204,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         Console.WriteLine(response3.Content);
                     }
 
-                    if (inserindoTimeZones || inserindoAccessRules)
+                    if ((inserindoTimeZones || inserindoAccessRules) && mTimesZone != null && mAccessRule != null)
                     {
                         var client3 = new RestClient(pHost + "create_objects.fcgi?" + pToken);
                         client3.Timeout = -1;
@@ -222,7 +222,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         client3.Timeout = -1;
                         var request3 = new RestRequest(Method.POST);
                         request3.AddHeader("Content-Type", "application/json");
-                        IRestResponse response3 = client3.Execute(request3);
+                        IRestResponse response3;
                         #region Portal
                         request3.AddParameter("application/json", "{\r\n\t\"object\": \"portal_access_rules\",\r\n\t\"values\": [\r\n\t\t{\r\n\t\t\t\"portal_id\": 1,\r\n\t\t\t\"access_rule_id\": " + mAccessRule.id.ToString() + "\r\n\t\t}\r\n\t]\r\n}", ParameterType.RequestBody);
                         response3 = client3.Execute(request3);
