@@ -33,27 +33,30 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     Boolean timeZoneNovo = false;
                     Boolean regraNovo = false;
                     var acgrupo = grupos.Where(w => w.name == $"ROTA {rota.Numero} ({rota.CodigoRota})").FirstOrDefault();
+                    IRestResponse response = null;
 
-
-                    var cliente = new RestClient(pHost + "create_objects.fcgi?" + pToken);
-                    cliente.Timeout = -1;
-                    var request = new RestRequest(Method.POST);
-                    request.AddHeader("Content-Type", "application/json");
-                    request.AddParameter("application/json", $"{{\r\n\t\"object\": \"groups\",\r\n\t\"values\": [\r\n\t\t{{\r\n\t\t\t\"name\": \"{ $"ROTA {rota.Numero} ({rota.CodigoRota})" }\"\r\n\t\t}}\r\n\t]\r\n}}", ParameterType.RequestBody);
-                    IRestResponse response = cliente.Execute(request);
-
-                    if (response.StatusCode == HttpStatusCode.OK)
+                    if (acgrupo == null)
                     {
-                        var objRetorno = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlDAntenaUHF.RetornoIDs>(response.Content);
+                        var cliente = new RestClient(pHost + "create_objects.fcgi?" + pToken);
+                        cliente.Timeout = -1;
+                        var request = new RestRequest(Method.POST);
+                        request.AddHeader("Content-Type", "application/json");
+                        request.AddParameter("application/json", $"{{\r\n\t\"object\": \"groups\",\r\n\t\"values\": [\r\n\t\t{{\r\n\t\t\t\"name\": \"{ $"ROTA {rota.Numero} ({rota.CodigoRota})" }\"\r\n\t\t}}\r\n\t]\r\n}}", ParameterType.RequestBody);
+                        response = cliente.Execute(request);
 
-                        ControlDAntenaUHF.Group novoGrupo = new();
-                        novoGrupo.id = (Int32)objRetorno.ids.FirstOrDefault();
-                        novoGrupo.name = $"ROTA {rota.Numero} ({rota.CodigoRota})";
-                        acgrupo = novoGrupo;
+                        if (response.StatusCode == HttpStatusCode.OK)
+                        {
+                            var objRetorno = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlDAntenaUHF.RetornoIDs>(response.Content);
 
-                        grupoNovo = true;
+                            ControlDAntenaUHF.Group novoGrupo = new();
+                            novoGrupo.id = (Int32)objRetorno.ids.FirstOrDefault();
+                            novoGrupo.name = $"ROTA {rota.Numero} ({rota.CodigoRota})";
+                            acgrupo = novoGrupo;
+
+                            grupoNovo = true;
+                        }
+                        Console.WriteLine(response.Content);
                     }
-                    Console.WriteLine(response.Content);
 
                     var timeZone = timeZones.Where(w => w.name == $"ROTA {rota.Numero} ({rota.CodigoRota})").FirstOrDefault();
 
@@ -138,32 +141,35 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                     var regra = regras.Where(w => w.name == $"ROTA {rota.Numero} ({rota.CodigoRota})").FirstOrDefault();
 
-                    var cliente3 = new RestClient(pHost + "create_objects.fcgi?" + pToken);
-                    cliente3.Timeout = -1;
-                    var request3 = new RestRequest(Method.POST);
-                    request3.AddHeader("Content-Type", "application/json");
-                    request3.AddParameter("application/json", $"{{\r\n\t\"object\": \"access_rules\",\r\n\t\"values\": [\r\n\t\t{{\r\n\t\t\t\"name\": \"{$"ROTA {rota.Numero} ({rota.CodigoRota})"}\",\r\n\t\t\t\"type\": 1,\r\n\t\t\t\"priority\": 0\r\n\t\t}}\r\n\t]\r\n}}", ParameterType.RequestBody);
-                    IRestResponse response3 = cliente3.Execute(request3);
-                    if (response3.StatusCode == HttpStatusCode.OK)
+                    if (regra == null)
                     {
-                        Console.WriteLine(response3.Content);
+                        var cliente3 = new RestClient(pHost + "create_objects.fcgi?" + pToken);
+                        cliente3.Timeout = -1;
+                        var request3 = new RestRequest(Method.POST);
+                        request3.AddHeader("Content-Type", "application/json");
+                        request3.AddParameter("application/json", $"{{\r\n\t\"object\": \"access_rules\",\r\n\t\"values\": [\r\n\t\t{{\r\n\t\t\t\"name\": \"{$"ROTA {rota.Numero} ({rota.CodigoRota})"}\",\r\n\t\t\t\"type\": 1,\r\n\t\t\t\"priority\": 0\r\n\t\t}}\r\n\t]\r\n}}", ParameterType.RequestBody);
+                        IRestResponse response3 = cliente3.Execute(request3);
+                        if (response3.StatusCode == HttpStatusCode.OK)
+                        {
+                            Console.WriteLine(response3.Content);
 
-                        var objRetorno = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlDAntenaUHF.RetornoIDs>(response3.Content);
+                            var objRetorno = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlDAntenaUHF.RetornoIDs>(response3.Content);
 
-                        ControlDAntenaUHF.AccessRule novaRegra = new();
-                        novaRegra.id = objRetorno.ids.FirstOrDefault();
-                        novaRegra.name = $"ROTA {rota.Numero} ({rota.CodigoRota})";
-                        novaRegra.type = 1;
-                        novaRegra.priority = 0;
-                        regra = novaRegra;
+                            ControlDAntenaUHF.AccessRule novaRegra = new();
+                            novaRegra.id = objRetorno.ids.FirstOrDefault();
+                            novaRegra.name = $"ROTA {rota.Numero} ({rota.CodigoRota})";
+                            novaRegra.type = 1;
+                            novaRegra.priority = 0;
+                            regra = novaRegra;
 
-                        regraNovo = true;
+                            regraNovo = true;
+                        }
                     }
 
 
 
 
-                    if (grupoNovo || regraNovo)
+                    if ((grupoNovo || regraNovo) && acgrupo != null)
                     {
                         var cliente4 = new RestClient(pHost + "create_objects.fcgi?" + pToken);
                         cliente4.Timeout = -1;
@@ -193,9 +199,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         client7.Timeout = -1;
                         var request7 = new RestRequest(Method.POST);
                         request7.AddHeader("Content-Type", "application/json");
-                        IRestResponse response7 = client7.Execute(request7);
                         request7.AddParameter("application/json", "{\r\n\t\"object\": \"portal_access_rules\",\r\n\t\"values\": [\r\n\t\t{\r\n\t\t\t\"portal_id\": 1,\r\n\t\t\t\"access_rule_id\": " + regra.id.ToString() + "\r\n\t\t}\r\n\t]\r\n}", ParameterType.RequestBody);
-                        response7 = client7.Execute(request7);
+                        IRestResponse response7 = client7.Execute(request7);
                         Console.WriteLine(response7.Content);
 
                         request7 = null;
