@@ -51,13 +51,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             catch (Exception e)
             {
                 Debug.Print(e.Message);
+                log.Add(e.Message);
             }
         }
         private void IntelbrasFacial(PRO_LeitorFacialDTO pLeitorFacial, List<APL_PessoaDTO> pPessoas, bool pExclusao = false)
         {
             try
             {
-                var client = new RestClient($"http://{pLeitorFacial.Host}/cgi-bin/global.cgi?action=getCurrentTime");
+                var client = new RestClient($"http://{pLeitorFacial.Host}:{pLeitorFacial.Porta}/cgi-bin/global.cgi?action=getCurrentTime");
 
                 var request = new RestRequest($"", Method.GET);
 
@@ -119,7 +120,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             }
                             else
                             {
-                                if (response.ErrorException.Message == "Impossível conectar-se ao servidor remoto")
+                                if (response?.ErrorException?.Message == "Impossível conectar-se ao servidor remoto")
                                 {
                                     Debug.Print(response.ErrorException.Message);
                                     continue;
@@ -140,7 +141,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
 
 
-                    pbItem.Properties.Maximum = pPessoas.Count;
+                    pbItem.Properties.Maximum = pExclusao ? pPessoas.Count : pPessoas.Count * 2;
                     pbItem.EditValue = 0;
                     pbItem.Refresh();
                     #region Envio Pessoas
@@ -354,6 +355,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                                                 response = client.Execute(request);
                                             }
+                                            else
+                                                response = null;
 
 
 
@@ -416,6 +419,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             catch (Exception e)
             {
                 Debug.Print(e.Message);
+                log.Add($"{e.Message}     :     {pLeitorFacial.Descricao}");
             }
         }
 
@@ -594,6 +598,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             catch (Exception e)
             {
                 Debug.Print(e.Message);
+                log.Add(e.Message);
             }
         }
         #endregion
