@@ -147,6 +147,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         catch (Exception ee)
                         {
                             Debug.Print(ee.Message);
+                            DevExpress.XtraEditors.XtraMessageBox.Show(item.Descricao + ": " + ee.Message, "ATENÇÃO");
                         }
                     }
                 }
@@ -308,6 +309,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                 foreach (var veiculo in pVeiculos)
                 {
+                    try
+                    {
                     string placa = veiculo.Placa.Replace("-", "").Replace(" ", "");
                     APL_VeiculoDTO vAtrelado = _negocios.RetornaVeiculo(veiculo.CodigoCliente);
 
@@ -384,8 +387,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         }
                         request.AddParameter("PlateColor", "");
                         request.AddParameter("VehicleColor", "");
-                        request.AddParameter("BeginTime", "2000-01-01%00:00:00");
-                        request.AddParameter("CancelTime", "2035-01-01%00:00:00");
+                        request.AddParameter("BeginTime", "2000-01-01 00:00:00");
+                        request.AddParameter("CancelTime", "2035-01-01 00:00:00");
                         request.AddParameter("AuthorityList.OpenGate", "true");
                         request.Credentials = new NetworkCredential(pLPR.Usuario, pLPR.Senha);
                         response = client.Execute(request);
@@ -394,6 +397,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         {
 
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Diagnostics.Debug.Print(ex.Message);
                     }
                 }
             }
