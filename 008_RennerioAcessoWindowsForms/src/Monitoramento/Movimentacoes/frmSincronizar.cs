@@ -397,6 +397,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         catch (Exception ex)
                         {
                             System.Diagnostics.Debug.Print(ex.Message);
+                            log.Add(item.TipoEquipamento + " (" + item.CodigoEquipamento + "): " + ex.Message);
                         }
                     }
 
@@ -460,6 +461,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         if (con.EnviaUsuarioDispositivo(item, listaDispositivos, rotaAtual.Numero, pExclusao))
                         {
 
+                        }
+                        else
+                        {
+                            log.Add(pEthernet.Descricao + ": " + item.Nome);
                         }
                     }
                 }
