@@ -127,7 +127,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                                     byte[] imgByte = Convert.FromBase64String(image.Img);
 
-                                    pbxImagem.Image = imgBitmap;
+                                    TrocaImagem(pbxImagem, imgBitmap);
 
                                     Rectangle[] rectangles = face.DetectMultiScale(imgGray, 1.2, 5, new Size(20, 20));
                                     string msg = "";
@@ -135,8 +135,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     {
                                         foreach (Rectangle rectangle in rectangles)
                                         {
-                                            Image<Gray, byte> faceImg = imgGray.Copy(rectangle).Convert<Gray, byte>();
-                                            pbxFacial.Image = faceImg.ToBitmap();
+                                            using (Image<Gray, byte> recorte = imgGray.Copy(rectangle))
+                                            using (Image<Gray, byte> faceImg = recorte.Convert<Gray, byte>())
+                                            {
+                                                TrocaImagem(pbxFacial, faceImg.ToBitmap());
+                                            }
 
                                         }
                                         if (imgByte.Length < 200 * 1024) //MENOR QUE 200KB
@@ -177,13 +180,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                         msg = "ERRO - Não foi possivel reconhecer face na imagem.";
                                     }
 
+                                    imgGray.Dispose();
                                     repositoryItemStatusFacial.Items.Add(pessoa.CodigoPessoa, msg);
                                     await Task.Delay(200);
                                 }
                                 else
                                 {
-                                    pbxImagem.Image = null;
-                                    pbxFacial.Image = null;
+                                    TrocaImagem(pbxImagem, null);
+                                    TrocaImagem(pbxFacial, null);
                                     repositoryItemStatusFacial.Items.Add(pessoa.CodigoPessoa, "SEM FACIAL");
                                 }
 
@@ -262,9 +266,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     {
                         var extensao = Path.GetExtension(sfdQR.FileName);
 
-                        switch (extensao)
+                        switch (extensao.ToLowerInvariant())
                         {
                             case ".jpg":
+                            case ".jpeg":
                                 formato = ImageFormat.Jpeg;
                                 break;
                             case ".bmp":
@@ -291,6 +296,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         }
 
         #endregion
+
+        private static void TrocaImagem(PictureBox pbx, Image nova)
+        {
+            Image anterior = pbx.Image;
+            pbx.Image = nova;
+            if (anterior != null && anterior != nova)
+                anterior.Dispose();
+        }
 
     }
 }
