@@ -111,22 +111,22 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     {
                         if (_negocios.ParametroDTO.UtilizaNotificacaoEmail)
                         {
-                            _negocios.EnviaEmail("Notificação de entrada", $"{Visitante.Nome} já está entrando em seu condomínio.", new string[] { Pessoa.Email });
+                            _negocios.EnviaEmail("Notificação de entrada", $"{Visitante?.Nome} já está entrando em seu condomínio.", new string[] { Pessoa.Email });
                         }
                         if (_negocios.ParametroDTO.UtilizaNotificacaoEmailTake)
                         {
-                            _negocios.EnviaEmailTake(Pessoa.Email, $"{Visitante.Nome} já está entrando em seu condomínio.");
+                            _negocios.EnviaEmailTake(Pessoa.Email, $"{Visitante?.Nome} já está entrando em seu condomínio.");
                         }
                     }
                     if (Pessoa.Celular != null && Pessoa.Celular.Trim().Length > 0)
                     {
                         if (_negocios.ParametroDTO.UtilizaNotificacaoSMSTake)
                         {
-                            _negocios.EnviaSMSTake(Pessoa.Celular, $"{Visitante.Nome} já está entrando em seu condomínio.");
+                            _negocios.EnviaSMSTake(Pessoa.Celular, $"{Visitante?.Nome} já está entrando em seu condomínio.");
                         }
                         if (_negocios.ParametroDTO.UtilizaNotificacaoSMSSendPulse)
                         {
-                            _negocios.EnviaSMSSendPulse(Pessoa.Celular, $"{Visitante.Nome} já está entrando em seu condomínio.");
+                            _negocios.EnviaSMSSendPulse(Pessoa.Celular, $"{Visitante?.Nome} já está entrando em seu condomínio.");
                         }
                     }
                     this.DialogResult = DialogResult.OK;
