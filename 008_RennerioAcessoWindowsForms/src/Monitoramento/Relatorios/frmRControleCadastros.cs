@@ -2,6 +2,7 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using System;
 using System.Collections.Generic;
@@ -203,6 +204,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
             }
 
@@ -245,6 +247,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             {
 
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
            
