@@ -58,6 +58,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             }
             catch (Exception ex) {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
