@@ -1,6 +1,7 @@
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using System;
 using System.Collections.Generic;
@@ -56,6 +57,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 #if DEBUG
                 Debug.Print(ex.Message);                
                 #endif
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
