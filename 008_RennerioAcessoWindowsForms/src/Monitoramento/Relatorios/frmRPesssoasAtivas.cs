@@ -43,6 +43,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 IList<APL_RotaDTO> lstRotas = _negocios.RetornaRotas();
                 if (lstRotas != null)
                 {
+                    this.repoNomeRotas.Items.Clear();
+                    this.repoRotas.Items.Clear();
                     foreach (APL_RotaDTO obj in lstRotas)
                     {
                         this.repoNomeRotas.Items.Add(obj.CodigoRota, "ROTA " + obj.CodigoRota + " - " + obj.Descricao);
@@ -55,6 +57,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
         }
         private void setPessoas(DateTime pPeriodo)
@@ -67,7 +70,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 DateTime dataCadastro = DateTime.MinValue;
                 DateTime dataExcluida = DateTime.MinValue;
                 
-                if (obj.DataExclusao < pPeriodo || (obj.DataExclusao.Year == pPeriodo.Year && obj.DataExclusao.Month == pPeriodo.Month))
+                if (obj.DataExclusao >= pPeriodo || (obj.DataExclusao.Year == pPeriodo.Year && obj.DataExclusao.Month == pPeriodo.Month))
                 {
                     dataCadastro = obj.DataCadastroPessoa;
                     dataExcluida = obj.DataExclusao;
@@ -130,6 +133,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
         }
         private void btnImprimirRotas_Click(object sender, EventArgs e)
