@@ -88,6 +88,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show("Não foi possível gerar o relatório.\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
