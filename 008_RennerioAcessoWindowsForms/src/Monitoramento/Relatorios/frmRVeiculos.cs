@@ -91,20 +91,23 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
         {
             try
             {
-                xrlGenerico objRelatorioBoleto = new xrlGenerico(this.Text
+                using (xrlGenerico objRelatorioBoleto = new xrlGenerico(this.Text
                                                                 + "  "
                                                                 + (!string.IsNullOrEmpty(_negocios.ParametroDTO.CabecalhoRelatorio) ? _negocios.ParametroDTO.CabecalhoRelatorio : "")
                                                                 , !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : ""
-                                                                );
+                                                                ))
+                {
                 objRelatorioBoleto.Detail.Controls.Add(new WinControlContainer { WinControl = gcVeiculos });
                 using (ReportPrintTool printTool = new ReportPrintTool(objRelatorioBoleto, false))
                 {
                     printTool.ShowPreviewDialog();
                 }
+                }
             }
             catch (Exception exception)
             {
                 Debug.Print(exception.Message);
+                XtraMessageBox.Show(exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
