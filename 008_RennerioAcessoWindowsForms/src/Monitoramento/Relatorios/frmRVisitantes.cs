@@ -2,6 +2,7 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -58,6 +59,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios {
             }
             catch (Exception ex) {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
