@@ -49,6 +49,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 			catch (Exception ex)
 			{
 				Debug.Print(ex.Message);
+				MessageBox.Show("Erro ao consultar as visitas: " + ex.Message);
 			}
 			Cursor = Cursors.Default;
 		}
@@ -126,6 +127,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 				{
 					r.ShowPreviewDialog();
 				}
+				report.Dispose();
+				gridControlClone.Dispose();
 			}
 			catch (Exception ex)
 			{
