@@ -3,6 +3,7 @@ using Rennerio.Acesso.Framework;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -59,8 +60,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
                                 if (_negocios.ParametroDTO.ModeloHorizontalRua)
                                 {
-                                    mensagem = "Rua" + (bloco != null ? bloco.Bloco : "") + Environment.NewLine +
-                                                "Lote" + pet.Unidade + Environment.NewLine +
+                                    mensagem = "Rua: " + (bloco != null ? bloco.Bloco : "") + Environment.NewLine +
+                                                "Lote: " + pet.Unidade + Environment.NewLine +
                                                 "Nome: " + pet.Nome + Environment.NewLine +
                                                 "Raça: " + pet.Raca + Environment.NewLine +
                                                 "Porte: " + pet.Porte + Environment.NewLine;
@@ -129,6 +130,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -440,6 +442,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
