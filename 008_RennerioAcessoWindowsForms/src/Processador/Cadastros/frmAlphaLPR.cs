@@ -111,6 +111,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show("Erro ao salvar: " + ex.Message, "Atenção");
             }
         }
 
@@ -133,6 +134,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show("Erro ao excluir: " + ex.Message, "Atenção");
             }
         }
 
