@@ -199,7 +199,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
 
                             if (vDevices != null && vDevices.devices.Count > 0)
                             {
-                                CatracaSelecionada.SerialID = vDevices.devices.FirstOrDefault().id.ToString();
+                                txtID.Text = vDevices.devices.FirstOrDefault().id.ToString();
                                 _negocios.SalvarOuAtualizarCatraca();
                             }
 
