@@ -68,6 +68,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
                 _leitorFacial.Host = txtHost.Text.Trim();
                 _leitorFacial.Porta = txtPorta.Text.Trim();
                 _leitorFacial.Usuario = Marca != "ZKTECO" ? txtUsuario.Text.Trim() : "";
+                if (Marca == "ZKTECO") _leitorFacial.Serial = txtUsuario.Text.Trim();
                 _leitorFacial.Senha = txtSenha.Text.Trim();
                 _leitorFacial.Descricao = txtDescricao.Text.Trim();
                 _leitorFacial.Modelo = cbxModelo.Text.Trim();
@@ -225,7 +226,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
                             _leitorFacial.Serial = id.retornaDeviceID();
                             retorno = id.setServidorEventos(_negocios.ParametroDTO.UsuarioAPI,
                                _negocios.ParametroDTO.SenhaAPI, "api/controlid/notification");
-                            _negocios.SalvarOuAtualizarLeitorFacial();
+                            retorno = _negocios.SalvarOuAtualizarLeitorFacial() && retorno;
                         }
                         break;
                 }
