@@ -51,6 +51,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             _negocios = new ConexaoZKTerminalNegocios(this);
             ColetaTag = true;
             InicializaComRetorno();
+            if (timer != null)
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
             timer = new System.Timers.Timer(1000);
             timerCount = 30;
             timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
