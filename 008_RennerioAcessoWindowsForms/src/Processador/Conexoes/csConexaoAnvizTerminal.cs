@@ -71,6 +71,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             ColetaStatus?.Invoke("COLETANDO 1/2", null);
             var cmd = cmdAnviz.ANVIZ_EnrollUserFPOnline(NumeroMaquina, pIDUsuario, pIDTemplate, 0);
+            mre.Reset();
             TCPConexao.Client.Send(cmd);
             if (mre.WaitOne(TimeSpan.FromSeconds(10)))
             {
@@ -119,6 +120,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     var hostEntry = Dns.GetHostAddresses(Terminal.Host).Where(w => w.AddressFamily.Equals(AddressFamily.InterNetwork)).FirstOrDefault();
                     if (hostEntry != null)
                     {
+                        _networkStream?.Close();
+                        TCPConexao?.Close();
                         TCPConexao = new TcpClient(hostEntry.AddressFamily);
                         TCPConexao.ReceiveTimeout = 10000;
                         TCPConexao.SendTimeout = 10000;
@@ -146,15 +149,15 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     TCPConexao.ReceiveTimeout = 10000;
                     TCPConexao.SendTimeout = 10000;
                     TCPConexao.ExclusiveAddressUse = true;
-                    TCPConexao.BeginConnect(hostEntry, Convert.ToInt32(Terminal.Porta), BeginConnect, TCPConexao);
-                    Thread.Sleep(1500);
+                    var resultadoConexao = TCPConexao.BeginConnect(hostEntry, Convert.ToInt32(Terminal.Porta), BeginConnect, TCPConexao);
+                    resultadoConexao.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10));
                 }
             }
             catch (Exception e)
             {
                 Debug.Print(e.Message);
             }
-            retorno = TCPConexao.Connected;
+            retorno = TCPConexao != null && TCPConexao.Connected;
             return retorno;
         }
         public void FinalizaConexaoPlacaColeta()
@@ -187,6 +190,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 {
                     byte[] buffer = pResult.AsyncState as byte[];
                     nBytesLido = _networkStream.EndRead(pResult);
+                    if (nBytesLido == 0)
+                    {
+                        _networkStream.Close();
+                        Conectado = false;
+                        return;
+                    }
                     bufferResposta = new byte[nBytesLido];
 
                     for (int i = 0; i < nBytesLido; i++)
