@@ -72,6 +72,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes {
             catch (Exception e)
             {
                 System.Diagnostics.Debug.Print(e.Message);
+                throw;
             }
         }
 
@@ -87,13 +88,14 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes {
             try
             {
                 // Get the new socket
-                Socket AcceptedSocket = sck.EndAccept(ar);
+                using (Socket AcceptedSocket = sck.EndAccept(ar)) {
                 buffer = new byte[AcceptedSocket.ReceiveBufferSize];
                 int read = AcceptedSocket.Receive(buffer);
                 string result = Encoding.UTF8.GetString(buffer, 0, read);
 
                 if (result!=null && result.Length>0) {
                     EventLog(result, null);
+                }
                 }
             }
             catch (Exception ex)
