@@ -64,6 +64,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
+                bool sucesso = true;
                 foreach (APL_RotaDTO rotaItem in pRotas)
                 {
                     client = new RestClient(HostPorta+"ISAPI/AccessControl/UserRightWeekPlanCfg/" + rotaItem.Numero +"?format=json");
@@ -97,12 +98,17 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                         response = client.Execute(request);
                         System.Diagnostics.Debug.Print(response.Content);
-                        if (response.StatusCode == HttpStatusCode.OK)
+                        if (response.StatusCode != HttpStatusCode.OK)
                         {
+                            sucesso = false;
                         }
                     }
+                    else
+                    {
+                        sucesso = false;
+                    }
                 }
-                return true;
+                return sucesso;
             }
             catch (Exception ex)
             {
@@ -136,6 +142,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 IRestResponse response = client.Execute(request);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {//Criar no leitor para face
+                    bool sucesso = true;
                     try
                     {
                         var faceInformationDirectoryDto = new
@@ -152,14 +159,15 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         request.Credentials = ccUser;
                         request.AddJsonBody(faceInformationDirectoryDto);//adiciona a foto ao registro
                         response = client.Execute(request);
-                        if (response.StatusCode == HttpStatusCode.OK)
+                        if (response.StatusCode != HttpStatusCode.OK)
                         {
-
+                            sucesso = false;
                         }
                     }
                     catch (Exception ex)
                     {
                         System.Diagnostics.Debug.Print(ex.Message);
+                        sucesso = false;
                     }
 
                     //Criar no leitor de tag - criar no hardware
@@ -193,9 +201,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                     request.AddJsonBody(userInfoControlCardDto);
 
                                     response = client.Execute(request);
-                                    if (response.StatusCode == HttpStatusCode.OK)
+                                    if (response.StatusCode != HttpStatusCode.OK)
                                     {
-
+                                        sucesso = false;
                                     }
                                 }
                             }
@@ -204,8 +212,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     catch (Exception ex)
                     {
                         System.Diagnostics.Debug.Print(ex.Message);
+                        sucesso = false;
                     }
-                    return true;
+                    return sucesso;
                 }
             }
             catch (Exception ex)
@@ -341,7 +350,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         public Template capturaTemplate(int captureIndex)
         {
             #region capabilities
+            client = new RestClient(HostPorta);
             request = new RestRequest("ISAPI/AccessControl/CaptureFingerPrint/capabilities", GET);
+            request.Credentials = ccUser;
             IRestResponse _response = client.Execute(request);
 
             if (!_response.IsSuccessful)
@@ -351,7 +362,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             #region Verifica se o leitor da catraca suporta captura digital
             if (_response.IsSuccessful)
             {
-                request = new RestRequest("AccessControl/CaptureFingerPrint", POST);
+                request = new RestRequest("ISAPI/AccessControl/CaptureFingerPrint", POST);
+                request.Credentials = ccUser;
                 request.AddHeader("Content-Type", "application/xml");
 
                 CaptureFingerPrintRequest captureFingerPrint = new CaptureFingerPrintRequest(captureIndex);
@@ -376,7 +388,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         public bool removerTemplate(Object usuario)
         {
             #region capabilities
+            client = new RestClient(HostPorta);
             request = new RestRequest("ISAPI/AccessControl/FingerPrint/Delete/capabilities?format=json", GET);
+            request.Credentials = ccUser;
             RestResponse _response = (RestResponse)client.Execute(request);
 
             if (!_response.IsSuccessful)
@@ -387,6 +401,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             if (_response.IsSuccessful)
             {
                 request = new RestRequest("ISAPI/AccessControl/FingerPrint/Delete?format=json", PUT);
+                request.Credentials = ccUser;
 
                 FingerPrintDeleteRequest fingerPrintDeleteRequest = new FingerPrintDeleteRequest(((APL_PessoaDTO)usuario).CodigoPessoa.ToString());
                 request.AddJsonBody(fingerPrintDeleteRequest);
@@ -480,12 +495,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 {
                     using (var handler = new HttpClientHandler
                     {
-                        Credentials = GetCredentialCache($"http://{_FacialDTO.Host}", _FacialDTO.Usuario, _FacialDTO.Senha)
+                        Credentials = GetCredentialCache(HostPorta, _FacialDTO.Usuario, _FacialDTO.Senha)
                     })
                     using (var httpClient = new HttpClient(handler))
                     {
                         httpClient.Timeout = TimeSpan.FromMilliseconds(Timeout.Infinite);
-                        HttpRequestMessage hrm = new HttpRequestMessage(HttpMethod.Get, $"http://{_FacialDTO.Host}/ISAPI/Event/notification/alertStream");
+                        HttpRequestMessage hrm = new HttpRequestMessage(HttpMethod.Get, HostPorta + "ISAPI/Event/notification/alertStream");
                         using (var response = httpClient.SendAsync(hrm, HttpCompletionOption.ResponseHeadersRead).GetAwaiter().GetResult())
                         {
                             bool jsonActive = false;
@@ -538,8 +553,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                                                         }
                                                     }
-                                                    catch
+                                                    catch (Exception ex)
                                                     {
+                                                        System.Diagnostics.Debug.Print(ex.Message);
                                                     }
                                                 }
                                             }
