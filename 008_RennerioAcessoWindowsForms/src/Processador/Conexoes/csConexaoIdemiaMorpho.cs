@@ -187,7 +187,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                     UsuarioLocal lUsuario = new UsuarioLocal(Convert.ToString(pPessoa.CodigoPessoa))
                     {
-                        FirstName = pPessoa.Nome.PadLeft(10, ' ').Substring(0, 10),
+                        FirstName = pPessoa.Nome.PadRight(10, ' ').Substring(0, 10),
                         LastName = pPessoa.Unidade,
 
                         LeftHand = new TemplateMao(Hand.Left, lsMaosEsquerda.ToArray()),
@@ -276,7 +276,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         }
 
                         if (!lIsFirstUser)
+                        {
                             lLog.Append(" }"); // print failure ending
+                            Debug.Print(lLog.ToString());
+                            return false;
+                        }
                     }
                 }
                 else // (exclusão)
@@ -287,6 +291,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     lStopWatch.Stop();
 
                     TimeSpan lRemovalTime = lStopWatch.Elapsed;
+
+                    if (lStatusSet.ErrorsIterator().HasNext())
+                        return false;
                 }
 
                 return true;
@@ -436,6 +443,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             catch (MaciException ex)
             {
                 Debug.Print(ex.Message);
+                throw;
             }
             catch (Exception ex)
             {
@@ -459,12 +467,29 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             }
         }
 
+        private bool Reconectar()
+        {
+            Finalizar();
+            term = new Terminal();
+            return Inicializa();
+        }
+
         public void LerEventoLog()
         {
+            bool lConectado = true;
             while (true)
             {
                 try
                 {
+                    if (!lConectado)
+                        lConectado = Reconectar();
+
+                    if (!lConectado)
+                    {
+                        Thread.CurrentThread.Join(1000);
+                        continue;
+                    }
+
                     // Obtém o filtro de log
                     LocalLogFilterCriteria filter = ObterFiltroDaConsulta();
 
@@ -476,6 +501,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         foreach (LocalLogEntry item in logs)
                             _negocios.SalvarOuAtualizarAcesso(item);
 
+                }
+                catch (MaciException ex)
+                {
+                    Debug.Print(ex.Message);
+                    lConectado = false;
                 }
                 catch (Exception ex)
                 {
