@@ -21,7 +21,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
-                string url = $"http://{pLeitor.Host}/";
+                string url = $"http://{pLeitor.Host}:{pLeitor.Porta}/";
                 var client = new RestClient($"{url}cgi-bin/accessControl.cgi?action=openDoor&channel=1&UserID=0&Type=Remote");
                 var request = new RestRequest(Method.PUT);
                 request.Credentials = new NetworkCredential(pLeitor.Usuario, pLeitor.Senha);
