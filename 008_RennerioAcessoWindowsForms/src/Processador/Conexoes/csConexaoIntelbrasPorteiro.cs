@@ -46,7 +46,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     }
                     catch
                     {
-                        //se Falhar não faz nada
+                        //se Falhar reinicia a recepção
+                        if (asyncResult.IsCompleted)
+                        {
+                            try { asyncResult = client.BeginReceive(null, null); } catch { }
+                        }
                     }
                 }
 
