@@ -29,6 +29,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private PRO_AcessosDTO ultimoAcesso = null;
         private bool ultimoPanico = false;
         private NetworkStream _networkStream = null;
+        private byte[] _pendente = new byte[0];
 
         public csConexaoLinearEthernet()
         {
@@ -76,7 +77,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             catch (Exception ex)  {
                 Debug.Print(ex.Message);
             }
-            TimerConexao.Change(20000, -1);         
+            try {
+                TimerConexao.Change(20000, -1);
+            }
+            catch (ObjectDisposedException ex) {
+                Debug.Print(ex.Message);
+            }
         }
 
         public TcpClient TCPConexao {
@@ -117,6 +123,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                             .Where(w => w.AddressFamily.Equals(System.Net.Sockets.AddressFamily.InterNetwork)).FirstOrDefault();
                     if (hostAddr != null)
                     {
+                        if (TCPConexao != null)
+                            TCPConexao.Close();
                         TCPConexao = new TcpClient( hostAddr.AddressFamily )
                         {
                             ReceiveTimeout = 10000,
@@ -134,7 +142,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private void BeginConnect(IAsyncResult pResult)
         {
             try {
+                ((TcpClient)pResult.AsyncState).EndConnect(pResult);
                 if (TCPConexao.Connected ){
+                    Conectado = true;
+                    _pendente = new byte[0];
                     _networkStream = TCPConexao.GetStream();
                     byte[] bytes = new byte[TCPConexao.ReceiveBufferSize];
                     _networkStream.BeginRead(bytes, 0, bytes.Length, new AsyncCallback(this.BeginRead), bytes);
@@ -153,14 +164,26 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     byte[] dadosPlaca = pResult.AsyncState as byte[];					
                     // le dados da placa                    
                     int bytesLidos = _networkStream.EndRead(pResult);					
-                    /// insere os bytes na classe da placa				
-                    byte[] bufferLido = new byte[bytesLidos];
-                    for (int i = 0; i < (int)bytesLidos; i++) {
-                        bufferLido[i] = dadosPlaca[i];
+                    if (bytesLidos == 0) {
+                        Conectado = false;
+                        TCPConexao.Close();
+                        return;
                     }
+                    /// insere os bytes na classe da placa				
+                    byte[] bufferLido = new byte[_pendente.Length + bytesLidos];
+                    Array.Copy(_pendente, bufferLido, _pendente.Length);
+                    for (int i = 0; i < (int)bytesLidos; i++) {
+                        bufferLido[_pendente.Length + i] = dadosPlaca[i];
+                    }
+                    _pendente = new byte[0];
                     try {
                         int tamanhoMSGvalidada = 0;
                         for (int j = 0, N = bufferLido.Length; j < N; j++) {
+                            if (bufferLido[j] == 83 && (j + 5 > N || (bufferLido[j + 1] == 84 && bufferLido[j + 2] == 88 && j + 8 + (((int)bufferLido[j + 3] << 8) + bufferLido[j + 4]) > N))) {
+                                _pendente = new byte[N - j];
+                                Array.Copy(bufferLido, j, _pendente, 0, N - j);
+                                break;
+                            }
                             if ((bufferLido[j] == 83) && (bufferLido[j + 1] == 84) && (bufferLido[j + 2] == 88))  {
                                 tamanhoMSGvalidada = ((int)bufferLido[j + 3] << 8) + ((int)bufferLido[j + 4]);
                                 if (LinearControladoraEthernet.VerificaCheckSum(bufferLido, (j + 5), tamanhoMSGvalidada)) {
@@ -634,6 +657,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try {
                 APL_RotaEquipamentoDTO primeira = null;
+                bool enviado = true;
                 foreach (APL_RotaDTO item in pRotas)
                 {
                     int rotaPlaca = item.Numero - 1;
@@ -672,17 +696,17 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                             posicao = posicao + 1;
                         }
                     }
-                    EnviarDadosPlaca(_sdk.EditarHabilitacaoLeitoras(rotaPlaca, bitFlag));
+                    enviado &= EnviarDadosPlaca(_sdk.EditarHabilitacaoLeitoras(rotaPlaca, bitFlag));
                     if (veuiqpamentosRota != null && veuiqpamentosRota.Count > 0)
                     {
                         foreach( APL_RotaEquipamentoDTO leitora in veuiqpamentosRota )
                             {
                                 //EDITA GRUPOS DE LEITORAS
-                                EnviarDadosPlaca(_sdk.EditarGrupoLeitoras(rotaPlaca, Convert.ToByte(Convert.ToInt32(leitora.Endereco) - 1), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca)));
+                                enviado &= EnviarDadosPlaca(_sdk.EditarGrupoLeitoras(rotaPlaca, Convert.ToByte(Convert.ToInt32(leitora.Endereco) - 1), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca)));
                             }
                     }
                     //EDITA JORNADA
-                    EnviarDadosPlaca(_sdk.EditarJornada(Convert.ToByte(rotaPlaca), Convert.ToByte( item.Segunda ? rotaPlaca: 120),
+                    enviado &= EnviarDadosPlaca(_sdk.EditarJornada(Convert.ToByte(rotaPlaca), Convert.ToByte( item.Segunda ? rotaPlaca: 120),
                                                                                           Convert.ToByte(item.Terca   ? rotaPlaca: 120),
                                                                                           Convert.ToByte(item.Quarta  ? rotaPlaca: 120),
                                                                                           Convert.ToByte(item.Quinta  ? rotaPlaca: 120),
@@ -722,7 +746,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     bHorarios[14] = Convert.ToByte(item.DataHoraFinalSemana.Hour);
                     bHorarios[15] = Convert.ToByte(item.DataHoraFinalSemana.Minute);
 
-                    EnviarDadosPlaca(_sdk.EditarTurnos2(rotaPlaca, bHorarios, iR));
+                    enviado &= EnviarDadosPlaca(_sdk.EditarTurnos2(rotaPlaca, bHorarios, iR));
 
                     bHorarios = new byte[16];
                     bHorarios[0] = Convert.ToByte(item.DataHoraInicialFim.Hour);
@@ -746,9 +770,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     bHorarios[15] = Convert.ToByte(item.DataHoraFinalFim.Minute);
 
                     if ((rotaPlaca + 64) != 120)
-                            EnviarDadosPlaca(_sdk.EditarTurnos2((rotaPlaca + 64), bHorarios, iR));
+                            enviado &= EnviarDadosPlaca(_sdk.EditarTurnos2((rotaPlaca + 64), bHorarios, iR));
                 }
-                return true;
+                return enviado;
              }
             catch ( Exception ex )
             {
@@ -786,6 +810,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         /// <returns></returns>
         public bool EnviaUsuarioDispositivo(APL_PessoaDTO pPessoa, List<APL_DispositivoDTO> pDispositivos, int pNumeroRota, bool pExclusao = false)
         {
+            bool enviado = true;
             foreach (APL_DispositivoDTO item in pDispositivos)
             {
                 try {
@@ -797,9 +822,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 catch (Exception ex)
                 {
                     Debug.Print(ex.Message);
+                    enviado = false;
                 }
             }
-            return true;
+            return enviado;
         }
         /// <summary>
         /// Método responsavel por gravar registro
@@ -961,8 +987,21 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         }
         public void Dispose()
         {
-            TCPConexao.Client.Shutdown(SocketShutdown.Both);
-            TCPConexao.Client.Disconnect(false);
+            if (TimerConexao != null)
+                TimerConexao.Dispose();
+            try {
+                if (TCPConexao != null && TCPConexao.Connected) {
+                    TCPConexao.Client.Shutdown(SocketShutdown.Both);
+                    TCPConexao.Client.Disconnect(false);
+                }
+            }
+            catch (Exception ex) {
+                Debug.Print(ex.Message);
+            }
+            if (_networkStream != null)
+                _networkStream.Close();
+            if (TCPConexao != null)
+                TCPConexao.Close();
         }
 
         #region AcionamentoRemoto
