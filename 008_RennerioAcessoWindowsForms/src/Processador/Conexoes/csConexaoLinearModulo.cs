@@ -56,7 +56,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             {
                 this.IniciaConexaoPlaca();
             }catch(Exception ex){Debug.Print(ex.Message);}
-            this.TimerConexao.Change(20000, Timeout.Infinite);
+            try { this.TimerConexao.Change(20000, Timeout.Infinite); } catch (ObjectDisposedException) { }
         }
 
         public TcpClient TCPConexao
@@ -118,6 +118,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     IPAddress IP = Dns.GetHostAddresses(this.PlacaGuarita.Host).Where(w => w.AddressFamily.Equals(AddressFamily.InterNetwork)).FirstOrDefault();
                     if (IP != null)
                     {
+                        if (this.TCPConexao != null) this.TCPConexao.Close();
                         this.TCPConexao = new TcpClient(IP.AddressFamily)
                         {
                             ReceiveTimeout = 10000,
@@ -157,8 +158,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
+                ((TcpClient)pResult.AsyncState).EndConnect(pResult);
                 if (this.TCPConexao.Connected)
                 {
+                    this.Conectado = true;
                     _networkStream = this.TCPConexao.GetStream();
 
                     byte[] receptBuffer = new byte[this.TCPConexao.ReceiveBufferSize];
@@ -177,6 +180,13 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     byte[] receptBuffer = pResult.AsyncState as byte[];
 
                     int nBytesLido = this._networkStream.EndRead(pResult);
+
+                    if (nBytesLido == 0)
+                    {
+                        this.Conectado = false;
+                        this.TCPConexao.Client.Close();
+                        return;
+                    }
 
                     byte[] bufferResposta = new byte[nBytesLido];
 
@@ -280,7 +290,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 }
 
                 //Transforma o valor em Real para gerar a data e hora do frame
-                vAcessos.DataHoraGerou = Convert.ToDateTime(string.Format("{0:D2}/{1:D2}/{2:D2} {3:D2}:{4:D2}:{5:D2}", bcd2int(Descarte[7]), bcd2int(Descarte[8]), bcd2int(Descarte[9]), bcd2int(Descarte[4]), bcd2int(Descarte[5]), bcd2int(Descarte[6])));
+                vAcessos.DataHoraGerou = DateTime.ParseExact(string.Format("{0:D2}/{1:D2}/{2:D2} {3:D2}:{4:D2}:{5:D2}", bcd2int(Descarte[7]), bcd2int(Descarte[8]), bcd2int(Descarte[9]), bcd2int(Descarte[4]), bcd2int(Descarte[5]), bcd2int(Descarte[6])), "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 
                 vAcessos.DataHora = DateTime.Now;
 
@@ -556,6 +566,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
+                bool vSucesso = true;
                 foreach (APL_DispositivoDTO vDispositivo in pDispositivos)
                 {
                     try
@@ -566,11 +577,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                         this.EnviarParaModulo(Frame);
 
-                        this.mr.WaitOne(TimeSpan.FromSeconds(5));
+                        if (!this.mr.WaitOne(TimeSpan.FromSeconds(5))) vSucesso = false;
                     }
-                    catch (Exception ex) { Debug.Print(ex.Message); }
+                    catch (Exception ex) { Debug.Print(ex.Message); vSucesso = false; }
                 }
-                return true;
+                return vSucesso;
             }
             catch (Exception ex) { Debug.Print(ex.Message); }
             return false;
@@ -581,6 +592,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
+                bool vSucesso = true;
                 foreach (APL_DispositivoDTO vDispositivo in pDispositivos)
                 {
                     try
@@ -591,11 +603,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                         this.EnviarParaModulo(Frame);
 
-                        this.mr.WaitOne(TimeSpan.FromSeconds(5));
+                        if (!this.mr.WaitOne(TimeSpan.FromSeconds(5))) vSucesso = false;
                     }
-                    catch (Exception ex) { Debug.Print(ex.Message); }
+                    catch (Exception ex) { Debug.Print(ex.Message); vSucesso = false; }
                 }
-                return true;
+                return vSucesso;
             }
             catch (Exception ex) { Debug.Print(ex.Message); }
             return false;
@@ -851,10 +863,18 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
         public void Dispose()
         {
+            if (this.TimerConexao != null)
+            {
+                this.TimerConexao.Dispose();
+            }
             if(this.TCPConexao != null)
             {
-                this.TCPConexao.Client.Shutdown(SocketShutdown.Both);
-                this.TCPConexao.Client.Disconnect(false);
+                if (this.TCPConexao.Connected)
+                {
+                    this.TCPConexao.Client.Shutdown(SocketShutdown.Both);
+                    this.TCPConexao.Client.Disconnect(false);
+                }
+                this.TCPConexao.Close();
             }
         }
         #endregion
