@@ -123,6 +123,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                 if (address != null)
                 {
+                    if (TCPConexao != null)
+                        TCPConexao.Close();
+
                     TCPConexao = new TcpClient(address.AddressFamily)
                     {
                         ReceiveTimeout = 10000,
@@ -206,6 +209,13 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     byte[] buffer = pResult.AsyncState as byte[];
 
                     int recebido = _networkStream.EndRead(pResult);
+
+                    if (recebido == 0)
+                    {
+                        Conectado = false;
+                        TCPConexao.Close();
+                        return;
+                    }
 
                     byte[] frameBytes = new byte[recebido];
 
@@ -397,8 +407,19 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
         public void Dispose()
         {
-            TCPConexao.Client.Shutdown(SocketShutdown.Both);
-            TCPConexao.Client.Disconnect(false);
+            if (TimerConexao != null)
+                TimerConexao.Dispose();
+
+            if (TCPConexao != null)
+            {
+                if (TCPConexao.Connected)
+                {
+                    TCPConexao.Client.Shutdown(SocketShutdown.Both);
+                    TCPConexao.Client.Disconnect(false);
+                }
+
+                TCPConexao.Close();
+            }
         }
 
         public class Comando
