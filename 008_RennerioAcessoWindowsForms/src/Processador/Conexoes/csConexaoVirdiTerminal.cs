@@ -93,26 +93,29 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
         public void Coleta(Int32 pCodigoTerminal)
         {
+            PRO_TerminalBiometricoDTO wDTO = null;
             try
             {
-                PRO_TerminalBiometricoDTO wDTO = _negocios.RetornaTerminalPorCodigo(pCodigoTerminal);
+                wDTO = _negocios.RetornaTerminalPorCodigo(pCodigoTerminal);
                 initialize++;
                 Int32 wInicializacao = initialize;
                 if (wDTO != null)
                 {
                     wDTO.StatusColeta = "COLETANDO 1/2";
                     _negocios.SalvarOuAtualizarTerminal(wDTO);
+                    mre.Reset();
                     ucsAPI.GetFpMinutiaeFromTerminal(1, pCodigoTerminal, 0, 1);
                     if (mre.WaitOne(TimeSpan.FromSeconds(10)))
                     {
-                        if (ucsAPI.ErrorCode != 0) { return; }
+                        if (ucsAPI.ErrorCode != 0 || fingerA == null) { wDTO.StatusColeta = "NÃO COLETADO"; _negocios.SalvarOuAtualizarTerminal(wDTO); return; }
                         Byte[] first = fingerA;
                         wDTO.StatusColeta = "COLETANDO 2/2";
                         _negocios.SalvarOuAtualizarTerminal(wDTO);
+                        mre.Reset();
                         ucsAPI.GetFpMinutiaeFromTerminal(1, pCodigoTerminal, 0, 1);
                         if (mre.WaitOne(TimeSpan.FromSeconds(10)))
                         {
-                            if (ucsAPI.ErrorCode != 0) { return; }
+                            if (ucsAPI.ErrorCode != 0 || fingerA == null) { wDTO.StatusColeta = "NÃO COLETADO"; _negocios.SalvarOuAtualizarTerminal(wDTO); return; }
                             fpData.Import(wInicializacao, 0, 1, (int)nTemplateType400, 400, fingerA, null);
                             String result1 = fpData.TextFIR;
                             fpData.Import(wInicializacao, 0, 1, (int)nTemplateType400, 400, first, null);
@@ -151,6 +154,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                if (wDTO != null)
+                {
+                    try { wDTO.StatusColeta = "NÃO COLETADO"; _negocios.SalvarOuAtualizarTerminal(wDTO); }
+                    catch (Exception exStatus) { Debug.Print(exStatus.Message); }
+                }
             }
         }
 
@@ -313,12 +321,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             String tempResult = String.Format("{0:X}", result);
             if (6 > tempResult.Length)
             {
-                for (int i = result.ToString().Length; i < 6; i++)
+                for (int i = tempResult.Length; i < 6; i++)
                 {
                     display += "0";
                 }
-                display += result.ToString();
             }
+            display += tempResult;
             return display;
         }
 
@@ -426,7 +434,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                             using (EventLog applicationLog = new EventLog("Application"))
                             {
                                 applicationLog.Source = "RENNERIO";
-                                applicationLog.WriteEntry(JsonConvert.SerializeObject(wAcessosDTO), EventLogEntryType.Information);
+                                try { applicationLog.WriteEntry(JsonConvert.SerializeObject(wAcessosDTO), EventLogEntryType.Information); }
+                                catch (Exception exLog) { Debug.Print(exLog.Message); }
                             }
                         }
 
@@ -625,9 +634,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             {
                 fingerA = (Byte[])binMin;
                 mre.Set();
-                mre.Reset();
             }
-            else { fingerA = null; }
+            else { fingerA = null; mre.Set(); }
         }
 
         private void ucsAPI_EventGetVoipInfoFromTerminal(int ClientID, int TerminalID, string ProxyAddr, string LogonID, string LogoinPwd)
