@@ -57,6 +57,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
+                btnCarregarUsuarios.Enabled = true;
             }
         }
 
@@ -122,8 +124,12 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                                             _negocios.SalvarOuAtualizarTemplate(template);
                                         }
                                     }
+                                    else
+                                        continue;
 
                                 }
+                                else
+                                    continue;
                                 //Destroi objetos
                                 string jsonDestroy = ObjectsWS.Metodos.DestruirObjeto("templates", "user_id", usuario.id.ToString());
                                 ControlIDTerminalBiometrico.RetornaWSControlID(host + "destroy_objects.fcgi" + "?" + token, Method.POST, jsonDestroy);
