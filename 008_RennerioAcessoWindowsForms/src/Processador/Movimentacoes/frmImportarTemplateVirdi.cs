@@ -24,6 +24,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
         private Int32 countTotal = 0;
         private Int32 count = 0;
         private APL_PessoaDTO Pessoa = null;
+        private UsuariosVirdi usuarioSolicitado = null;
 
         public frmImportarTemplateVirdi(csConexaoVirdiTerminal pConexao, Equipamento pEquipamento)
         {
@@ -122,6 +123,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                if (count == countTotal && BSUsuariosVirdi.DataSource != usuarios)
+                { BSUsuariosVirdi.DataSource = usuarios; }
             }
 
         }
@@ -130,7 +133,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
         {
             try
             {
-                if (Pessoa != null)
+                if (Pessoa != null && usuarioSolicitado != null && _conexao.terminalUserData.UserID == usuarioSolicitado.UserID)
                 {
 
                     if (_conexao.terminalUserData.TotalFingerCount > 0)
@@ -210,6 +213,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                     {
                         Pessoa = null;
                         UsuariosVirdi user = (UsuariosVirdi)gvUsuarios.GetRow(row);
+                        usuarioSolicitado = user;
                         if (user != null)
                         {
                             pgrDescarregar.EditValue = (int)pgrDescarregar.EditValue + 1;
