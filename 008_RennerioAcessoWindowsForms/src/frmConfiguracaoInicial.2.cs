@@ -281,12 +281,12 @@ namespace Rennerio.Acesso.WindowsForms
                 if (txtPortaBanco.Text.Trim().Length > 0)
                 {
                     connectString = string.Format("Data Source={0}, {1};Persist Security Info=True;User ID=sa;Password={2};Connection Timeout=10;",
-                       txtHostBanco.Text, txtPortaBanco.Text, txtSenhaBanco.Text);
+                       txtHostBanco.Text, txtPortaBanco.Text, QuoteConnValue(txtSenhaBanco.Text));
                 }
                 else
                 {
                     connectString = string.Format("Data Source={0};Persist Security Info=True;User ID=sa;Password={1};Connection Timeout=10;",
-                        txtHostBanco.Text, txtSenhaBanco.Text);
+                        txtHostBanco.Text, QuoteConnValue(txtSenhaBanco.Text));
                 }
                 return connectString;
             }
@@ -300,15 +300,23 @@ namespace Rennerio.Acesso.WindowsForms
                 if (txtPortaBanco.Text.Trim().Length > 0)
                 {
                     connectString = string.Format("Data Source={0}, {1};Persist Security Info=True;User ID=sa;Password={2};Connection Timeout=10;Initial Catalog={3};",
-                        txtHostBanco.Text, txtPortaBanco.Text, txtSenhaBanco.Text, "RENNERIO-ACESSO");
+                        txtHostBanco.Text, txtPortaBanco.Text, QuoteConnValue(txtSenhaBanco.Text), "RENNERIO-ACESSO");
                 }
                 else
                 {
                     connectString = string.Format("Data Source={0};Persist Security Info=True;User ID=sa;Password={1};Connection Timeout=10;Initial Catalog={2};",
-                        txtHostBanco.Text, txtSenhaBanco.Text, "RENNERIO-ACESSO");
+                        txtHostBanco.Text, QuoteConnValue(txtSenhaBanco.Text), "RENNERIO-ACESSO");
                 }
                 return connectString;
             }
+        }
+
+        private static string QuoteConnValue(string valor)
+        {
+            valor = valor ?? "";
+            if (valor.IndexOfAny(new[] { ';', '=', '"', '\'' }) < 0 && valor.Trim() == valor)
+                return valor;
+            return "\"" + valor.Replace("\"", "\"\"") + "\"";
         }
         
         private void btnValidarBanco_Click(object sender, EventArgs e)
@@ -451,6 +459,7 @@ namespace Rennerio.Acesso.WindowsForms
                         catch (Exception ex)
                         {
                             Console.WriteLine("Erro: " + ex.Message);
+                            XtraMessageBox.Show("Não foi possivel conectar no ftp.");
                         }
                     }
                 }
@@ -475,6 +484,10 @@ namespace Rennerio.Acesso.WindowsForms
                             content = reader.ReadLine();
                         }
                         if (lstConteudo != null && lstConteudo.Count > 0)
+                        {
+                            XtraMessageBox.Show("Conexão OK.");
+                        }
+                        else
                         {
                             XtraMessageBox.Show("Conexão OK.");
                         }
