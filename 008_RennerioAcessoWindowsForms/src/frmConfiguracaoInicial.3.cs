@@ -85,6 +85,7 @@ namespace Rennerio.Acesso.WindowsForms
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
             this.Cursor = Cursors.Default;
             this.btnGravar.Enabled = true;
@@ -312,12 +313,12 @@ namespace Rennerio.Acesso.WindowsForms
                     }
                 }
             }
-            xtpSMSSendPulse.PageEnabled = this.ckUtilizaNotificacaoSMSSendPulse.Checked;
+            xtpSMSSendPulse.PageEnabled = !this.ckUtilizaNotificacaoSMSSendPulse.Checked;
         }
 
         private void ckBloco_CheckedChanged(object sender, EventArgs e)
         {
-            if (ckUtilizaSCond.Checked || ckUtilizaFenmeto.Checked)
+            if (!ckBloco.Checked && (ckUtilizaSCond.Checked || ckUtilizaFenmeto.Checked))
             {
                 XtraMessageBox.Show("Não é possivel desabilitar bloco, com a integração do SCond ou Fenmeto ativa.");
                 ckBloco.Checked = true;
@@ -547,9 +548,10 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void ckIntegraRennerioPortariaHibrido_CheckedChanged(object sender, EventArgs e)
         {
-            if (exigeCodigoCliente())
+            if (ckIntegraRennerioPortariaHibrido.Checked && exigeCodigoCliente())
             {
                 XtraMessageBox.Show("É necessario preencher um codigo de cliente valido para sincronizar.", "Atenção");
+                ckIntegraRennerioPortariaHibrido.Checked = false;
                 return;
             }
             xtpHibrido.PageEnabled = ckIntegraRennerioPortariaHibrido.Checked;
