@@ -51,15 +51,16 @@ namespace Rennerio.Acesso.WindowsForms
                             if (Directory.Exists(Origem)) 
                             {
                                 Console.WriteLine("That path exists already.");
-                                return;
                             }
-
+                            else
+                            {
                             // Try to create the directory.
                             DirectoryInfo di = Directory.CreateDirectory(Origem);
                             Console.WriteLine("The directory was created successfully at {0}.", Directory.GetCreationTime(Origem));
                             // Delete the directory.
                             di.Delete();
                             Console.WriteLine("The directory was deleted successfully.");
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -89,8 +90,10 @@ namespace Rennerio.Acesso.WindowsForms
                                                 _retornoImagem = _negocios.RetornaImagemPorCodigo(_linhaSelecionada.CodigoImagem);
                                                 if (_retornoImagem != null)
                                                 {
-                                                    Image _imagem = Rennerio.Acesso.Framework.Util.ConvertStringInImage(_retornoImagem.Img);
-                                                    _imagem.Save(@"C:\Exportar\Fotos\" + _linhaSelecionada.CodigoImagem.ToString() + ".jpg");
+                                                    using (Image _imagem = Rennerio.Acesso.Framework.Util.ConvertStringInImage(_retornoImagem.Img))
+                                                    {
+                                                        _imagem.Save(@"C:\Exportar\Fotos\" + _linhaSelecionada.CodigoImagem.ToString() + ".jpg");
+                                                    }
                                                 }
                                             }
                                             catch (Exception ex)
@@ -136,7 +139,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                     catch (Exception ex)
                                     {
-                                        System.Diagnostics.Debug.Print(ex.Message);
+                                        XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
 
                                     pgbStatus.EditValue = Convert.ToInt32(pgbStatus.EditValue) + 1;
@@ -404,7 +407,7 @@ namespace Rennerio.Acesso.WindowsForms
 			// 
 			// ofdExcel
 			// 
-			this.ofdExcel.DefaultExt = "Excel |*.xlsx;";
+			this.ofdExcel.Filter = "Excel|*.xlsx";
 			this.ofdExcel.FileName = "Arquivo XLSX";
 			this.ofdExcel.Title = "Planilha de importação";
 			// 
