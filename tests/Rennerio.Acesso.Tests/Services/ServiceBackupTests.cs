@@ -70,5 +70,27 @@ namespace Rennerio.Acesso.Tests
             }
             finally { Process.GetProcessById(int.Parse(File.ReadAllText("/run/sftp-stand-in-" + porta + "/sshd.pid").Trim())).Kill(); }
         }
+
+        [Fact]
+        public void SftpQueFalhaAvisaPorEmail()
+        {
+            string pasta = Servico.PastaTemporaria();
+            using (var smtp = new StandIn("../services/smtp.py", "--dir \"" + pasta + "\""))
+            {
+                // An SFTP host where nothing answers.
+                Servico.Parametro(p => { Servico.Email(p, smtp.Porta); p.EmailBackup = "ti@condominio.test"; p.UtilizaNotificacaoEmail = true;
+                    p.HostFTP = "sftp://127.0.0.1"; p.PortaFTP = StandIn.PortaLivre().ToString(); p.UsuarioFTP = "backupsftp"; p.SenhaFTP = "segredo"; });
+                var servico = Servico.Criar("ServiceBackup");
+                Servico.Definir(servico, "location", pasta + "/");
+                Servico.Definir(servico, "dataAtual", "20240102 030405");
+                File.WriteAllText(Path.Combine(pasta, "20240102 030405.bak"), "conteudo do backup");
+
+                Servico.Chamar(servico, "TransfereBKPViaFTP");
+
+                string email = File.ReadAllText(Directory.GetFiles(pasta, "*.eml").Single());
+                Assert.Contains("<ti@condominio.test>", email.Split('\n')[1]);
+                Assert.Contains("Subject: Falha envio para FTP", email);
+            }
+        }
     }
 }
