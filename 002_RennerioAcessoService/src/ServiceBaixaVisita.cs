@@ -37,6 +37,7 @@ namespace Rennerio.Acesso.Service
         protected override void OnStop()
         {
             eventLog.WriteEntry("O serviço foi pausado.", EventLogEntryType.Information);
+            tmrBaixaVisita.Stop();
         }
 
         protected override void OnContinue()
