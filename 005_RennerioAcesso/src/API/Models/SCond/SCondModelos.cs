@@ -134,8 +134,8 @@ namespace Rennerio.Acesso.API.Models.SCond
             data_inicio = s.data_inicio.ToString("dd/MM/yyyy");
             domingo = s.domingo;
             enviar_chave_virtual = s.enviar_chave_virtual;
-            hora_fim = s.hora_fim.Hours + ":" + s.hora_fim.Minutes;
-            hora_inicio = s.hora_inicio.Hours + ":" + s.hora_inicio.Minutes;
+            hora_fim = s.hora_fim.ToString(@"hh\:mm");
+            hora_inicio = s.hora_inicio.ToString(@"hh\:mm");
             id = s.id;
             informar_chegada = s.informar_chegada;
             observacao = s.observacao;
