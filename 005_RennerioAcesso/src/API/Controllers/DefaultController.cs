@@ -751,14 +751,14 @@ namespace Rennerio.Acesso.API.Controllers
                             }
 
                             var parametro = parametroRepository.retornaTodos().FirstOrDefault();
-                            if (parametro.UtilizaControleVagasAlphaLPR)
+                            if (parametro != null && parametro.UtilizaControleVagasAlphaLPR)
                             {
                                 var listaVagas = vagaRepository.retornaPorUnidadeEIdBloco(_Veiculo.Unidade, _Veiculo.IDScondBloco);
                                 if (listaVagas != null)
                                 {
                                     if (alphaLPR.Direcao == "ENTRADA")
                                     {
-                                        var listVagasDisponiveis = listaVagas.Where(w => w.EmUso == false).ToList();
+                                        var listVagasDisponiveis = listaVagas.Where(w => w.EmUso == false || w.CodigoVeiculo == _Veiculo.CodigoVeiculo).OrderByDescending(w => w.CodigoVeiculo == _Veiculo.CodigoVeiculo).ToList();
                                         if (listVagasDisponiveis != null && listVagasDisponiveis.Count > 0)
                                         {
                                             var item = listVagasDisponiveis.FirstOrDefault();
