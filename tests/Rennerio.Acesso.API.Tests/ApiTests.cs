@@ -154,6 +154,49 @@ namespace Rennerio.Acesso.API.Tests
         }
 
         [Fact]
+        public async Task ControlID_dao_alarme_sem_usuario_grava_evento()
+        {
+            api.Parametro();
+            string serial = ApiFixture.Unico();
+            var leitor = api.Salvar(new PRO_LeitorFacialDTO { Marca = "CONTROLID", Descricao = "PORTARIA " + serial, Serial = serial, Host = "127.0.0.1", Porta = "80" });
+
+            var notificacao = new
+            {
+                object_changes = new[] { new { @object = "alarm_logs", type = "inserted", values = new { id = "1", time = "1700000000", @event = "1", cause = 6, device_id = serial, user_id = "" } } },
+                device_id = serial
+            };
+            Assert.True((await http.PostAsync("api/notification/dao", Json(notificacao))).IsSuccessStatusCode);
+
+            using (var sessao = api.Fabrica.OpenSession())
+            {
+                var evento = sessao.QueryOver<APL_EventoDTO>().Where(e => e.CodigoEquipamento == leitor.CodigoLeitor && e.TipoEquipamento == "CONTROLID - Leitor Facial").List().LastOrDefault();
+                Assert.NotNull(evento);
+                Assert.Equal(("E140", "Porta aberta"), (evento.TipoEvento, evento.Observacao));
+            }
+        }
+
+        [Fact]
+        public async Task Bravas_acesso_de_veiculo_grava_o_veiculo()
+        {
+            string id = ApiFixture.Unico();
+            var placa = api.Salvar(new PRO_PlacaBravasDTO { Descricao = "BRAVAS " + id, Host = "127.0.0.1", PortaAPI = "8443", DataCadastro = DateTime.Now, UltimoRecebimento = DateTime.Now });
+            api.Salvar(new PRO_PlacaBravasModuloDTO { CodigoPlaca = placa.Codigo, Descricao = "GARAGEM " + id, DataCadastro = DateTime.Now });
+            var veiculo = api.Salvar(new APL_VeiculoDTO { Placa = "B" + id.Substring(0, 6), Marca = "FIAT", Modelo = "UNO", Cor = "BRANCO", Unidade = "101", Bloco = "A" });
+
+            var evento = new { @event = new
+            {
+                type = "Acesso", name = "Acesso liberado", data = "", result = "granted", user_uuid = "VE" + veiculo.CodigoVeiculo,
+                date = DateTime.Now.ToString("yyyy-MM-dd"), time = DateTime.Now.ToString("HH:mm:ss"),
+                device = new { codigoIntegracaoCondominio = placa.Codigo.ToString() }, target = new { name = "GARAGEM " + id }
+            } };
+            Assert.Equal(HttpStatusCode.OK, (await http.PostAsync("Bravas/Passagem", Json(evento))).StatusCode);
+
+            var acesso = UltimoAcesso(placa.Codigo, veiculo.CodigoVeiculo);
+            Assert.NotNull(acesso);
+            Assert.Equal(("101", "Veiculo"), (acesso.Unidade, acesso.Observacao));
+        }
+
+        [Fact]
         public async Task ZKTeco_cdata_rtlog_grava_acesso()
         {
             string serial = ApiFixture.Unico();
@@ -327,6 +370,7 @@ namespace Rennerio.Acesso.API.Tests
             }));
             var agenda = await Enviar(SCond(HttpMethod.Get, $"visitschedule/{(int)visita["id"]}/"));
             Assert.Equal(("VISITA " + id, "18:30", "JOSE", "ABC1234"), ((string)agenda["observacao"], (string)agenda["hora_fim"], (string)agenda["Visitante"]["nome"], (string)agenda["Visitante"]["placa"]));
+            Assert.Equal(("08:00", "RG1"), ((string)agenda["hora_inicio"], (string)agenda["Visitante"]["documento"]));
         }
 
         [Fact]
