@@ -79,6 +79,18 @@ namespace Rennerio.Acesso.Tests
         }
 
         [Fact]
+        public void DispositivoPorCodeIgnoraSoZerosAEsquerda()
+        {
+            var dao = new APL_DispositivoDAO();
+            string serial = new Random().Next(0x100000, 0xFFFFFF).ToString("X");
+            dao.salvarOuAtualizar(new APL_DispositivoDTO { CodigoCliente = 1, Tipo = "CONTROLE REMOTO", Code = "1" + serial });
+            Assert.Null(new APL_DispositivoDAO().retornaPorCode(serial));
+
+            var remoto = dao.salvarOuAtualizar(new APL_DispositivoDTO { CodigoCliente = 1, Tipo = "CONTROLE REMOTO", Code = "0" + serial });
+            Assert.Equal(remoto.CodigoDispositivo, new APL_DispositivoDAO().retornaPorCode(serial).CodigoDispositivo);
+        }
+
+        [Fact]
         public void DataHoraDoBanco()
         {
             var dao = new APL_VagaDAO();
