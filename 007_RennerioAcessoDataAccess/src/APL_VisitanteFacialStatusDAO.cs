@@ -50,11 +50,12 @@ namespace Rennerio.Acesso.DataAccess
 
                     transacao.Commit();
                     var diff = DateTime.Now - inicio;
+                    try
+                    {
                     using (System.Diagnostics.EventLog log = new System.Diagnostics.EventLog())
                     {
                     // The event source is created on first use. This step runs after the commit,
-                    // so if it throws, the deleted rows stay deleted while the method still
-                    // returns false.
+                    // so if it throws, the deleted rows stay deleted: the error is only printed.
                     if (!System.Diagnostics.EventLog.SourceExists("ServiceGerenciaDB"))
                     {
                         System.Diagnostics.EventLog.CreateEventSource("ServiceGerenciaDB", "Application");
@@ -64,6 +65,11 @@ namespace Rennerio.Acesso.DataAccess
                     log.WriteEntry($"{linhasRemovidas} linhas removidas da tabela APL_VisitanteFacialStatus.\n" +
                                                                   $"\n E levou {diff.Hours}:{diff.Minutes}:{diff.Seconds}" +
                                                                   $" horas para completar.", System.Diagnostics.EventLogEntryType.Information);
+                    }
+                    }
+                    catch (Exception exLog)
+                    {
+                        Console.WriteLine($"Erro ao registrar no log de eventos: {exLog.Message}");
                     }
                 }
                     
