@@ -91,6 +91,15 @@ namespace Rennerio.Acesso.Tests
         }
 
         [Fact]
+        public void VeiculoPorPlacaSemHifen()
+        {
+            string numero = new Random().Next(1000, 9999).ToString();
+            var salvo = new APL_VeiculoDAO().salvarOuAtualizar(new APL_VeiculoDTO { CodigoCliente = 1, Placa = "PQ-" + numero, Marca = "FIAT", Modelo = "UNO", Cor = "PRATA", Unidade = "101", Bloco = "A" });
+
+            Assert.Equal(salvo.CodigoVeiculo, new APL_VeiculoDAO().retornaPorPlaca("PQ" + numero).CodigoVeiculo);
+        }
+
+        [Fact]
         public void DataHoraDoBanco()
         {
             var dao = new APL_VagaDAO();
