@@ -602,6 +602,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                     this.lblStatus.Refresh();
                 }
             }
+            else
+            {
+                this.lblStatus.Text = "NÃO COLETADO - FALHA NA CONEXÃO COM O EQUIPAMENTO";
+                this.lblStatus.Refresh();
+            }
 
         }
         #endregion
