@@ -584,8 +584,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         {
                             e.Appearance.BackColor = Color.Red;
                         }
-
-                        if (pessoaDTO.CodigoRota <= 0)
+                        else if (pessoaDTO.CodigoRota <= 0)
                         {
                             e.Appearance.BackColor = Color.Orange;
                         }
@@ -611,8 +610,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         {
                             e.Appearance.BackColor = Color.Red;
                         }
-
-                        if (pessoaDTO.CodigoRota <= 0)
+                        else if (pessoaDTO.CodigoRota <= 0)
                         {
                             e.Appearance.BackColor = Color.Orange;
                         }
