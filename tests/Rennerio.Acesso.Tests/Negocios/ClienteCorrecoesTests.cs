@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Rennerio.Acesso.Classes;
@@ -131,6 +132,44 @@ namespace Rennerio.Acesso.Tests
             Assert.Null(erro);
             Assert.Equal(perfil.CodigoPerfil, new ADM_UsuarioDAO().retornaPorUsuario(comPerfil).Perfil.CodigoPerfil);
             Assert.Null(new ADM_UsuarioDAO().retornaPorUsuario(semPerfil).Perfil);
+        }
+
+        [Fact]
+        public void MoradorComEmailJaCadastradoNaoESalvo()
+        {
+            Operador.Entrar();
+            string email = Operador.Unico("m").ToLower() + "@condominio.test", nome = Operador.Unico("EMAIL ");
+            new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", Operador.Unico("DONO "), 0) { Email = email });
+            var unidade = new APL_UnidadeDAO().salvarOuAtualizar(new APL_UnidadeDTO(0, Operador.Unico("U")));
+            Servico.Parametro(p => p.UtilizaEvitaDuplicidadeEmail = true);
+            string erro = null;
+            try
+            {
+                Telas.Rodar(() => erro = Telas.Abrir("frmUnidade", () => new frmUnidade(0, null), f =>
+                {
+                    ((frmUnidade)f).Unidade = unidade;
+                    Telas.Campo<Control>(f, "mtxtNome").Text = nome;
+                    Telas.Campo<Control>(f, "mtxtEmail").Text = email;
+                    Telas.Clicar(f, "mbtnSalvar_Click");
+                }));
+            }
+            finally { Servico.Parametro(p => p.UtilizaEvitaDuplicidadeEmail = false); }
+            Assert.Null(erro);
+            Assert.DoesNotContain(new APL_PessoaDAO().retornaTodos(), p => p.Nome == nome);
+        }
+
+        [Fact]
+        public void VisitanteAbertoNoGridSoPodeSerExcluidoPeloMaster()
+        {
+            Operador.Entrar();
+            var visitante = new APL_VisitanteDAO().salvarOuAtualizar(new APL_VisitanteDTO { Nome = Operador.Unico("VISITANTE "), Documento = Operador.Unico("") });
+            bool excluir = true;
+            Telas.Rodar(() => Assert.Null(Telas.Abrir("frmVisitante", () => new frmVisitante(0, ""), f =>
+            {
+                ((frmVisitante)f).Visitante = visitante;
+                excluir = Telas.Campo<Control>(f, "btnExcluir").Enabled;
+            })));
+            Assert.False(excluir);
         }
     }
 }
