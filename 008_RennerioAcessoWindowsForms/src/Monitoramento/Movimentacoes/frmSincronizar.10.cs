@@ -287,6 +287,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         catch (Exception ex)
                         {
                             Debug.Print(ex.Message);
+                            log.Add(item.TipoEquipamento + " (" + item.CodigoEquipamento + "): " + ex.Message);
                         }
                     }
 
