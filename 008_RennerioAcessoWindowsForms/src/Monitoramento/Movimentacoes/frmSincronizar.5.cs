@@ -132,7 +132,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                 registration = item.Unidade,
                                 salt = "",
                                 begin_time = Convert.ToInt32(((DateTimeOffset)dtValidadeInicioMem.Date).AddMinutes(-180).ToUnixTimeSeconds()),
-                                end_time = Convert.ToInt32(((DateTimeOffset)dtValidadeVencimentoMem.Date).AddMinutes(1259).AddSeconds(59).ToUnixTimeSeconds())
+                                end_time = Convert.ToInt32(Math.Min(((DateTimeOffset)dtValidadeVencimentoMem.Date).AddMinutes(1259).AddSeconds(59).ToUnixTimeSeconds(), int.MaxValue))
                             };
                             pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("users", JsonConvert.SerializeObject(new User[] { UCI })));
                             if (pResposta.StatusCode != HttpStatusCode.OK)
