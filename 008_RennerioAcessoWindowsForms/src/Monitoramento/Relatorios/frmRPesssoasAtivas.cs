@@ -151,6 +151,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
         }
     }
