@@ -105,6 +105,25 @@ namespace Rennerio.Acesso.Tests.Forms
             Assert.Equal(new[] { "DENTRO " + m }, nomes);
         }
 
+        // Issue 33: a person registered in January and removed in June was active in March: March's list shows them.
+        [Fact]
+        public void PessoasAtivasListaQuemFoiExcluidoDepoisDoMes()
+        {
+            Operador.Entrar();
+            string m = Operador.Unico("E");
+            int ano = DateTime.Now.Year - 1;
+            new APL_SituacaoCadastralDAO().salvarOuAtualizar(new APL_SituacaoCadastralDTO { NomePessoa = "EXCLUIDO " + m, TipoCadastro = "MORADOR", DataCadastroPessoa = new DateTime(ano, 1, 15), DataExclusao = new DateTime(ano, 6, 10) });
+            bool listou = false;
+            Telas.Rodar(() => Assert.Null(Telas.Abrir("frmRPesssoasAtivas", () => new frmRPesssoasAtivas(), f =>
+            {
+                Telas.Campo<ComboBoxEdit>(f, "cbxAno").SelectedIndex = 1;
+                Telas.Campo<ComboBoxEdit>(f, "cbxMeses").SelectedIndex = 2;
+                Consultar(f);
+                listou = Telas.Linhas(f).Any(l => Telas.Contem(l, m));
+            })));
+            Assert.True(listou, "março não listou quem foi excluído em junho");
+        }
+
         static void Consultar(Form f) => Telas.Clicar(f, "btnConsultar_Click");
     }
 }
