@@ -72,6 +72,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
 
             Cursor = System.Windows.Forms.Cursors.Default;
@@ -93,6 +94,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, "Atenção");
             }
         }
 
