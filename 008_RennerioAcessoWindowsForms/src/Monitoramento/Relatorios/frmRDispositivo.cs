@@ -6,6 +6,7 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios.Layout;
+using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 
 namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
@@ -66,6 +67,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                XtraMessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
