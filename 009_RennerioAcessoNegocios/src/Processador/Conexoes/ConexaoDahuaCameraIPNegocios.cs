@@ -148,7 +148,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                                     if (camera.Direcao == "ENTRADA")
                                     {
                                         //Todas as vagas disponíveis
-                                        var vagas_livres = lista_vagas.Where(w => !w.EmUso).ToList();
+                                        var vagas_livres = lista_vagas.Where(w => !w.EmUso || w.CodigoVeiculo == veiculo.CodigoVeiculo).OrderByDescending(w => w.CodigoVeiculo == veiculo.CodigoVeiculo).ToList();
 
                                         if (vagas_livres != null && vagas_livres.Count > 0)
                                         {
