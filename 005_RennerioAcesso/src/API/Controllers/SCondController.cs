@@ -768,6 +768,10 @@ namespace Rennerio.Acesso.API.Controllers
             if (valor.Length != 11)
                 return false;
 
+            foreach (char c in valor)
+                if (c < '0' || c > '9')
+                    return false;
+
             bool igual = true;
             for (int i = 1; i < 11 && igual; i++)
                 if (valor[i] != valor[0])
