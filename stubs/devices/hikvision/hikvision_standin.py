@@ -15,8 +15,7 @@ Each answer is {"statusCode":1,"statusString":"OK",...} or an error status namin
 Without auth: GET /standin/ler?employeeNo=<id> (or card=<n>) stands for a face/card at the reader: event
 major 5 sub 75 (granted) when the user is kept and inside its validity, else sub 76, to every stream and to the
 event host kept from httpHosts (POSTed as JSON to http://host:port/url).
-Run: python3 hikvision_standin.py --port 8081 [--user admin --password 12345] [--stream-port 80]
-(the code opens alertStream on http://Host/ without the port: --stream-port 80 serves it there too.)
+Run: python3 hikvision_standin.py --port 8081 [--user admin --password 12345]
 """
 import argparse, datetime, hashlib, base64, json, os, re, sys, threading, urllib.request
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -195,12 +194,9 @@ class Handler(BaseHTTPRequestHandler):
 if __name__ == "__main__":
     a = argparse.ArgumentParser()
     a.add_argument("--port", type=int, default=8081)
-    a.add_argument("--stream-port", type=int, default=0)
     a.add_argument("--user", default="admin")
     a.add_argument("--password", default="12345")
     ARGS = a.parse_args()
     ThreadingHTTPServer.daemon_threads = True
-    if ARGS.stream_port:
-        threading.Thread(target=ThreadingHTTPServer(("127.0.0.1", ARGS.stream_port), Handler).serve_forever, daemon=True).start()
     print("Hikvision ISAPI stand-in on 127.0.0.1:%d" % ARGS.port, flush=True)
     ThreadingHTTPServer(("127.0.0.1", ARGS.port), Handler).serve_forever()
