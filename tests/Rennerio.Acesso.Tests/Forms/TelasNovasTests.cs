@@ -13,6 +13,7 @@ using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
 using Rennerio.Acesso.Negocios.Processador.Cadastros;
 using Rennerio.Acesso.Tests.Menus;
 using Rennerio.Acesso.WindowsForms;
+using Rennerio.Acesso.WindowsForms.Componentes;
 using Rennerio.Acesso.WindowsForms.Monitoramento;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros;
 using Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes;
@@ -133,6 +134,34 @@ namespace Rennerio.Acesso.Tests.Forms
             Tela.Fechar(f);
             Assert.True(salvo);
             Assert.Equal("LPR", new PRO_CameraIPDAO().retornaTodos().Single(c => c.Descricao == "CAM " + m).Funcao);
+        }
+
+        // An invite whose visitor is not registered (code 0), confirmed at the gate: the resident is told by e-mail and
+        // the notification is closed.
+        [Fact]
+        public void ConviteSemVisitanteConfirmadoAvisaOMoradorEFechaANotificacao()
+        {
+            Operador.Entrar();
+            string m = Operador.Unico("V");
+            var smtp = new SmtpLoopback();
+            Servico.Parametro(p => { Servico.Email(p, smtp.Porta); p.UtilizaNotificacaoEmail = true; });
+            var morador = new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", "MORADOR " + m, 0) { Email = m + "@condominio.test" });
+            var convite = new APL_ConviteDAO().salvarOuAtualizar(new APL_ConviteDTO { CodigoPessoa = morador.CodigoPessoa, Status = "LIBERADO", TipoConvite = "VISITA" });
+            var aviso = new ADM_NotificacaoDAO().salvarOuAtualizar(new ADM_NotificacaoDTO { Titulo = "CONVITE " + m, TipoNotificacao = "CONVITE", CodigoReferencia = convite.CodigoConvite, Status = "A" });
+
+            Telas.Rodar(() =>
+            {
+                using (var f = new frmNotificacao(aviso))
+                {
+                    f.Show();
+                    Telas.Bombear();
+                    Telas.Clicar(f, "btnTratativa_Click");
+                }
+            });
+            smtp.Esperar();
+
+            Assert.Contains("<" + m + "@condominio.test>", smtp.Recebido.ToString());
+            Assert.Equal("F", aviso.Status);
         }
     }
 }
