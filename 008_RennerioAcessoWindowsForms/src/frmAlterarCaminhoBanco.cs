@@ -59,7 +59,7 @@ namespace Rennerio.Acesso.WindowsForms
             get
             {
                 return string.Format("Data Source={0};Persist Security Info=True;User ID={1};Password={2};Connection Timeout=10;Initial Catalog={3};",
-                    txtServidor.Text.Trim(), txtUsuario.Text.Trim(), txtSenha.Text, txtBanco.Text.Trim());
+                    txtServidor.Text.Trim(), txtUsuario.Text.Trim(), frmConfiguracaoInicial.QuoteConnValue(txtSenha.Text), txtBanco.Text.Trim());
             }
         }
 

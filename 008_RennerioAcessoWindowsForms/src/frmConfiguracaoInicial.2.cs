@@ -311,7 +311,7 @@ namespace Rennerio.Acesso.WindowsForms
             }
         }
 
-        private static string QuoteConnValue(string valor)
+        internal static string QuoteConnValue(string valor)
         {
             valor = valor ?? "";
             if (valor.IndexOfAny(new[] { ';', '=', '"', '\'' }) < 0 && valor.Trim() == valor)
