@@ -204,6 +204,15 @@ namespace Rennerio.Acesso.API.Controllers.v2
             }
         }
 
+        // An image already converted to a file has an empty Img column: it is read back from its file.
+        private async Task CarregaImagemDoArquivoAsync(APL_ImagemDTO imagem, int pCodigoImagem)
+        {
+            if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
+            {
+                imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
+            }
+        }
+
         /*GetImagemThumbFinal*/
         [HttpGet]
         [Route(template: "fileThumb/{pCodigoImagem}/")]
@@ -219,10 +228,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
-                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
-                {
-                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
-                }
+                await CarregaImagemDoArquivoAsync(imagem, pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -280,10 +286,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
-                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
-                {
-                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
-                }
+                await CarregaImagemDoArquivoAsync(imagem, pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
@@ -342,10 +345,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
                 var imagem = _imagemRepository.retornaPorCodigo(id: pCodigoImagem);
 
-                if (imagem != null && (imagem.Img == null || imagem.Img.Length <= 0))
-                {
-                    imagem.Img = await _utilImagem.GetBaseImageByIdBaseAsync(pCodigoImagem, _parametroRepository.retornaPrimeiro());
-                }
+                await CarregaImagemDoArquivoAsync(imagem, pCodigoImagem);
 
                 if (imagem != null && imagem.Img != null && imagem.Img.Length > 0)
                 {
