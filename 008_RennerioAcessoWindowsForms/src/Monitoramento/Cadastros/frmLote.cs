@@ -69,11 +69,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 }
                 else
                 {
-                    var vazio = new APL_LoteDTO();
-                    _lote.Bloco = vazio.Bloco;
-                    _lote.IDBloco = vazio.IDBloco;
-                    _lote.Unidade = vazio.Unidade;
-                    _lote.IDUnidade = vazio.IDUnidade;
+                    _lote.Bloco = null;
+                    _lote.IDBloco = 0;
+                    _lote.Unidade = null;
+                    _lote.IDUnidade = 0;
                 }
 
                 _lote.CodigoCliente = 0;
