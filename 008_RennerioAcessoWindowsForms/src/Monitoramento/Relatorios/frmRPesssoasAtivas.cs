@@ -70,7 +70,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 DateTime dataCadastro = DateTime.MinValue;
                 DateTime dataExcluida = DateTime.MinValue;
                 
-                if (obj.DataExclusao >= pPeriodo || (obj.DataExclusao.Year == pPeriodo.Year && obj.DataExclusao.Month == pPeriodo.Month))
+                if (obj.DataExclusao >= pPeriodo)
                 {
                     dataCadastro = obj.DataCadastroPessoa;
                     dataExcluida = obj.DataExclusao;
