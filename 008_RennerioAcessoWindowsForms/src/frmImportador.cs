@@ -55,6 +55,8 @@ namespace Rennerio.Acesso.WindowsForms
                             ofdExcel.FileName = "";
 
                             List<APL_PessoaDTO> lItens = new List<APL_PessoaDTO>();
+                            int linhasIgnoradas = 0;
+                            string ultimoErro = "";
                             comm.Connection = conn;
                             comm.CommandType = System.Data.CommandType.Text;
                             comm.CommandText = "SELECT *  FROM [Pessoas$]";
@@ -87,8 +89,14 @@ namespace Rennerio.Acesso.WindowsForms
                                     catch (Exception ex)
                                     {
                                         Debug.Print(ex.Message);
+                                        linhasIgnoradas++;
+                                        ultimoErro = ex.Message;
                                     }
                                 }
+                            }
+                            if (linhasIgnoradas > 0)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             gcPessoas.DataSource = lItens;
                             gvPessoas.BestFitColumns();
@@ -248,6 +256,8 @@ namespace Rennerio.Acesso.WindowsForms
                             ofdExcel.FileName = "";
 
                             List<APL_DispositivoDTO> lItens = new List<APL_DispositivoDTO>();
+                            int linhasIgnoradas = 0;
+                            string ultimoErro = "";
                             comm.Connection = conn;
                             comm.CommandType = System.Data.CommandType.Text;
                             comm.CommandText = "SELECT *  FROM [Dispositivos$]";
@@ -299,8 +309,14 @@ namespace Rennerio.Acesso.WindowsForms
                                     catch (Exception ex)
                                     {
                                         Debug.Print(ex.Message);
+                                        linhasIgnoradas++;
+                                        ultimoErro = ex.Message;
                                     }
                                 }
+                            }
+                            if (linhasIgnoradas > 0)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             gcDispositivos.DataSource = lItens;
                             gvDispositivos.BestFitColumns();
@@ -332,6 +348,9 @@ namespace Rennerio.Acesso.WindowsForms
 
                     Monitoramento.Consultas.frmCVeiculo veic = new Monitoramento.Consultas.frmCVeiculo();
                     veic.ListaVeiculos = _negocios.Veiculos;
+
+                    try
+                    {
 
                     foreach (int linha in lItens)
                     {
@@ -388,8 +407,12 @@ namespace Rennerio.Acesso.WindowsForms
                         pgbStatusDispositivos.EditValue = (int)pgbStatusDispositivos.EditValue + 1;
                         pgbStatusDispositivos.Refresh();
                     }
-                    pesso.Dispose();
-                    veic.Dispose();
+                    }
+                    finally
+                    {
+                        pesso.Dispose();
+                        veic.Dispose();
+                    }
                 }
 
                 DevExpress.XtraEditors.XtraMessageBox.Show("Importação concluída. " + Environment.NewLine + erros);
