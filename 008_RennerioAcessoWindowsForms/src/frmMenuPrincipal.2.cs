@@ -154,10 +154,10 @@ namespace Rennerio.Acesso.WindowsForms
                     if (value == null) _visitasDoDia = new List<VisitaAux>();
 
                     BSUltimasVisitaDTO.Clear();
-                    BSUltimasVisitaDTO.DataSource = value;
+                    BSUltimasVisitaDTO.DataSource = _visitasDoDia;
                     gvUltimasVisitas.BestFitColumns();
-                    btnEmAndamento.Text = string.Format(visitaAndamento, value.Where(w => w.Status == "A").ToList().Count);
-                    btnFinalizadas.Text = string.Format(visitaRealizadas, value.Where(w => w.Status != "A").ToList().Count);
+                    btnEmAndamento.Text = string.Format(visitaAndamento, _visitasDoDia.Where(w => w.Status == "A").ToList().Count);
+                    btnFinalizadas.Text = string.Format(visitaRealizadas, _visitasDoDia.Where(w => w.Status != "A").ToList().Count);
                 }
                 catch (Exception ex)
                 {
@@ -276,7 +276,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void UpdateDisConnectUI()
         {
-            this.Text = "RealPlayAndPTZDemo(实时预览与云台Demo) --- Offline(离线)";
+            Debug.Print("Dispositivo desconectado");
         }
 
         private void ReConnectCallBack(IntPtr lLoginID, IntPtr pchDVRIP, Int32 nDVRPort, IntPtr dwUser)
@@ -286,7 +286,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void UpdateReConnectUI()
         {
-            this.Text = "RealPlayAndPTZDemo(实时预览与云台Demo) --- Online(在线)";
+            Debug.Print("Dispositivo reconectado");
         }
 
         private void RealDataCallBackEx(IntPtr lRealHandle, UInt32 dwDataType, IntPtr pBuffer, uint dwBufSize, IntPtr param, IntPtr dwUser)
@@ -308,7 +308,7 @@ namespace Rennerio.Acesso.WindowsForms
 
                 byte[] picValue = new byte[RevLen];
                 System.Runtime.InteropServices.Marshal.Copy(pBuf, picValue, 0, (int)RevLen);
-                using (FileStream fs = new FileStream(pic_path_async, FileMode.OpenOrCreate))
+                using (FileStream fs = new FileStream(pic_path_async, FileMode.Create))
                 {
                     fs.Write(picValue, 0, (int)RevLen);
                     fs.Flush();
