@@ -600,6 +600,7 @@ namespace Rennerio.Acesso.WindowsForms
                             catch (Exception ex)
                             {
                                 Debug.Print(ex.Message);
+                                XtraMessageBox.Show("Erro ao Acionar!", "Atenção");
                             }
 
                         }
@@ -726,7 +727,7 @@ namespace Rennerio.Acesso.WindowsForms
                     }
                 }
 
-                return true;
+                return false;
 
             }
             catch (Exception pEx)
@@ -804,7 +805,7 @@ namespace Rennerio.Acesso.WindowsForms
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                     }
-                    return true;
+                    return response.StatusCode == System.Net.HttpStatusCode.OK;
                 }
             }
             catch (Exception pEx)
