@@ -23,7 +23,7 @@ namespace Rennerio.Acesso.WindowsForms
             tssSeparadorCartaoControle.Visible = this._negocios.ValidaPermiteAcessoTela("DISPOSITIVOS - CARTÃO (TAG)") || this._negocios.ValidaPermiteAcessoTela("DISPOSITIVOS - CARTÃO (TAG PASSIVO)");
 
             tsmControleRemoto.Visible = this._negocios.ValidaPermiteAcessoTela("DISPOSITIVOS - CONTROLE REMOTO");
-            tssSeparadorControleTemplate.Visible = this.tsmControleRemoto.Visible;
+            tssSeparadorControleTemplate.Visible = this._negocios.ValidaPermiteAcessoTela("DISPOSITIVOS - CONTROLE REMOTO");
 
             // TEMPLATE BIOMETRICO
             tsmTemplateAnviz.Visible = this._negocios.ValidaPermiteAcessoTela("DISPOSITIVOS - TEMPLATE - ANVIZ");
@@ -104,7 +104,10 @@ namespace Rennerio.Acesso.WindowsForms
                 this._negocios.ValidaPermiteAcessoTela("EQUIP. - DVR - INTELBRAS") ||
                 this._negocios.ValidaPermiteAcessoTela("CAMERA IP") ||
                 this._negocios.ValidaPermiteAcessoTela("CATRACA") ||
-                this._negocios.ValidaPermiteAcessoTela("ANTENA UHF - CONTROL ID");
+                this._negocios.ValidaPermiteAcessoTela("ANTENA UHF - CONTROL ID") ||
+                this._negocios.ValidaPermiteAcessoTela("EQUIP. - LEITOR FACIAL - INTELBRAS") ||
+                this._negocios.ValidaPermiteAcessoTela("EQUIP. - LEITOR FACIAL - HIKVISION") ||
+                this._negocios.ValidaPermiteAcessoTela("EQUIP. - LEITOR PLACA - ALPHA DIGI");
 
             tsmAcionadores.Visible = this._negocios.ValidaPermiteAcessoTela("ACIONADORES");
             tsmRotas.Visible = this._negocios.ValidaPermiteAcessoTela("ROTAS");
@@ -186,7 +189,7 @@ namespace Rennerio.Acesso.WindowsForms
                 this.colBlocoVisitado.Caption = "Rua";
                 this.colUnidadeVisitada.Caption = "Lote";
 
-                this.tsmQuadrasLotes.Visible = this._negocios.ParametroDTO.ModeloHorizontalRua;
+                this.tsmQuadrasLotes.Visible = this._negocios.ParametroDTO.ModeloHorizontalRua && this._negocios.ValidaPermiteAcessoTela("QUADRAS - LOTES");
                 this.tsmRelQuadraLote.Visible = this._negocios.ParametroDTO.ModeloHorizontalRua;
             }
             else if (this._negocios.ParametroDTO.ModeloHorizontalQuadra)
@@ -196,7 +199,7 @@ namespace Rennerio.Acesso.WindowsForms
                 this.colBlocoVisitado.Caption = "Quadra";
                 this.colUnidadeVisitada.Caption = "Lote";
 
-                this.tsmQuadrasLotes.Visible = this._negocios.ParametroDTO.ModeloHorizontalQuadra;
+                this.tsmQuadrasLotes.Visible = this._negocios.ParametroDTO.ModeloHorizontalQuadra && this._negocios.ValidaPermiteAcessoTela("QUADRAS - LOTES");
                 this.tsmRelQuadraLote.Visible = this._negocios.ParametroDTO.ModeloHorizontalQuadra;
             }
             else if (!this._negocios.ParametroDTO.ModeloHorizontalQuadra &&
