@@ -447,7 +447,7 @@ namespace Rennerio.Acesso.WindowsForms
                     btnLimpar.Enabled = value.CodigoPessoa > 0;
                     btnSalvar.Enabled = value.CodigoPessoa > 0;
 
-                    if (_visitante != null)
+                    if (_autorizado != null)
                     {
                         vcbxMotivo.Focus();
                     }
@@ -461,7 +461,7 @@ namespace Rennerio.Acesso.WindowsForms
                             txtRGBaixa.Text = txtRG.Text.Trim();
                             txtRGBaixa.Focus();
                             txtRG.Text = "";
-                            Visitante = null;
+                            Autorizado = null;
                         }
                     }
 
