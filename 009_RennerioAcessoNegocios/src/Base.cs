@@ -224,12 +224,19 @@ namespace Rennerio.Acesso.Negocios
             {                                      
                 var oThreadSincronismo = new Thread(t =>
                 {                    
-                    var cHost = ParametroDTO.HostFenmeto + ":" + ParametroDTO.PortaFenmeto.Trim() + "/";
-                    client = new RestClient(cHost + "WebAPI/servidor/sincronizar/" + ParametroDTO.CodigoFenmeto + "/");
-                    request = new RestRequest(Method.GET);
-                    request.AddHeader("token", "YOUR_SYNC_TOKEN");                                        
-                    response = client.Execute(request);
-                    Debug.Print("Terminou Sincronismo");                    
+                    try
+                    {
+                        var cHost = ParametroDTO.HostFenmeto + ":" + ParametroDTO.PortaFenmeto.Trim() + "/";
+                        var oClient = new RestClient(cHost + "WebAPI/servidor/sincronizar/" + ParametroDTO.CodigoFenmeto + "/");
+                        var oRequest = new RestRequest(Method.GET);
+                        oRequest.AddHeader("token", "YOUR_SYNC_TOKEN");                                        
+                        oClient.Execute(oRequest);
+                        Debug.Print("Terminou Sincronismo");                    
+                    }
+                    catch (Exception errThread)
+                    {
+                        Debug.Print(errThread.Message);
+                    }
                 });
                 oThreadSincronismo.Name = "Sincronizando Fenmeto";
                 oThreadSincronismo.Start();                
@@ -254,7 +261,7 @@ namespace Rennerio.Acesso.Negocios
                         pTelefoneWhats += caracter.ToString();
                     }
                 }
-                if (!pTelefoneWhats.Contains("55"))
+                if (!(pTelefoneWhats.TrimStart('+').StartsWith("55") && pTelefoneWhats.TrimStart('+').Length > 11))
                 {
                     pTelefoneWhats = "55" + pTelefoneWhats;
                 }
