@@ -78,6 +78,8 @@ namespace Rennerio.Acesso.Negocios.Componentes
                     conviteDTO = pConviteDTO;
                     conviteDAO.salvarOuAtualizar(conviteDTO);
                 }
+                else
+                    conviteDAO.salvarOuAtualizar(pConviteDTO);
                 return true;
             }
             catch (Exception e)
@@ -118,6 +120,8 @@ namespace Rennerio.Acesso.Negocios.Componentes
                     prevdto = pPrevisaoDTO;
                     previsaoVisitaDAO.salvarOuAtualizar(prevdto);
                 }
+                else
+                    previsaoVisitaDAO.salvarOuAtualizar(pPrevisaoDTO);
                 return true;
             }
             catch (Exception e)
@@ -136,6 +140,8 @@ namespace Rennerio.Acesso.Negocios.Componentes
                     notificacaoDTO = pNotificacaoDTO;
                     notificacaoDAO.salvarOuAtualizar(notificacaoDTO);
                 }
+                else
+                    notificacaoDAO.salvarOuAtualizar(pNotificacaoDTO);
                 return true;
             }
             catch (Exception e)
@@ -170,7 +176,7 @@ namespace Rennerio.Acesso.Negocios.Componentes
             {
                 if (ParametroDTO.UtilizaNotificacaoEmail)
                 {
-                    var Emails = pPessoas.Where(w => w.Email != "").ToList();
+                    var Emails = pPessoas.Where(w => !string.IsNullOrEmpty(w.Email)).ToList();
                     if (Emails?.Count > 0)
                         EnviaEmail("Notificação de encomenda", pDescricao, Emails.Select(s => s.Email).ToArray());
                 }
