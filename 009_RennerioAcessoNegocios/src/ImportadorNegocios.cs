@@ -357,6 +357,7 @@ namespace Rennerio.Acesso.Negocios
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
+                throw;
             }
             return null;
         }
