@@ -1,4 +1,6 @@
 using Rennerio.Acesso.Negocios.Licenciamento.DataBaseConnect;
+using System.Data.Entity;
+using System.Linq;
 
 namespace Rennerio.Acesso.Negocios.Licenciamento.Dao
 {
@@ -28,6 +30,15 @@ namespace Rennerio.Acesso.Negocios.Licenciamento.Dao
             }
 
             return true;
+        }
+
+        protected void DescartarPendentes()
+        {
+            foreach (var entrada in db.ChangeTracker.Entries()
+                .Where(e => e.State != EntityState.Unchanged && e.State != EntityState.Detached).ToList())
+            {
+                entrada.State = EntityState.Detached;
+            }
         }
        
     }
