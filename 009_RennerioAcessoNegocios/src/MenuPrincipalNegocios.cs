@@ -429,16 +429,6 @@ namespace Rennerio.Acesso.Negocios
                 }
 
                 if (ParametroDTO.UtilizaPortariHibrida) enviaNotificacaoRennerioHibridoNovaVisita(View.Visitante, _visita);
-                //Regravar LOG depois de atualizar CodigoPrevisaoSCond
-                if ((View.Visita != null) && (View.Visita.CodigoVisita > 0))
-                {
-                    APL_VisitaDTO _cadOriginal = visitaDAO.retornaPorCodigo(View.Visita.CodigoVisita);
-                    if ((_cadOriginal != null) && (_cadOriginal.CodigoVisita > 0))
-                    {
-                        logAntes = RetornaLogObjeto(_cadOriginal);
-                    }
-                }
-                GravarLog(View.Visita, UsuarioLogado.NomeUsuario, "MENU PRINCIPAL - VISITA", logAntes);
                 if (ParametroDTO.UtilizaSCond)
                 {
                     SCondComunicaWebHook(new SCondSendWebHook(_visita.Movito == "VISITA" ? "visitschedule" : "serviceprovider", _visita.CodigoPrevisaoSCond.ToString(), "", "", "create"));
@@ -574,11 +564,10 @@ namespace Rennerio.Acesso.Negocios
                 if (_visita == null) return false;
 
                 //Retorna a data atual e altera a situação para fechada
-                var dataAtual = DateTime.Now;
+                var dataAtual = RetornaDataHoraBanco();
                 _visita.DataHoraSaiu = RetornaDataHoraBanco();
                 _visita.DataHoraSaiu = dataAtual;
                 _visita.Status = "F";
-                visitaDAO.salvarOuAtualizar(_visita);
 
                 string logAntes = "";
                 if ((_visita != null) && (_visita.CodigoVisita > 0))
@@ -1025,6 +1014,8 @@ namespace Rennerio.Acesso.Negocios
         {
             try
             {
+                ADM_ChatComentarioDTO ultimaMenssagem = chatComentarioDAO.RetornaUltimo();
+                codigoUltimaMenssagem = ultimaMenssagem?.CodigoComentario ?? codigoUltimaMenssagem;
                 var recebimento = chatVisualizacaoDAO.RetornaUltimoComentarioUsuarioLeu(codigoUsuarioLogado);
                 if (recebimento != null && codigoUltimaMenssagem > recebimento.CodigoComentario)
                     return true;
