@@ -45,7 +45,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
 
                 if (View?.Bloco?.IDScond > 0)
                 {
-                    var blocoAntigo = blocoDAO.retornaPorBloco(View.Bloco.Bloco);
+                    var blocoAntigo = blocoDAO.retornaPorCodigo(View.Bloco.IDScond);
                     if (blocoAntigo != null && blocoAntigo.IDScond > 0)
                         antigo = RetornaLogObjeto(blocoAntigo);
                 }
