@@ -150,7 +150,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             {
                 Debug.Print(response.Content.ToString());
                 SemParar semParar = JsonConvert.DeserializeObject<SemParar>(response.Content);
-                if (semParar.listaDispositivo != null)
+                if (semParar.listaDispositivo != null && semParar.listaDispositivo.Length > 0)
                 {
                     return semParar.listaDispositivo.FirstOrDefault().numeroIdentificador;
                 }                
@@ -377,7 +377,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             }
             s += Convert.ToInt32(digitoVerificador);
             Debug.Print(s.ToString());
-            if (s == 70)
+            if (s % 10 == 0)
                 return true;
 
             return false;
