@@ -54,6 +54,8 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             {
                 var encomenda = View.Encomenda;
                 var pessoas = pessoaDAO.retornaListaPorUnidadeEBlocoComCelularOuEmail(encomenda).ToList();
+                try
+                {
                 if (pessoas != null && pessoas.Count > 0)
                 {
                     if (View.Encomenda.CodigoEncomenda == 0 || View.Encomenda.CodigoEncomenda > 0 && View.Encomenda.Status == "R") //Nova encomenda
@@ -124,6 +126,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                             rennerioHibrido.enviarNotificacao(new NotificacaoRequest(encomenda.IDScondUnidade, mensagem));
                         }
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    Debug.Print(ex.Message);
                 }
 
                 var logBlocoAnterior = "";
