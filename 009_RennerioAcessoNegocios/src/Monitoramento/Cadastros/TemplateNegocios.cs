@@ -114,9 +114,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             string logObjeto = "";
 
-            if (View.Template != null && View.Template.CodigoTemplate > 0)
+            if (pBiometriaDTO != null && pBiometriaDTO.CodigoBiometria > 0)
             {
-                APL_BiometriaDTO templateNovo = biometriaDAO.retornaPorCodigo(View.Template.CodigoTemplate);
+                APL_BiometriaDTO templateNovo = biometriaDAO.retornaPorCodigo(pBiometriaDTO.CodigoBiometria);
 
                 if (templateNovo != null && templateNovo.CodigoBiometria > 0)
                 {
