@@ -500,17 +500,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                         return false;
                 }
 
-                pessoaDAO.excluir(View.Autorizado);
-                SalvarSituacaoCadastral(View.Autorizado);
-
-                if (ParametroDTO.UtilizaFenmeto)
-                {
-                    // Chamada de sincronização.
-                    SincronizacaoFenmeto();
-                }
-
-                View.Autorizado = null;
-
                 string camposAntesAlteracao = "";
                 // Verificando se os campos foram alterados para a gravacao do log.
                 if (View.Autorizado != null && View.Autorizado.CodigoPessoa > 0)
@@ -523,6 +512,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
 
                 GravarLog(View.Autorizado, UsuarioLogado.NomeUsuario, "CADASTRO AUTORIZADOS", camposAntesAlteracao, true);
+
+                pessoaDAO.excluir(View.Autorizado);
+                SalvarSituacaoCadastral(View.Autorizado);
+
+                if (ParametroDTO.UtilizaFenmeto)
+                {
+                    // Chamada de sincronização.
+                    SincronizacaoFenmeto();
+                }
+
+                View.Autorizado = null;
                 RetornarListaAutorizado();
 
                 return true;
@@ -623,15 +623,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
 
 
-                veiculoDAO.excluir(View.Veiculo);
-
-                if (ParametroDTO.UtilizaSCond)
-                {
-                    SCondComunicaWebHook(new SCondSendWebHook("vehicle", View.Veiculo.CodigoVeiculo.ToString(), "", "", "delete"));
-                }
-
-                View.Veiculo = null;
-
                 string camposAntesAlteracao = "";
                 // Verificando se os campos foram alterados para a gravacao do log.
                 if (View.Veiculo != null && View.Veiculo.CodigoVeiculo > 0)
@@ -644,6 +635,15 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
 
                 GravarLog(View.Veiculo, UsuarioLogado.NomeUsuario, "CADASTRO VEICULOS", camposAntesAlteracao, true);
+
+                veiculoDAO.excluir(View.Veiculo);
+
+                if (ParametroDTO.UtilizaSCond)
+                {
+                    SCondComunicaWebHook(new SCondSendWebHook("vehicle", View.Veiculo.CodigoVeiculo.ToString(), "", "", "delete"));
+                }
+
+                View.Veiculo = null;
                 RetornarListaVeiculos();
 
                 return true;
@@ -735,10 +735,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                         return false;
                 }
 
-                petDAO.excluir(View.Pet);
-
-                View.Pet = null;
-
                 string camposAntesAlteracao = "";
                 // Verificando se os campos foram alterados para a gravacao do log.
                 if (View.Pet != null && View.Pet.CodigoPet > 0)
@@ -751,6 +747,10 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
 
                 GravarLog(View.Pet, UsuarioLogado.NomeUsuario, "CADASTRO PET", camposAntesAlteracao, true);
+
+                petDAO.excluir(View.Pet);
+
+                View.Pet = null;
                 RetornarListaPet();
 
                 return true;
@@ -839,10 +839,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                         return false;
                 }
 
-                bikeDAO.excluir(View.Bicicleta);
-
-                View.Bicicleta = null;
-
                 string camposAntesAlteracao = "";
                 // Verificando se os campos foram alterados para a gravacao do log.
                 if (View.Bicicleta != null && View.Bicicleta.CodigoBicicleta > 0)
@@ -855,6 +851,10 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
 
                 GravarLog(View.Bicicleta, UsuarioLogado.NomeUsuario, "CADASTRO BICICLETA", camposAntesAlteracao, true);
+
+                bikeDAO.excluir(View.Bicicleta);
+
+                View.Bicicleta = null;
                 RetornarListaBicicleta();
 
                 return true;
