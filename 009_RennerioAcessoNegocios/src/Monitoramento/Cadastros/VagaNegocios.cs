@@ -154,7 +154,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                                 Bloco = item.Bloco,                                
                                 CodigoCliente = item.CodigoCliente,
                                 CodigoVeiculo = 0,
-                                Descricao = "VAGA " + i.ToString(),
+                                Descricao = "VAGA " + (vagaAtual.Count() + i).ToString(),
                                 EmUso = false,
                                 IDBloco = item.IDScondBloco,
                                 IDUnidade = item.IDScond,
@@ -175,6 +175,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                     }
                     vagaDAO.salvarOuAtualizar(lVagas);
                 }
+                return true;
             }
             catch (Exception e)
             {
