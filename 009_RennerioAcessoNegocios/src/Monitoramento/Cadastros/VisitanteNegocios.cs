@@ -252,7 +252,14 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 request.AddJsonBody(body);
                 IRestResponse response = client.Execute(request);
 
-                Newtonsoft.Json.Linq.JObject responseData = Newtonsoft.Json.Linq.JObject.Parse(response.Content);
+                Newtonsoft.Json.Linq.JObject responseData = null;
+                try
+                {
+                    responseData = Newtonsoft.Json.Linq.JObject.Parse(response.Content);
+                }
+                catch (System.Exception) when (!response.IsSuccessful)
+                {
+                }
 
                 if (response.IsSuccessful)
                 {
@@ -263,7 +270,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 }
                 else
                 {
-                    string message = responseData["message"]?.ToString();
+                    string message = responseData?["message"]?.ToString() ?? response.ErrorMessage;
                     return (false,message);
                 }
             }
