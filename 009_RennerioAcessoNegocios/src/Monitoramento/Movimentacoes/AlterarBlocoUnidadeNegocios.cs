@@ -32,12 +32,12 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
 
                 int[] codigos = pLista.Select(s => s.CodigoPessoa).ToArray();
 
-                string logObjeto = "";
+                Dictionary<int, string> logObjetos = new Dictionary<int, string>();
                 APL_PessoaDTO pessoaRetorno = new APL_PessoaDTO();
 
                 foreach (APL_PessoaDTO p in pLista)
                 {
-                    logObjeto = RetornaLogObjeto(p);
+                    logObjetos[p.CodigoPessoa] = RetornaLogObjeto(p);
                 }
 
                 APL_UnidadeDTO unidade = RetornaUnidadePorBlocoUnidade(pBloco, pUnidade);
@@ -80,9 +80,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     }
 
                     pessoaRetorno = pessoaDAO.retornaPorCodigo(codigo);
-                }
 
-                GravarLog(pessoaRetorno, UsuarioLogado.NomeUsuario, "ALTERAR BLOCO - UNIDADE", logObjeto, false);
+                    GravarLog(pessoaRetorno, UsuarioLogado.NomeUsuario, "ALTERAR BLOCO - UNIDADE", logObjetos[codigo], false);
+                }
 
                 RetornaListaTodosMoradores();
 
