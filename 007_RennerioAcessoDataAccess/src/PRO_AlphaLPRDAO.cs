@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Rennerio.Acesso.Classes;
 
 namespace Rennerio.Acesso.DataAccess
@@ -11,6 +13,11 @@ namespace Rennerio.Acesso.DataAccess
 
         }
         #endregion
+
+        public List<PRO_AlphaLPRDTO> retornaListaPorCliente(int codigoCliente)
+        {
+            return Sessao.QueryOver<PRO_AlphaLPRDTO>().Where(w => w.CodigoCliente == codigoCliente).List().ToList();
+        }
 
     }
 }

@@ -203,7 +203,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                 }
             }
 
-            var listaLprAlpha = this.alphaLPRDAO.retornaTodos().ToList();
+            var listaLprAlpha = this.alphaLPRDAO.retornaListaPorCliente(View.CodigoCliente);
 
             if (listaLprAlpha != null)
             {
