@@ -85,13 +85,14 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     LogAntigo = RetornaLogObjeto(registroAnterior);
                     conviteDAO.salvarOuAtualizar(registro);
                     GravarLog(registro, UsuarioLogado.NomeUsuario, "MOVIMENTACOES - CONVITE", LogAntigo);
+                    return true;
                 }
             }
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
             }
-            return true;
+            return false;
         }
 
         public bool SalvarOuAtualizar(APL_PrevisaoVisitaDTO pPrevisao)
@@ -107,13 +108,14 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     LogAntigo = RetornaLogObjeto(registro);
                    previsaoVisitaDAO.salvarOuAtualizar(registroAnterior);
                     GravarLog(registroAnterior, UsuarioLogado.NomeUsuario, "MOVIMENTACOES - CONVITE", LogAntigo);
+                    return true;
                 }
             }
             catch (Exception ex)
             {
                 Debug.Print(ex.Message);
             }
-            return true;
+            return false;
         }
     }
 }
