@@ -67,7 +67,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Cadastros
                 }
 
                 usuarioDAO.salvarOuAtualizar(usuarioGravar);
-                GravarLog(View.Usuario, UsuarioLogado.NomeUsuario, "CADASTRO - USUARIO", logObjeto, false);
+                GravarLog(usuarioGravar, UsuarioLogado.NomeUsuario, "CADASTRO - USUARIO", logObjeto, false);
                 RetornaListaUsuario();
                 View.Usuario = null;
                 return true;
