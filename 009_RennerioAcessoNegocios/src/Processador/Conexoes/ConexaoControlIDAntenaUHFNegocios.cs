@@ -178,7 +178,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                             eventoDAO.salvarOuAtualizar(evento);
                         }
 
-                        acessosDAO.salvarOuAtualizar(acessoUltimo);
+                        antenaUHFDAO.salvarOuAtualizar(antena);
                     }
                 }
 
