@@ -186,7 +186,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                 }
                 else
                 {
-                    RetornoControlIDFacial(retorno);
+                    return RetornoControlIDFacial(retorno);
                 }
                 return true;
             }
@@ -291,7 +291,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                             APL_EventoDTO evento = new APL_EventoDTO();
                             evento.CodigoCliente = facial.CodigoCliente;
                             evento.Unidade = pessoa.Unidade;
-                            evento.TipoEquipamento = "Control ID - Terminal Biométrico";
+                            evento.TipoEquipamento = "CONTROLID - Leitor Facial";
                             evento.CodigoEquipamento = facial.CodigoLeitor;
                             evento.DescricaoEquipamento = facial.Descricao;
                             evento.CodigoPessoa = userid;
@@ -349,7 +349,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                 }
                 else
                 {
-                    RetornoControlIDCatraca(retorno);
+                    return RetornoControlIDCatraca(retorno);
                 }
                 return true;
             }
@@ -520,7 +520,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                     System.Diagnostics.Debug.Print("DESISTENCIA");
                     DateTime segundos = DateTime.Now.AddSeconds(-15);
                     List<PRO_AcessosDTO> acessos = acessosDAO.retornaListaPorEquipamentoEMaiorDataHora("Catraca", catraca.CodigoCatraca, segundos);
-                    PRO_AcessosDTO acessoUltimo = acessos[0];
+                    PRO_AcessosDTO acessoUltimo = acessos?.FirstOrDefault() ?? new PRO_AcessosDTO();
                     PRO_AcessosDTO acesso = new PRO_AcessosDTO();
                     acesso.CodigoCliente = catraca.CodigoCliente;
                     acesso.Unidade = acessoUltimo.Unidade;
@@ -529,8 +529,8 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                     acesso.DescricaoEquipamento = catraca.Descricao;
                     acesso.CodigoPessoa = acessoUltimo.CodigoPessoa;
                     acesso.NomePessoa = acessoUltimo.NomePessoa;
-                    acesso.DataHora = catraca.UltimoEvento;
-                    acesso.DataHoraGerou = catraca.UltimoEvento;
+                    acesso.DataHora = DateTime.Now;
+                    acesso.DataHoraGerou = acesso.DataHora;
                     acesso.Observacao = "";
                     acesso.CodigoImagem = acessoUltimo.CodigoImagem;
 
