@@ -160,6 +160,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                                             //Ocupar a vaga que o veiculo estacionou primeiro
                                             vaga.CodigoVeiculo = veiculo.CodigoVeiculo;
                                             vaga.EmUso = true;
+                                            vagaDAO.salvarOuAtualizar(vaga);
 
                                             PRO_AcessosDTO acesso = new PRO_AcessosDTO
                                             {
@@ -216,6 +217,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
                                             vagas.ForEach(f => {
                                                 f.EmUso = false;
                                                 f.CodigoVeiculo = 0;
+                                                vagaDAO.salvarOuAtualizar(f);
                                             });
                                         }
 
@@ -328,6 +330,20 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
             {
                 APL_UnidadeDTO unidade = unidadeDAO.retornaPorUnidadeIdEBlocoId(pessoa.IDScondUnidade, pessoa.IDScondBloco);
                 PRO_CameraIPDTO camera = cameraIPDAO.retornaPorSerial(serial);
+
+                if (camera == null)
+                    return;
+
+                if (unidade == null)
+                {
+                    unidade = new APL_UnidadeDTO
+                    {
+                        Unidade = pessoa.Unidade,
+                        Bloco = pessoa.Bloco,
+                        IDScond = pessoa.IDScondUnidade,
+                        IDScondBloco = pessoa.IDScondBloco
+                    };
+                }
 
                 Acionar(camera.CodigoAcionador);
 
