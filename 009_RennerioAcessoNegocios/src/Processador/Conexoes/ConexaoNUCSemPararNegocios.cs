@@ -90,7 +90,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
             APL_VeiculoDTO veiculoDTO = veiculoDAO.retornaPorCodigo(pTag.CodigoVeiculo);
             foreach (APL_RotaEquipamentoDTO itemRotaEquipamento in listaRotaEquipamento)
             {
-                if (veiculoDTO.CodigoRota == itemRotaEquipamento.CodigoRota)
+                if (veiculoDTO != null && veiculoDTO.CodigoRota == itemRotaEquipamento.CodigoRota)
                 {
                     return true;
                 }
