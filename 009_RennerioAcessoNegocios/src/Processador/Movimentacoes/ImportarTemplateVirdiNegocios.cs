@@ -28,6 +28,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
             if (templateConsultado != null) 
             {
                 pTemplateDTO.IDTemplate = pTemplateDTO.IDTemplate + 1;
+            }
 
                 string strLogAntes = "";
                 if (pTemplateDTO != null && pTemplateDTO.CodigoTemplate > 0)
@@ -38,9 +39,8 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
                         strLogAntes = RetornaLogObjeto(pTemplatePersistido);
                     }
                 }
-                templateDAO.salvarOuAtualizar(templateConsultado);
+                templateDAO.salvarOuAtualizar(pTemplateDTO);
                 GravarLog(pTemplateDTO, UsuarioLogado.NomeUsuario, "CADASTRO - DVR", strLogAntes);
-            }
 
           
         }
