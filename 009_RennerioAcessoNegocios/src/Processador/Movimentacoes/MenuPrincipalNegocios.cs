@@ -483,7 +483,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
 
             if (listaRetorno != null && listaRetorno.Count > 0)
             {
-                this.codigoAcessoUltimo = this.acessosDAO.retornaUltimo().CodigoAcesso;
+                this.codigoAcessoUltimo = listaRetorno.Max(a => a.CodigoAcesso);
             }
 
             return listaRetorno;
