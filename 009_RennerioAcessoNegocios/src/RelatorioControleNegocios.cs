@@ -42,7 +42,7 @@ namespace Rennerio.Acesso.Negocios
             }
             catch (Exception e) {
                 Debug.Print(e.Message);
-                 return null;
+                 throw;
             }
         }
 
@@ -54,7 +54,7 @@ namespace Rennerio.Acesso.Negocios
             catch (Exception e)
             {
                 Debug.Print(e.Message);
-                return null;
+                throw;
             }
         }
 
