@@ -32,7 +32,7 @@ namespace Rennerio.Acesso.Negocios
             catch (Exception e)
             {
                 Debug.Print(e.Message);
-                return null;
+                throw;
             }
         }
 
