@@ -44,7 +44,7 @@ namespace Rennerio.Acesso.Negocios
             catch ( Exception e )
             {
                 Debug.Print( e.Message );
-                return null;
+                throw;
             }
         }
 
@@ -57,7 +57,7 @@ namespace Rennerio.Acesso.Negocios
             catch ( Exception e )
             {
                 Debug.Print( e.Message );
-                return null;
+                throw;
             }
         }
 
