@@ -69,6 +69,32 @@ namespace Rennerio.Acesso.Tests.Menus
         }
 
         [Fact]
+        public void PerfilComLeitorFacialEControleRemotoMostraOMenuEquipamentosEOSeparador()
+        {
+            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL "), TelasComPermissao = "DISPOSITIVOS - CONTROLE REMOTO;EQUIP. - LEITOR FACIAL - HIKVISION;" });
+            string usuario = Operador.Unico("PORTEIRO");
+            new ADM_UsuarioDAO().salvarOuAtualizar(new ADM_UsuarioDTO(usuario, "portaria", "Porteiro", perfil, false));
+
+            var menu = Tela.Abrir(() =>
+            {
+                var login = new frmLogin("http://127.0.0.1:9/atualizacao.xml");
+                login.Shown += (s, e) =>
+                {
+                    login.Controls.Find("txtUsuario", true)[0].Text = usuario;
+                    login.Controls.Find("txtSenha", true)[0].Text = "portaria";
+                    ((Button)login.Controls.Find("btnEntrar", true)[0]).PerformClick();
+                };
+                return login.ShowDialog() == DialogResult.OK ? new frmMenuPrincipal() : null;
+            });
+            try
+            {
+                Assert.True(Tela.Ler(menu, () => Tela.Campo<ToolStripMenuItem>(menu, "tsmEquipamentos").Available));
+                Assert.True(Tela.Ler(menu, () => Tela.Campo<ToolStripSeparator>(menu, "tssSeparadorControleTemplate").Available));
+            }
+            finally { Tela.Fechar(menu); }
+        }
+
+        [Fact]
         public void BotaoDasNotificacoesInverteEGuardaAOrdenacao()
         {
             Operador.Entrar();
