@@ -512,7 +512,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                         return placa.AcionarRele();
                     }
                     else
-                        return true;
+                        return false;
 
                 }
             }
@@ -590,7 +590,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
 
                     }
 
-                    return true;
+                    return result.StatusCode == HttpStatusCode.OK;
                 }
             }
             catch (Exception exc)
@@ -635,7 +635,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
 
                     }
 
-                    return true;
+                    return result.StatusCode == HttpStatusCode.OK;
                 }
             }
             catch (Exception exc)
