@@ -164,6 +164,8 @@ namespace Rennerio.Acesso.WindowsForms
                             ofdExcel.FileName = "";
 
                             List<APL_VeiculoDTO> lItens = new List<APL_VeiculoDTO>();
+                            int linhasIgnoradas = 0;
+                            string ultimoErro = "";
                             comm.Connection = conn;
                             comm.CommandType = System.Data.CommandType.Text;
                             comm.CommandText = "SELECT *  FROM [Veiculos$]";
@@ -187,8 +189,14 @@ namespace Rennerio.Acesso.WindowsForms
                                     catch (Exception ex)
                                     {
                                         Debug.Print(ex.Message);
+                                        linhasIgnoradas++;
+                                        ultimoErro = ex.Message;
                                     }
                                 }
+                            }
+                            if (linhasIgnoradas > 0)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             gcVeiculos.DataSource = lItens;
                             gvVeiculos.BestFitColumns();
@@ -441,6 +449,8 @@ namespace Rennerio.Acesso.WindowsForms
                             ofdExcel.FileName = "";
 
                             List<APL_VisitanteDTO> lItens = new List<APL_VisitanteDTO>();
+                            int linhasIgnoradas = 0;
+                            string ultimoErro = "";
                             comm.Connection = conn;
                             comm.CommandType = System.Data.CommandType.Text;
                             comm.CommandText = "SELECT *  FROM [Prestadores$]";
@@ -466,8 +476,14 @@ namespace Rennerio.Acesso.WindowsForms
                                     catch (Exception ex)
                                     {
                                         Debug.Print(ex.Message);
+                                        linhasIgnoradas++;
+                                        ultimoErro = ex.Message;
                                     }
                                 }
+                            }
+                            if (linhasIgnoradas > 0)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             gcPrestadores.DataSource = lItens;
                             gvPrestadores.BestFitColumns();
@@ -573,6 +589,8 @@ namespace Rennerio.Acesso.WindowsForms
                             ofdExcel.FileName = "";
 
                             List<APL_PetDTO> lItens = new List<APL_PetDTO>();
+                            int linhasIgnoradas = 0;
+                            string ultimoErro = "";
                             comm.Connection = conn;
                             comm.CommandType = System.Data.CommandType.Text;
                             comm.CommandText = "SELECT *  FROM [Pets$]";
@@ -599,8 +617,14 @@ namespace Rennerio.Acesso.WindowsForms
                                     catch (Exception ex)
                                     {
                                         Debug.Print(ex.Message);
+                                        linhasIgnoradas++;
+                                        ultimoErro = ex.Message;
                                     }
                                 }
+                            }
+                            if (linhasIgnoradas > 0)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             gcPets.DataSource = lItens;
                             gvPets.BestFitColumns();
