@@ -196,7 +196,7 @@ namespace Rennerio.Acesso.Framework
             try
             {
                 var pTelefoneWhats = SomenteDigitosTelefone(pTelefone);
-                if (!pTelefoneWhats.Contains("55"))
+                if (!(pTelefoneWhats.TrimStart('+').StartsWith("55") && pTelefoneWhats.TrimStart('+').Length > 11))
                 {
                     pTelefoneWhats = "55" + pTelefoneWhats;
                 }
