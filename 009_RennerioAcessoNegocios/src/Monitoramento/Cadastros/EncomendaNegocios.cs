@@ -62,7 +62,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                     {
                         if (ParametroDTO.UtilizaNotificacaoEmail)
                         {
-                            var pessoasEmail = pessoas.Where(w => w.Email != "").ToList();
+                            var pessoasEmail = pessoas.Where(w => !string.IsNullOrEmpty(w.Email)).ToList();
                             if (pessoasEmail?.Count > 0)
                             {
                                 var htmlMsg = " <table width='100%' cellspacing='0' cellpadding='0' border='0'>" +
@@ -96,7 +96,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                     {
                         if (ParametroDTO.UtilizaNotificacaoEmail)
                         {
-                            var pessoasEmail = pessoas.Where(w => w.Email != "").ToList();
+                            var pessoasEmail = pessoas.Where(w => !string.IsNullOrEmpty(w.Email)).ToList();
                             if (pessoasEmail?.Count > 0)
                             {
                                 var htmlMsg = " <table width='100%' cellspacing='0' cellpadding='0' border='0'>" +
@@ -241,7 +241,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             {
                 if (ParametroDTO.UtilizaNotificacaoEmail)
                 {
-                    var pessoasEmail = pPessoas.Where(w => w.Email != "").ToList();
+                    var pessoasEmail = pPessoas.Where(w => !string.IsNullOrEmpty(w.Email)).ToList();
                     if (pessoasEmail != null && pessoasEmail.Count > 0)
                     {
                         EnviaEmail("Notificação de encomenda", pDescricao,
