@@ -18,10 +18,12 @@ namespace Rennerio.Acesso.Negocios.Licenciamento.Dao
             }
             catch (System.Data.Entity.Validation.DbEntityValidationException exD)
             {
+                DescartarPendentes();
                 throw exD;
             }
             catch (Exception ex)
             {
+                DescartarPendentes();
                 throw ex;
             }
 
