@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Framework;
+using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.WindowsForms;
 using Xunit;
 
@@ -145,6 +146,35 @@ namespace Rennerio.Acesso.Tests.Menus
                 }
                 finally { Tela.Fechar(menu); }
             }
+        }
+
+        [Fact]
+        public void BaixaDaVisitaGravaNoLogAVisitaAindaAbertaComoAntes()
+        {
+            Operador.Entrar();
+            var visita = new APL_VisitaDAO().salvarOuAtualizar(new APL_VisitaDTO { CodigoCliente = 1, PessoaVisitada = Operador.Unico("VISITADO "), DataHoraChegou = DateTime.Now });
+
+            Assert.True(new MenuPrincipalNegocios(null).DarBaixaNaVisita(new Classes.Auxiliar.VisitaAux(visita, (APL_VisitanteDTO)null)));
+
+            var log = new ADM_LOGDAO().retornaEntreDatas(DateTime.Today, DateTime.Today).Single(l => l.Depois.Contains(visita.PessoaVisitada));
+            Assert.Contains("Status: A" + Environment.NewLine, log.Antes);
+            Assert.Contains("Status: F" + Environment.NewLine, log.Depois);
+            Assert.Equal("F", new APL_VisitaDAO().retornaPorCodigo(visita.CodigoVisita).Status);
+        }
+
+        [Fact]
+        public void MensagemDoChatChegadaDepoisDeAbrirOMenuEAvisada()
+        {
+            Operador.Entrar();
+            var comentarios = new ADM_ChatComentarioDAO();
+            var lido = comentarios.salvarOuAtualizar(new ADM_ChatComentarioDTO { Descricao = "LIDA", DataHora = DateTime.Now });
+            new ADM_ChatVisualizacaoDAO().salvarOuAtualizar(new ADM_ChatVisualizacaoDTO { CodigoUsuario = Memoria.usuarioLogado.CodigoUsuario, CodigoComentario = lido.CodigoComentario });
+            var negocios = new MenuPrincipalNegocios(null);
+            Assert.False(negocios.VerificarNovasMensagens());
+
+            comentarios.salvarOuAtualizar(new ADM_ChatComentarioDTO { Descricao = "NOVA", DataHora = DateTime.Now });
+
+            Assert.True(negocios.VerificarNovasMensagens());
         }
     }
 }
