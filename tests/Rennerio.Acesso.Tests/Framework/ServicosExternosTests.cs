@@ -90,6 +90,21 @@ namespace Rennerio.Acesso.Tests
         }
 
         [Fact]
+        public void SmsTakeDeCelularComDdd55RecebeOCodigoDoPais()
+        {
+            string pasta = Servico.PastaTemporaria();
+            using (var sms = new StandIn("../services/sms.py", "--dir \"" + pasta + "\""))
+            {
+                var negocios = new Rennerio.Acesso.Negocios.Componentes.NotificacaoNegocios(null);
+                negocios.ParametroDTO = new ADM_ParametroDTO { TakeSMSHost = "http://127.0.0.1:" + sms.Porta + "/messages", TakeSMSAutorization = "Key chave-take" };
+                Assert.True(negocios.EnviaSMSTake("(55) 98765-4321", "ENCOMENDA"));
+                Assert.True(negocios.EnviaSMSTake("5511987654321", "ENCOMENDA"));
+            }
+            var para = File.ReadAllLines(Path.Combine(pasta, "mensagens.jsonl")).Select(l => (string)JObject.Parse(l)["to"]);
+            Assert.Equal(new[] { "5555987654321@take.io", "5511987654321@take.io" }, para);
+        }
+
+        [Fact]
         public void SmsDeTesteSendPulseChegaAoGateway()
         {
             string pasta = Servico.PastaTemporaria();
