@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
+using Rennerio.Acesso.Negocios.Integracao;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
 using Xunit;
 
@@ -72,6 +74,27 @@ namespace Rennerio.Acesso.Tests
             public List<APL_FeriadoDTO> ListaFeriado { get; set; }
             public int CodigoCliente { get; set; }
         }
+
+        class VagaViewFalsa : IVagaView
+        {
+            public List<APL_UnidadeDTO> ListaUnidades { get; set; }
+            public List<APL_VagaDTO> ListaVagas { get; set; }
+            public List<APL_VeiculoDTO> ListaVeiculos { get; set; }
+            public List<APL_PessoaDTO> ListaPessoas { get; set; }
+            public APL_VagaDTO Vaga { get; set; }
+            public int CodigoCliente { get; set; }
+        }
+
+        class EncomendaViewFalsa : IEncomendaView
+        {
+            public APL_UnidadeDTO Unidade { get; set; }
+            public APL_EncomendaDTO Encomenda { get; set; }
+            public List<APL_EncomendaDTO> ListaEncomenda { get; set; }
+            public List<APL_PessoaDTO> Pessoas { get; set; }
+        }
+
+        static ADM_LOGDTO UltimoLog(string pTela, string pTrecho) =>
+            new ADM_LOGDAO().retornaEntreDatas(DateTime.Now, DateTime.Now).Where(l => l.NomeTela == pTela && (l.Depois ?? "").Contains(pTrecho)).OrderBy(l => l.CodigoLOG).LastOrDefault();
 
         static APL_BlocoDTO SalvaBloco()
         {
@@ -185,6 +208,65 @@ namespace Rennerio.Acesso.Tests
 
             var feriado = Assert.Single(view.ListaFeriado);
             Assert.Equal(new DateTime(2024, 12, 25), feriado.Data.Date);
+        }
+
+        [Fact]
+        public void BlocoRenomeadoGuardaNoLogONomeAntigo()
+        {
+            Operador.Entrar();
+            var bloco = SalvaBloco();
+            string antigo = bloco.Bloco;
+            bloco.Bloco = Operador.Unico("BR");
+            var view = new BlocoViewFalsa { Bloco = bloco };
+
+            Assert.True(new BlocoNegocios(view).SalvarOuAtualizarBloco());
+
+            Assert.Contains("Bloco: " + antigo, UltimoLog("CADASTRO -BLOCO", "Bloco: " + bloco.Bloco)?.Antes);
+        }
+
+        // frmVaga passes the index of its quantity list "1".."10".
+        [Fact]
+        public void VagasGeradasSeguemAsQueAUnidadeJaTem()
+        {
+            Operador.Entrar();
+            var unidade = new APL_UnidadeDAO().salvarOuAtualizar(new APL_UnidadeDTO(1, Operador.Unico("V")) { Bloco = "VG", IDScondBloco = new Random().Next(100000, 999999) });
+            var negocios = new VagaNegocios(new VagaViewFalsa());
+
+            Assert.True(negocios.GerarAutomaticoVagas(1));
+            Assert.Equal(new[] { "VAGA 1", "VAGA 2" }, new APL_VagaDAO().retornaListaPorUnidade(unidade.IDScond, unidade.IDScondBloco).Select(v => v.Descricao).OrderBy(d => d));
+            Assert.True(negocios.GerarAutomaticoVagas(2));
+            Assert.Equal(new[] { "VAGA 1", "VAGA 2", "VAGA 3" }, new APL_VagaDAO().retornaListaPorUnidade(unidade.IDScond, unidade.IDScondBloco).Select(v => v.Descricao).OrderBy(d => d));
+        }
+
+        [Fact]
+        public void EncomendaSalvaMesmoComFalhaNaNotificacao()
+        {
+            Operador.Entrar();
+            string unidade = Operador.Unico("E");
+            new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", "Joana Teste", 1) { Unidade = unidade, Bloco = "A", Celular = "11999990000", Email = "" });
+            var view = new EncomendaViewFalsa { Unidade = new APL_UnidadeDTO(1, unidade) { Bloco = "A" }, Encomenda = new APL_EncomendaDTO { CodigoCliente = 1, Unidade = unidade, Bloco = "A", Descricao = "Caixa" } };
+            var encomenda = view.Encomenda;
+            var negocios = new EncomendaNegocios(view) { ParametroDTO = new ADM_ParametroDTO { UtilizaPortariHibrida = true } };
+            // Portaria hibrida on but no host stored: its client is not built and the notification throws.
+            typeof(EncomendaNegocios).GetField("rennerioHibrido", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(negocios, new RennerioHibridoIntegracao(new ADM_ParametroDTO { HostPortariaHibrida = null }));
+
+            Assert.True(negocios.SalvarOuAtualizarEncomenda());
+
+            Assert.True(encomenda.CodigoEncomenda > 0);
+            Assert.NotNull(new APL_EncomendaDAO().retornaPorCodigo(encomenda.CodigoEncomenda));
+        }
+
+        [Fact]
+        public void PetExcluidoFicaNoLogComSeusDados()
+        {
+            Operador.Entrar();
+            var unidade = new APL_UnidadeDTO(1, Operador.Unico("P")) { Bloco = "A", IDScondBloco = 1 };
+            var pet = new APL_PetDAO().salvarOuAtualizar(new APL_PetDTO { CodigoCliente = 1, Unidade = unidade.Unidade, Bloco = "A", IDScondBloco = 1, Nome = Operador.Unico("Rex"), Raca = "SRD", Tipo = "CAO", Porte = "P" });
+            var view = new UnidadeViewFalsa { Unidade = unidade, Pet = pet };
+
+            Assert.True(new UnidadeNegocios(view).ExcluirPet());
+
+            Assert.Contains("Nome: " + pet.Nome, UltimoLog("CADASTRO PET", "Nome: " + pet.Nome)?.Antes);
         }
     }
 }
