@@ -156,7 +156,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
                 }
             }
 
-            var alphaLpr = alphaLPRDAO.retornaTodos();
+            var alphaLpr = alphaLPRDAO.retornaListaPorCliente(View.CodigoCliente);
             if (alphaLpr != null)
             {
                 foreach (PRO_AlphaLPRDTO item in alphaLpr)
