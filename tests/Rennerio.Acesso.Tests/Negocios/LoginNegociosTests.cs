@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Rennerio.Acesso.Classes;
+using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces.Processador.Cadastros;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.Negocios.Processador.Cadastros;
@@ -40,6 +43,19 @@ namespace Rennerio.Acesso.Tests
             var login = new LoginViewFalsa { Usuario = Operador.Unico("NINGUEM"), Senha = "1234" };
             Assert.False(new LoginNegocios(login).Login());
             Assert.Equal("Usuário não foi localizado.", login.Mensagem);
+        }
+
+        [Fact]
+        public void LogDoCadastroDeUsuarioNaoTrazASenhaAberta()
+        {
+            Operador.Entrar();
+            string nome = Operador.Unico("PORTEIRO"), senha = Operador.Unico("SENHA");
+            DateTime antes = DateTime.Now.AddSeconds(-1);
+            var cadastro = new UsuarioViewFalsa { Usuario = new ADM_UsuarioDTO { NomeUsuario = nome, Senha = senha, NomeCompleto = "Porteiro" } };
+            Assert.True(new UsuarioNegocios(cadastro).SalvarOuAtualizarUsuario());
+
+            var log = new ADM_LOGDAO().retornaEntreDatas(antes, DateTime.Now.AddSeconds(1)).Single(l => l.NomeTela == "CADASTRO - USUARIO" && l.Depois.Contains("NomeUsuario: " + nome + Environment.NewLine));
+            Assert.DoesNotContain(senha, log.Depois);
         }
     }
 }
