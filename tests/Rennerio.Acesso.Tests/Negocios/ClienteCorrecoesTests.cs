@@ -8,8 +8,12 @@ using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Rennerio.Acesso.Interfaces;
 using Rennerio.Acesso.Interfaces.Monitoramento.Cadastros;
+using Rennerio.Acesso.Interfaces.Monitoramento.Movimentacoes;
+using Rennerio.Acesso.Interfaces.Processador.Movimentacoes;
 using Rennerio.Acesso.Negocios;
 using Rennerio.Acesso.Negocios.Monitoramento.Cadastros;
+using Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes;
+using Rennerio.Acesso.Negocios.Processador.Movimentacoes;
 using Rennerio.Acesso.Tests.Forms;
 using Rennerio.Acesso.Tests.Menus;
 using Rennerio.Acesso.WindowsForms;
@@ -23,6 +27,22 @@ namespace Rennerio.Acesso.Tests
     public class ClienteCorrecoesTests
     {
         class RelatorioViewFalsa : IRelatorioView { }
+
+        class ImportarTemplateVirdiViewFalsa : IImportarTemplateVirdiView { }
+
+        class AlterarUnidadeBlocoViewFalsa : IAlterarUnidadeBlocoView
+        {
+            public int CodigoCliente { get; set; }
+            public List<APL_PessoaDTO> ListaMoradores { get; set; }
+            public APL_PessoaDTO Morador { get; set; }
+        }
+
+        class AssociaEquipamentosRotaViewFalsa : IAssociaEquipamentosRotaView
+        {
+            public int CodigoCliente { get; set; }
+            public List<Equipamento> Equipamentos { get; set; }
+            public APL_RotaDTO Rota { get; set; }
+        }
 
         class TemplateMaoViewFalsa : ITemplateMaoView
         {
@@ -170,6 +190,43 @@ namespace Rennerio.Acesso.Tests
                 excluir = Telas.Campo<Control>(f, "btnExcluir").Enabled;
             })));
             Assert.False(excluir);
+        }
+
+        [Fact]
+        public void TemplateImportadoDoVirdiFicaGravado()
+        {
+            Operador.Entrar();
+            var pessoa = new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", Operador.Unico("VIRDI "), 0));
+            string amostra = Convert.ToBase64String(Enumerable.Range(0, 64).Select(i => (byte)i).ToArray());
+            new ImportarTemplateVirdiNegocios(new ImportarTemplateVirdiViewFalsa()).SalvarOuAtualizarTemplate(
+                new APL_TemplateDTO { IDBiometria = pessoa.CodigoPessoa, IDTemplate = 1, Tipo = "VIRDI", Dedo = "INDICADOR - R", Template = amostra, TemplateAux = amostra });
+            Assert.Contains(new APL_TemplateDAO().retornaListaPorPessoa(pessoa.CodigoPessoa), t => t.Tipo == "VIRDI" && t.Template == amostra);
+        }
+
+        [Fact]
+        public void MigracaoDeUnidadeGravaOLogDeCadaMorador()
+        {
+            Operador.Entrar();
+            string bloco = Operador.Unico("B");
+            new APL_UnidadeDAO().salvarOuAtualizar(new APL_UnidadeDTO(1, "101") { Bloco = bloco });
+            var dao = new APL_PessoaDAO();
+            var moradores = new List<APL_PessoaDTO> { dao.salvarOuAtualizar(new APL_PessoaDTO("MORADOR", Operador.Unico("MIGRA "), 0)), dao.salvarOuAtualizar(new APL_PessoaDTO("MORADOR", Operador.Unico("MIGRA "), 0)) };
+            DateTime antes = DateTime.Now.AddSeconds(-1);
+
+            Assert.True(new AlterarBlocoUnidadeNegocios(new AlterarUnidadeBlocoViewFalsa()).MigrarMorador(moradores, "101", bloco));
+            var logs = new ADM_LOGDAO().retornaEntreDatas(antes, DateTime.Now).Where(l => l.NomeTela == "ALTERAR BLOCO - UNIDADE").ToList();
+            Assert.All(moradores, m => Assert.Contains(logs, l => l.Depois.Contains("Nome: " + m.Nome + Environment.NewLine) && l.Depois.Contains("Bloco: " + bloco + Environment.NewLine)));
+        }
+
+        [Fact]
+        public void RotaListaSoOsLPRAlphaDoCliente()
+        {
+            string m = Operador.Unico("");
+            new PRO_AlphaLPRDAO().salvarOuAtualizar(new PRO_AlphaLPRDTO { CodigoCliente = 1, Descricao = "LPR " + m });
+            new PRO_AlphaLPRDAO().salvarOuAtualizar(new PRO_AlphaLPRDTO { CodigoCliente = 2, Descricao = "LPR OUTRO " + m });
+            var view = new AssociaEquipamentosRotaViewFalsa { CodigoCliente = 1 };
+            new AssociaEquipamentosRotaNegocios(view).RetornaListaEquipamento("");
+            Assert.Equal(new[] { "LPR " + m }, view.Equipamentos.Where(e => e.Descricao.EndsWith(m)).Select(e => e.Descricao));
         }
     }
 }
