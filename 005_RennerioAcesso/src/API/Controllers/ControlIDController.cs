@@ -527,7 +527,7 @@ namespace Rennerio.Acesso.API.Controllers
                             DateTime ultimoAcessoPermitido = DateTime.Now.AddSeconds(-15);
                             List<PRO_AcessosDTO> ultimosAcessos = acessosRespository.retornaUltimosCatraca(catraca.CodigoCatraca);
 
-                            PRO_AcessosDTO ultimoAcessoPermitidoEncontrado = ultimosAcessos[0];
+                            PRO_AcessosDTO ultimoAcessoPermitidoEncontrado = ultimosAcessos.FirstOrDefault() ?? new PRO_AcessosDTO { Unidade = pessoa.Unidade, Bloco = pessoa.Bloco, CodigoPessoa = pessoa.CodigoPessoa, NomePessoa = pessoa.Nome, CodigoImagem = pessoa.CodigoImagem };
 
                             PRO_AcessosDTO acesso = new PRO_AcessosDTO();
 
@@ -538,8 +538,8 @@ namespace Rennerio.Acesso.API.Controllers
                             acesso.DescricaoEquipamento = catraca.Descricao;
                             acesso.CodigoPessoa = ultimoAcessoPermitidoEncontrado.CodigoPessoa;
                             acesso.NomePessoa = ultimoAcessoPermitidoEncontrado.NomePessoa;
-                            acesso.DataHora = catraca.UltimoEvento;
-                            acesso.DataHoraGerou = catraca.UltimoEvento;
+                            acesso.DataHora = DateTime.Now;
+                            acesso.DataHoraGerou = acesso.DataHora;
                             acesso.CodigoImagem = ultimoAcessoPermitidoEncontrado.CodigoImagem;
                             acesso.Observacao = "DESISTÊNCIA DA PASSAGEM";
 
