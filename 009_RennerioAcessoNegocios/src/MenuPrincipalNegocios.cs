@@ -565,7 +565,6 @@ namespace Rennerio.Acesso.Negocios
 
                 //Retorna a data atual e altera a situação para fechada
                 var dataAtual = RetornaDataHoraBanco();
-                _visita.DataHoraSaiu = RetornaDataHoraBanco();
                 _visita.DataHoraSaiu = dataAtual;
                 _visita.Status = "F";
 
