@@ -30,15 +30,14 @@ namespace Rennerio.Acesso.Tests.Menus
             dao.salvarOuAtualizar(parametro);
         }
 
-        [Fact]
-        public void LoginAbreOMenuComAsTelasDoPerfilEOUltimoAcessoChega()
+        // A porter whose profile grants pTelas logs in through frmLogin, which opens the menu.
+        static frmMenuPrincipal EntraComPerfil(string pTelas)
         {
-            ProcessadorNesteHost();
-            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL "), TelasComPermissao = "DISPOSITIVOS - CARTÃO (TAG)" });
+            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL "), TelasComPermissao = pTelas });
             string usuario = Operador.Unico("PORTEIRO");
             new ADM_UsuarioDAO().salvarOuAtualizar(new ADM_UsuarioDTO(usuario, "portaria", "Porteiro", perfil, false));
 
-            var menu = Tela.Abrir(() =>
+            return Tela.Abrir(() =>
             {
                 var login = new frmLogin("http://127.0.0.1:9/atualizacao.xml");
                 login.Shown += (s, e) =>
@@ -49,6 +48,13 @@ namespace Rennerio.Acesso.Tests.Menus
                 };
                 return login.ShowDialog() == DialogResult.OK ? new frmMenuPrincipal() : null;
             });
+        }
+
+        [Fact]
+        public void LoginAbreOMenuComAsTelasDoPerfilEOUltimoAcessoChega()
+        {
+            ProcessadorNesteHost();
+            var menu = EntraComPerfil("DISPOSITIVOS - CARTÃO (TAG)");
             try
             {
                 Assert.True(Tela.Ler(menu, () => Tela.Campo<ToolStripMenuItem>(menu, "tsmCartaoTAG").Available));
@@ -72,21 +78,7 @@ namespace Rennerio.Acesso.Tests.Menus
         [Fact]
         public void PerfilComLeitorFacialEControleRemotoMostraOMenuEquipamentosEOSeparador()
         {
-            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL "), TelasComPermissao = "DISPOSITIVOS - CONTROLE REMOTO;EQUIP. - LEITOR FACIAL - HIKVISION;" });
-            string usuario = Operador.Unico("PORTEIRO");
-            new ADM_UsuarioDAO().salvarOuAtualizar(new ADM_UsuarioDTO(usuario, "portaria", "Porteiro", perfil, false));
-
-            var menu = Tela.Abrir(() =>
-            {
-                var login = new frmLogin("http://127.0.0.1:9/atualizacao.xml");
-                login.Shown += (s, e) =>
-                {
-                    login.Controls.Find("txtUsuario", true)[0].Text = usuario;
-                    login.Controls.Find("txtSenha", true)[0].Text = "portaria";
-                    ((Button)login.Controls.Find("btnEntrar", true)[0]).PerformClick();
-                };
-                return login.ShowDialog() == DialogResult.OK ? new frmMenuPrincipal() : null;
-            });
+            var menu = EntraComPerfil("DISPOSITIVOS - CONTROLE REMOTO;EQUIP. - LEITOR FACIAL - HIKVISION;");
             try
             {
                 Assert.True(Tela.Ler(menu, () => Tela.Campo<ToolStripMenuItem>(menu, "tsmEquipamentos").Available));
