@@ -31,6 +31,17 @@ namespace Rennerio.Acesso.WindowsForms
         }
         #endregion
 
+        #region Metodos Privados
+        // Rows of a sheet that could not be read are left out of the grid; the user is told how many and the last error.
+        private void AvisaLinhasIgnoradas(int pLinhasIgnoradas, string pUltimoErro)
+        {
+            if (pLinhasIgnoradas > 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + pLinhasIgnoradas + Environment.NewLine + pUltimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+        #endregion
+
         #region Eventos do Form
         private void frmImportador_Load(object sender, EventArgs e)
         {
@@ -94,10 +105,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                 }
                             }
-                            if (linhasIgnoradas > 0)
-                            {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }
+                            AvisaLinhasIgnoradas(linhasIgnoradas, ultimoErro);
                             gcPessoas.DataSource = lItens;
                             gvPessoas.BestFitColumns();
                             btnBaixarPessoasSelecionadas.Enabled = lItens != null && lItens.Count > 0;
@@ -194,10 +202,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                 }
                             }
-                            if (linhasIgnoradas > 0)
-                            {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }
+                            AvisaLinhasIgnoradas(linhasIgnoradas, ultimoErro);
                             gcVeiculos.DataSource = lItens;
                             gvVeiculos.BestFitColumns();
                             btnBaixarVeiculosSelecionadas.Enabled = lItens != null && lItens.Count > 0;
@@ -322,10 +327,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                 }
                             }
-                            if (linhasIgnoradas > 0)
-                            {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }
+                            AvisaLinhasIgnoradas(linhasIgnoradas, ultimoErro);
                             gcDispositivos.DataSource = lItens;
                             gvDispositivos.BestFitColumns();
                             btnBaixarDispositivosSelecionados.Enabled = lItens != null && lItens.Count > 0;
@@ -481,10 +483,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                 }
                             }
-                            if (linhasIgnoradas > 0)
-                            {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }
+                            AvisaLinhasIgnoradas(linhasIgnoradas, ultimoErro);
                             gcPrestadores.DataSource = lItens;
                             gvPrestadores.BestFitColumns();
                             btnBaixarPrestador.Enabled = lItens != null && lItens.Count > 0;
@@ -622,10 +621,7 @@ namespace Rennerio.Acesso.WindowsForms
                                     }
                                 }
                             }
-                            if (linhasIgnoradas > 0)
-                            {
-                                DevExpress.XtraEditors.XtraMessageBox.Show("Linhas ignoradas na planilha: " + linhasIgnoradas + Environment.NewLine + ultimoErro, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }
+                            AvisaLinhasIgnoradas(linhasIgnoradas, ultimoErro);
                             gcPets.DataSource = lItens;
                             gvPets.BestFitColumns();
                             btnBaixarPets.Enabled = lItens != null && lItens.Count > 0;
