@@ -1,7 +1,7 @@
 /*
  * Util: the helpers and enums the other parts use as Rennerio.Acesso.Framework.Util (class members) and
  * through `using static Rennerio.Acesso.Framework.Util;` (its nested enums and Comando).
- * This half builds for net48 and netstandard2.0; Util.2.cs (images, e-mail, SMS, disk id) is net48 only.
+ * This half builds for net48 and netstandard2.0; Util.ImagemDiscoEEnvio.cs (images, e-mail, SMS, disk id) is net48 only.
  */
 using System;
 using System.Collections.Generic;
