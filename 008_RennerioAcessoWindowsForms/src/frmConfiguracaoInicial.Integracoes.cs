@@ -519,13 +519,13 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void cbxTipoDocumento_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cbxTipoDocumento.EditValue.ToString() == "RG" && (bool)ckUtilizaCortex.EditValue.Equals(true))
+            if (cbxTipoDocumento.EditValue.ToString() == "RG" && ckUtilizaCortex.EditValue.Equals(true))
             {
                 XtraMessageBox.Show("Para habilitar o RG como documento padrão, desabilite o Cortex.", "Atenção");
                 cbxTipoDocumento.EditValue = "CPF";
             }
 
-            if (cbxTipoDocumento.EditValue.ToString() == "RG" && (bool)ckUtilizaCortex.EditValue.Equals(true))
+            if (cbxTipoDocumento.EditValue.ToString() == "RG" && ckUtilizaCortex.EditValue.Equals(true))
             {
                 XtraMessageBox.Show("Para habilitar o RG como documento padrão, desabilite o Cortex.", "Atenção");
                 cbxTipoDocumento.EditValue = "CPF";

@@ -160,7 +160,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                         #region CARTÕES - POST
 
-                        List<APL_DispositivoDTO> _cartoes = _negocios.RetornaDispositivosPorVeiculo((int)_veiculo.CodigoVeiculo);
+                        List<APL_DispositivoDTO> _cartoes = _negocios.RetornaDispositivosPorVeiculo(_veiculo.CodigoVeiculo);
 
                         foreach (APL_DispositivoDTO dispPessoa in _cartoes)
                         {
@@ -276,7 +276,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         TipoEquipamento = pTerminal.Marca,
                         CodigoEquipamento = pTerminal.CodigoCatraca,
                         DescricaoEquipamento = pTerminal.Descricao,
-                        CodigoPessoa = (int)_pessoa.CodigoPessoa,
+                        CodigoPessoa = _pessoa.CodigoPessoa,
                         NomePessoa = _pessoa.Nome,
                         Sucesso = true
                     };
@@ -403,7 +403,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                         #region CARTÕES - POST
 
-                        List<APL_DispositivoDTO> _cartoes = _negocios.RetornaDispositivosPorPessoa((int)_pessoa.CodigoPessoa);
+                        List<APL_DispositivoDTO> _cartoes = _negocios.RetornaDispositivosPorPessoa(_pessoa.CodigoPessoa);
 
                         if (_cartoes != null && _cartoes.Count > 0)
                         {
@@ -437,7 +437,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                         #region TEMPLATES - POST
 
-                        List<APL_TemplateDTO> _templates = _negocios.RetornaTemplatesPorPessoa((int)_pessoa.CodigoPessoa, "CONTROLID");
+                        List<APL_TemplateDTO> _templates = _negocios.RetornaTemplatesPorPessoa(_pessoa.CodigoPessoa, "CONTROLID");
 
                         if (_templates != null && _templates.Count > 0)
                         {
@@ -515,7 +515,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                         TipoEquipamento = pTerminal.Marca,
                         CodigoEquipamento = pTerminal.CodigoCatraca,
                         DescricaoEquipamento = pTerminal.Descricao,
-                        CodigoPessoa = (int)_pessoa.CodigoPessoa,
+                        CodigoPessoa = _pessoa.CodigoPessoa,
                         NomePessoa = _pessoa.Nome,
                         Sucesso = false
                     };

@@ -236,7 +236,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     case "Linear - Modulo Guarita":
                                         if (listaReceptoresDoModulo != null)
                                         {
-                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, pessoasEquipamento, exclusao, listaReceptoresDoModulo, (List<APL_RotaEquipamentoDTO>)null);
+                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, pessoasEquipamento, exclusao, listaReceptoresDoModulo, null);
                                         }
                                         break;
                                     case "Bravas - Placa":
