@@ -592,14 +592,12 @@ namespace Rennerio.Acesso.WindowsForms
         private bool exigeCodigoCliente()
         {
             int codigoCliente = 0;
-            bool valido = int.TryParse(txtCodigoCliente.Text, out codigoCliente);
-            return !valido;
+            return !int.TryParse(txtCodigoCliente.Text, out codigoCliente);
         }
 
         private bool validaCadastroHibrido()
         {
-            bool semRequisito = string.IsNullOrEmpty(txtHibridoHost.Text) || string.IsNullOrEmpty(txtHibridoAutorization.Text);
-            return semRequisito;
+            return string.IsNullOrEmpty(txtHibridoHost.Text) || string.IsNullOrEmpty(txtHibridoAutorization.Text);
         }
 
         private void ckUtilizaAWS_CheckedChanged(object sender, EventArgs e)

@@ -61,8 +61,7 @@ namespace Rennerio.Acesso.WindowsForms
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     {
-                        var auxvisita = _negocios.RetornaVisitasCodigo(form.VisitanteVeicular.CodigoVisita);
-                        this.Visita = auxvisita;
+                        this.Visita = _negocios.RetornaVisitasCodigo(form.VisitanteVeicular.CodigoVisita);
                     }
                 }
             }

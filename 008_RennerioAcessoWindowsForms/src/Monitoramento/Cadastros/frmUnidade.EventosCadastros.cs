@@ -95,8 +95,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void fbtnSalvar_Click(object sender, EventArgs e)
         {
-            APL_PessoaDTO pessoa = new APL_PessoaDTO();
-            pessoa = Funcionario;
+            APL_PessoaDTO pessoa = Funcionario;
 
             #region Chamar Api Cortex Justiça
             try

@@ -416,10 +416,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     _cartao.id = dispPessoa.CodigoDispositivo;
                                     _cartao.user_id = (long)dispPessoa.CodigoPessoa;
 
-                                    long _valueCard = 0;
-                                    _valueCard = Convert.ToInt64((Convert.ToInt32(dispPessoa.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(dispPessoa.Code));
-
-                                    _cartao.value = _valueCard;
+                                    _cartao.value = Convert.ToInt64((Convert.ToInt32(dispPessoa.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(dispPessoa.Code));
 
                                     string _postDataCards = ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.GravarObjeto("cards", JsonConvert.SerializeObject(new[] { _cartao }));
                                     _result = ControlIDTerminalBiometrico.RetornaWSControlID(url2 + "create_objects.fcgi" + "?" + _session, Method.POST, _postDataCards);

@@ -170,9 +170,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                         Card CardControlId = new Card();
                                         CardControlId.id = item2.CodigoDispositivo;
                                         CardControlId.user_id = item2.CodigoPessoa;
-                                        long cardVal = 0;
-                                        cardVal = Convert.ToInt64(Convert.ToInt32(item2.Facility) * Math.Pow(2, 32) + Convert.ToInt32(item2.Code));
-                                        CardControlId.value = cardVal;
+                                        CardControlId.value = Convert.ToInt64(Convert.ToInt32(item2.Facility) * Math.Pow(2, 32) + Convert.ToInt32(item2.Code));
                                         pResposta = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + cookieSession, Method.POST, ObjectsWS.Metodos.GravarObjeto("cards", JsonConvert.SerializeObject(new Card[] { CardControlId })));
                                         if (pResposta.StatusCode != HttpStatusCode.OK)
                                         {

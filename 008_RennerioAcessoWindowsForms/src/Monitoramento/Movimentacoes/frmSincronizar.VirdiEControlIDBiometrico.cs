@@ -228,10 +228,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                             c.id = cartao.CodigoDispositivo;
                                             c.user_id = cartao.CodigoPessoa;
                                             // FC + Card = [FC(4Bytes) << 32] | Card(4Bytes)
-                                            long value = 0L;
-                                            value = Convert.ToInt64((Convert.ToInt32(cartao.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(cartao.Code));
-
-                                            c.value = value;
+                                            c.value = Convert.ToInt64((Convert.ToInt32(cartao.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(cartao.Code));
                                             response = RetornaWSControlID(ip + "create_objects.fcgi" + "?" + session, Method.POST, Metodos.GravarObjeto("cards", JsonConvert.SerializeObject(new Card[] { c })));
                                             if (response.StatusCode == HttpStatusCode.OK) { }
                                         }
