@@ -33,8 +33,8 @@ namespace Rennerio.Acesso.DataAccess.Base
         /// <summary>
         /// Keys under which the transaction and the session are stored in the context.
         /// </summary>
-        const string passwordTransaction = "CONTEXT_TRANSACTION";
-        const string passwordSession = "CONTEXT_SESSION";
+        const string keyTransaction = "CONTEXT_TRANSACTION";
+        const string keySession = "CONTEXT_SESSION";
         /// <summary>
         /// Assigned only by InitializeSession, so every session handed out comes from this one
         /// factory.
@@ -84,8 +84,8 @@ namespace Rennerio.Acesso.DataAccess.Base
             {
                 // Rennerio.bwd is looked for in the entry executable's folder by swapping the
                 // module file name in its full path.
-                var path = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
-                var caminho = path.Location.Replace(path.ManifestModule.Name, "Rennerio.bwd");
+                var assembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
+                var caminho = assembly.Location.Replace(assembly.ManifestModule.Name, "Rennerio.bwd");
                 // Without the file, a built-in default string for the RENNERIO-ACESSO catalog is
                 // used.
                 if (File.Exists(caminho))
@@ -156,8 +156,8 @@ namespace Rennerio.Acesso.DataAccess.Base
                 string query = "SELECT COUNT(*) FROM sys.databases WHERE name = 'RENNERIO-ACESSO'";
                 using (SqlCommand command = new SqlCommand(query, connection))
                 {
-                    int database = (int)command.ExecuteScalar();
-                    if (database == 0)
+                    int quantidade = (int)command.ExecuteScalar();
+                    if (quantidade == 0)
                     {
                         // A newly created database has no tables yet; they come from the schema
                         // update that follows, so no column change is needed in this branch.
@@ -178,15 +178,15 @@ namespace Rennerio.Acesso.DataAccess.Base
                             query = $"SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = '{tabelaUsuario}'";
                             using (SqlCommand commandWeb = new SqlCommand(query, connectionNew))
                             {
-                                database = (int)commandWeb.ExecuteScalar();
-                                if (database > 0)
+                                quantidade = (int)commandWeb.ExecuteScalar();
+                                if (quantidade > 0)
                                 {
-                                    var colunaUsuario = "Senha";
-                                    var countUsuario = 200;
+                                    var colunaSenha = "Senha";
+                                    var tamanhoSenha = 200;
                                     // Runs at every start while the table exists. It fails if
                                     // stored values exceed 200 characters, and InitializeSession
                                     // swallows that error.
-                                    query = string.Format("ALTER TABLE {0} ALTER COLUMN {1} VARCHAR({2})", tabelaUsuario, colunaUsuario, countUsuario);
+                                    query = string.Format("ALTER TABLE {0} ALTER COLUMN {1} VARCHAR({2})", tabelaUsuario, colunaSenha, tamanhoSenha);
                                     using (SqlCommand commandWebSenhaLength = new SqlCommand(query, connectionNew))
                                     {
                                         commandWebSenhaLength.ExecuteNonQuery();
@@ -199,12 +199,12 @@ namespace Rennerio.Acesso.DataAccess.Base
                             query = $"SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = '{tabelaPessoa}'";
                             using (SqlCommand commandWeb = new SqlCommand(query, connectionNew))
                             {
-                                database = (int)commandWeb.ExecuteScalar();
-                                if (database > 0)
+                                quantidade = (int)commandWeb.ExecuteScalar();
+                                if (quantidade > 0)
                                 {
-                                    var colunaUsuario = "Senha";
-                                    var countUsuario = 200;
-                                    query = string.Format("ALTER TABLE {0} ALTER COLUMN {1} VARCHAR({2})", tabelaPessoa, colunaUsuario, countUsuario);
+                                    var colunaSenha = "Senha";
+                                    var tamanhoSenha = 200;
+                                    query = string.Format("ALTER TABLE {0} ALTER COLUMN {1} VARCHAR({2})", tabelaPessoa, colunaSenha, tamanhoSenha);
                                     using (SqlCommand commandWebSenhaLength = new SqlCommand(query, connectionNew))
                                     {
                                         commandWebSenhaLength.ExecuteNonQuery();
@@ -408,22 +408,22 @@ namespace Rennerio.Acesso.DataAccess.Base
                 // elsewhere CallContext holds it.
                 if (VerificaSeEContextoWeb())
                 {
-                    return (ITransaction)HttpContext.Current.Items[passwordTransaction];
+                    return (ITransaction)HttpContext.Current.Items[keyTransaction];
                 }
                 else
                 {
-                    return (ITransaction)CallContext.GetData(passwordTransaction);
+                    return (ITransaction)CallContext.GetData(keyTransaction);
                 }
             }
             set
             {
                 if (VerificaSeEContextoWeb())
                 {
-                    HttpContext.Current.Items[passwordTransaction] = value;
+                    HttpContext.Current.Items[keyTransaction] = value;
                 }
                 else
                 {
-                    CallContext.SetData(passwordTransaction, value);
+                    CallContext.SetData(keyTransaction, value);
                 }
             }
         }
@@ -438,22 +438,22 @@ namespace Rennerio.Acesso.DataAccess.Base
                 // request gets its own session.
                 if (VerificaSeEContextoWeb())
                 {
-                    return (ISession)HttpContext.Current.Items[passwordSession];
+                    return (ISession)HttpContext.Current.Items[keySession];
                 }
                 else
                 {
-                    return (ISession)CallContext.GetData(passwordSession);
+                    return (ISession)CallContext.GetData(keySession);
                 }
             }
             set
             {
                 if (VerificaSeEContextoWeb())
                 {
-                    HttpContext.Current.Items[passwordSession] = value;
+                    HttpContext.Current.Items[keySession] = value;
                 }
                 else
                 {
-                    CallContext.SetData(passwordSession, value);
+                    CallContext.SetData(keySession, value);
                 }
             }
         }
