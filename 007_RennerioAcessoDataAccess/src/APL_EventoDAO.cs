@@ -19,9 +19,9 @@ namespace Rennerio.Acesso.DataAccess
             return Sessao.QueryOver<APL_EventoDTO>().And(a => a.DataHora > dataAtual).List().ToList();
         }
 
-        public List<APL_EventoDTO> retornaListaAcimaDe(int codigoAcesso)
+        public List<APL_EventoDTO> retornaListaAcimaDe(int codigoEvento)
         {
-            return Sessao.QueryOver<APL_EventoDTO>().And(a => a.CodigoEvento > codigoAcesso).List().ToList();
+            return Sessao.QueryOver<APL_EventoDTO>().And(a => a.CodigoEvento > codigoEvento).List().ToList();
         }
     }
 }

@@ -50,9 +50,9 @@ namespace Rennerio.Acesso.DataAccess
             return Sessao.QueryOver<APL_ReferenciaPanicoDTO>().Where(w => w.CodigoEquipamento == pCodigoEquipamento).SingleOrDefault();
         }
 
-        public APL_ReferenciaPanicoDTO retornaCameraPorTipoEquipamentoECodigo(string pTipoEquipamento, int pCodigoEquipamnento)
+        public APL_ReferenciaPanicoDTO retornaCameraPorTipoEquipamentoECodigo(string pTipoEquipamento, int pCodigoEquipamento)
         {
-            return Sessao.QueryOver<APL_ReferenciaPanicoDTO>().Where(w => w.TipoEquipamento == pTipoEquipamento).And(w => w.CodigoEquipamento == pCodigoEquipamnento).SingleOrDefault();
+            return Sessao.QueryOver<APL_ReferenciaPanicoDTO>().Where(w => w.TipoEquipamento == pTipoEquipamento).And(w => w.CodigoEquipamento == pCodigoEquipamento).SingleOrDefault();
         }
     }
 }
