@@ -24,11 +24,11 @@ namespace Rennerio.Acesso.DataAccess
                 .List().ToList();
         }
 
-        public List<APL_VisitanteFacialStatusDTO> RetornaListaStatusPorCodigoVisiante(int pCodigoVisiante, DateTime dataInicio, DateTime dataFim)
+        public List<APL_VisitanteFacialStatusDTO> RetornaListaStatusPorCodigoVisitante(int pCodigoVisitante, DateTime dataInicio, DateTime dataFim)
         {
             return Sessao.QueryOver<APL_VisitanteFacialStatusDTO>()
                 .Where(w => w.DataCadastro >= dataInicio && w.DataCadastro <= dataFim)
-                .And(w => w.CodigoVisitante == pCodigoVisiante)
+                .And(w => w.CodigoVisitante == pCodigoVisitante)
                 .List().ToList();
         }
         public Boolean LimparLogs()

@@ -33,7 +33,7 @@ namespace Rennerio.Acesso.Negocios
         PRO_AcessosDAO acessosDAO = new PRO_AcessosDAO();
         public List<APL_VisitanteFacialStatusDTO> RetornaListaStatusFacialVisitante(int pCodigoVisitanteFacial, DateTime pDataInicio, DateTime pDataFim)
         {
-            return visitanteFacialStatusDAO.RetornaListaStatusPorCodigoVisiante(pCodigoVisitanteFacial, pDataInicio, pDataFim);
+            return visitanteFacialStatusDAO.RetornaListaStatusPorCodigoVisitante(pCodigoVisitanteFacial, pDataInicio, pDataFim);
         }
         public List<APL_UnidadeDTO> RetornaListaUnidades()
         {
