@@ -28,7 +28,7 @@ namespace Rennerio.Acesso.DataAccess
         /// Returns a single row; Take(1) keeps several templates with the same Tipo from failing
         /// the lookup.
         /// </summary>
-        public APL_TemplateMaoDTO retornaListaPorPessoaELado(APL_PessoaDTO pessoa, string lado)
+        public APL_TemplateMaoDTO retornaPorPessoaELado(APL_PessoaDTO pessoa, string lado)
         {
             return Sessao.QueryOver<APL_TemplateMaoDTO>().Where(w => w.CodigoPessoa == pessoa.CodigoPessoa).And(a => a.Tipo == lado).Take(1).SingleOrDefault();
         }

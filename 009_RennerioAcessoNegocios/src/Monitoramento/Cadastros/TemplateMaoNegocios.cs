@@ -32,7 +32,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
 
         public APL_TemplateMaoDTO RetornaTemplatePeloLado(string pLado = "DIREITA")
         {
-            return templateMaoDAO.retornaListaPorPessoaELado(View.Pessoa, pLado);
+            return templateMaoDAO.retornaPorPessoaELado(View.Pessoa, pLado);
         }
 
         public bool SalvarOuAtualizarTemplate(APL_TemplateMaoDTO pTemplate)
