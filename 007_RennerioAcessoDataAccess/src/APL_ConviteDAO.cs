@@ -10,9 +10,8 @@ namespace Rennerio.Acesso.DataAccess
     {
         public override APL_ConviteDTO retornaPorCodigo(Object id)
         {
-            var convitePeloCodigo = Sessao.QueryOver<APL_ConviteDTO>()
+            return Sessao.QueryOver<APL_ConviteDTO>()
                 .Where (w => w.CodigoConvite == (int)id).SingleOrDefault();
-            return convitePeloCodigo;
         }
 
         public List<APL_ConviteDTO> retornaListaPorDataEStatus (DateTime inicio, DateTime fim, params string[] status)

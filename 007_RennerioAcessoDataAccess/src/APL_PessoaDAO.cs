@@ -70,9 +70,7 @@ namespace Rennerio.Acesso.DataAccess
 
         public bool validaEmailJaCadastrado(APL_PessoaDTO pessoa)
         {
-            var total = Sessao.QueryOver<APL_PessoaDTO>().Where(w => w.TipoCadastro == pessoa.TipoCadastro).And(a => a.Email == pessoa.Email).And(a => a.CodigoPessoa != pessoa.CodigoPessoa).RowCount();
-
-            return total > 0;
+            return Sessao.QueryOver<APL_PessoaDTO>().Where(w => w.TipoCadastro == pessoa.TipoCadastro).And(a => a.Email == pessoa.Email).And(a => a.CodigoPessoa != pessoa.CodigoPessoa).RowCount() > 0;
         }
 
         /// <summary>

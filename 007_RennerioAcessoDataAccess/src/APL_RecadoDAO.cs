@@ -18,9 +18,7 @@ namespace Rennerio.Acesso.DataAccess
 
         public bool existePorBlocoEUnidadeEStatus(string bloco, string unidade, string status)
         {
-            var total = Sessao.QueryOver<APL_RecadoDTO>().Where(w => w.Unidade == unidade).And(a => a.Bloco == bloco).And(a => a.Status == status).RowCount();
-
-            return total > 0;
+            return Sessao.QueryOver<APL_RecadoDTO>().Where(w => w.Unidade == unidade).And(a => a.Bloco == bloco).And(a => a.Status == status).RowCount() > 0;
         }
     }
 }

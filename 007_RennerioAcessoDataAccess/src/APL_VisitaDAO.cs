@@ -63,17 +63,12 @@ namespace Rennerio.Acesso.DataAccess
         }
         public List<APL_VisitaDTO> retornaPorListaEntreData(DateTime inicio, DateTime fim)
         {
-            DateTime inicioTime = DateTime.Now;
-
             // Uses the same inclusive arrival window as above but with no status filter, so open
             // and closed visits both come back.
-            var ListaVisitas = Sessao.QueryOver<APL_VisitaDTO>()
+            return Sessao.QueryOver<APL_VisitaDTO>()
                 .And(w => w.DataHoraChegou >= inicio)
                 .And(a => a.DataHoraChegou <= fim)
                 .List().ToList();
-
-            TimeSpan diff = inicioTime - DateTime.Now;
-            return ListaVisitas;
         }
 
         public List<APL_VisitaRelatorioDTO> retornaPorListaEntreDataRelatorio(DateTime inicio, DateTime fim)

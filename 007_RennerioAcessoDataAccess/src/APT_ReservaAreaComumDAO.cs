@@ -46,11 +46,10 @@ namespace Rennerio.Acesso.DataAccess
             {
                 DateTime dtInicio = new DateTime(pDia.Year, pDia.Month, pDia.Day, 0, 0, 0);
                 DateTime dtFinal = new DateTime(pDia.Year, pDia.Month, pDia.Day, 23, 59, 59);
-                int iTotal = Sessao.QueryOver<APT_ReservaAreaComumDTO>()
+                return Sessao.QueryOver<APT_ReservaAreaComumDTO>()
                     .Where(w => w.CodigoCliente == pCodigoCliente)
                     .And(a => a.DataReserva >= dtInicio)
-                    .And(a => a.DataReserva <= dtFinal).RowCount();
-                return iTotal > 0;
+                    .And(a => a.DataReserva <= dtFinal).RowCount() > 0;
             }
             catch (Exception erro)
             {

@@ -107,8 +107,7 @@ namespace Rennerio.Acesso.DataAccess.Base
             try
             {
                 ISQLQuery sqlQuery = Sessao.CreateSQLQuery("SELECT CURRENT_TIMESTAMP");
-                DateTime retorno = sqlQuery.UniqueResult<DateTime>();
-                return retorno;
+                return sqlQuery.UniqueResult<DateTime>();
             }
             catch (Exception)
             {
@@ -226,7 +225,7 @@ namespace Rennerio.Acesso.DataAccess.Base
             // The names are spliced into HQL, so they must be mapped entity and property names,
             // not table or column names. Nulls are always set to false.
             var updateSql = $"UPDATE {pNomeTabela} SET {pNomePropriedade} = :valorPadrao WHERE {pNomePropriedade} IS NULL";
-            var tu = Sessao.CreateQuery($"{updateSql}")
+            Sessao.CreateQuery(updateSql)
                 .SetParameter("valorPadrao", false)
                 .ExecuteUpdate();
         }
