@@ -84,7 +84,7 @@ namespace Rennerio.Acesso.Negocios
                         imagem.Tipo = pPessoa.TipoCadastro;
                         imagem.CodigoCliente = 0;
                         imagem.Unidade = pPessoa.Unidade;
-                        imagem = (APL_ImagemDTO)imagemDAO.salvarOuAtualizar(imagem);
+                        imagem = imagemDAO.salvarOuAtualizar(imagem);
                         pPessoa.CodigoImagem = imagem.CodigoImagem;
                     }
                 }
@@ -193,7 +193,7 @@ namespace Rennerio.Acesso.Negocios
                 var veiculo = Veiculos.Where(w => w.Placa == pVeiculo.Placa && w.Unidade == pVeiculo.Unidade).FirstOrDefault();
                 if (veiculo == null)
                 {
-                    veiculo = (APL_VeiculoDTO)veiculoDAO.salvarOuAtualizar(pVeiculo);
+                    veiculo = veiculoDAO.salvarOuAtualizar(pVeiculo);
                     Veiculos.Add(veiculo);
                 }
                 return true;
@@ -281,7 +281,7 @@ namespace Rennerio.Acesso.Negocios
                 var pet = Pet.Where(w => w.Nome == pPets.Nome && w.Unidade == pPets.Unidade).FirstOrDefault();
                 if (pet == null)
                 {
-                    pet = (APL_PetDTO)petDAO.salvarOuAtualizar(pPets);
+                    pet = petDAO.salvarOuAtualizar(pPets);
                     Pet.Add(pet);
                 }
                 return true;
@@ -333,7 +333,7 @@ namespace Rennerio.Acesso.Negocios
                                     w.Cor == pBicicleta.Cor && w.Unidade == pBicicleta.Unidade).FirstOrDefault();
                 if (bike == null || (MessageBox.Show("Tem certeza que deseja duplicar o cadastro?", "Atenção", MessageBoxButtons.YesNo) == DialogResult.Yes))
                 {
-                    bike = (APL_BicicletaDTO)bicicletaDAO.salvarOuAtualizar(pBicicleta);
+                    bike = bicicletaDAO.salvarOuAtualizar(pBicicleta);
                     Bicicleta.Add(bike);
                 }
                 return true;

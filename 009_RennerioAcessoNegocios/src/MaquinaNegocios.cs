@@ -27,7 +27,7 @@ namespace Rennerio.Acesso.Negocios
 
                 if (View.Maquina != null && View.Maquina.CodigoMaquina > 0)
                 {
-                    var retorno = maquinaDAO.retornaPorCodigo(View.Maquina.CodigoMaquina) as ADM_MaquinaDTO;
+                    var retorno = maquinaDAO.retornaPorCodigo(View.Maquina.CodigoMaquina);
                     if (retorno != null && retorno.CodigoMaquina > 0)
                     {
                         textoLog = RetornaLogObjeto(retorno);
