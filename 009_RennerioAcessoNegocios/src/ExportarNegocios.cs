@@ -90,13 +90,13 @@ namespace Rennerio.Acesso.Negocios
                 switch (pPessoa.TipoCadastro)
                 {
                     case "MORADOR":
-                        pPessoa.PerfilFenmeto = pPessoa.TipoPessoa == "Titular" ? 1 : 2;
+                        pPessoa.PerfilFenmeto = pPessoa.TipoPessoa == "Titular" ? (int)Util.PerfilFenmeto.Titular : (int)Util.PerfilFenmeto.Dependente;
                         break;
                     case "FUNCIONARIO":
-                        pPessoa.PerfilFenmeto = 3;
+                        pPessoa.PerfilFenmeto = (int)Util.PerfilFenmeto.Funcionario;
                         break;
                     case "AUTORIZADO":
-                        pPessoa.PerfilFenmeto = 4;
+                        pPessoa.PerfilFenmeto = (int)Util.PerfilFenmeto.Autorizado;
                         break;
                     default:
                         break;

@@ -172,7 +172,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 // Se for novo, o perfil depende de ser titular ou nao.
                 if (EhNovo)
                 {
-                    pessoaSalvar.PerfilFenmeto = pessoaSalvar.TipoPessoa == "Titular" ? 1 : 2;
+                    pessoaSalvar.PerfilFenmeto = pessoaSalvar.TipoPessoa == "Titular" ? (int)Util.PerfilFenmeto.Titular : (int)Util.PerfilFenmeto.Dependente;
                 }
 
                 string camposAntesAlteracao = "";
