@@ -28,17 +28,17 @@ namespace Rennerio.Acesso.Negocios
                 pVisita.Status = "F";
                 visitaDAO.salvarOuAtualizar(pVisita);
 
-                var oldvisitante = "";
+                var logAntes = "";
                 if (pVisita != null && pVisita.CodigoVisita > 0)
                 {
                     var retorno = visitaDAO.retornaPorCodigo(pVisita.CodigoVisita);
                     if(retorno != null && retorno.CodigoVisita > 0)
                     {
-                        oldvisitante = RetornaLogObjeto(retorno);
+                        logAntes = RetornaLogObjeto(retorno);
                     }
                 }
 
-                GravarLog(pVisita, "", "SERVIÇO - BAIXA AUTOMÁTICA", oldvisitante);
+                GravarLog(pVisita, "", "SERVIÇO - BAIXA AUTOMÁTICA", logAntes);
 
                 var parametroDTO = ParametroDTO;
                 var client = new RestClient(

@@ -133,17 +133,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                     Debug.Print(ex.Message);
                 }
 
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 if (View.Encomenda != null && View.Encomenda.CodigoEncomenda > 0)
                 {
                     var itemEncomenda = encomendaDAO.retornaPorCodigo(View.Encomenda.CodigoEncomenda);
                     if (itemEncomenda != null && itemEncomenda.CodigoEncomenda > 0)
                     {
-                        logBlocoAnterior = RetornaLogObjeto(itemEncomenda);
+                        logAnterior = RetornaLogObjeto(itemEncomenda);
                     }
                 }
 
-                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logBlocoAnterior);
+                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logAnterior);
                 encomendaDAO.salvarOuAtualizar(encomenda);
                 View.Encomenda = null;
                 RetornaListaEncomenda();
@@ -162,17 +162,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             {
                 var encomenda = View.Encomenda;
 
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 if (View.Encomenda != null && View.Encomenda.CodigoEncomenda > 0)
                 {
                     var itemEncomenda = encomendaDAO.retornaPorCodigo(View.Encomenda.CodigoEncomenda);
                     if (itemEncomenda != null && itemEncomenda.CodigoEncomenda > 0)
                     {
-                        logBlocoAnterior = RetornaLogObjeto(itemEncomenda);
+                        logAnterior = RetornaLogObjeto(itemEncomenda);
                     }
                 }
 
-                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logBlocoAnterior);
+                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logAnterior);
                 encomendaDAO.salvarOuAtualizar(encomenda);
                 return true;
             }
@@ -200,17 +200,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
 
                 encomenda.Status = "F"; //Fecha as encomendas do condomínio.
 
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 if (View.Encomenda != null && View.Encomenda.CodigoEncomenda > 0)
                 {
                     var itemEncomenda = encomendaDAO.retornaPorCodigo(View.Encomenda.CodigoEncomenda);
                     if (itemEncomenda != null && itemEncomenda.CodigoEncomenda > 0)
                     {
-                        logBlocoAnterior = RetornaLogObjeto(itemEncomenda);
+                        logAnterior = RetornaLogObjeto(itemEncomenda);
                     }
                 }
 
-                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logBlocoAnterior);
+                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logAnterior);
                 encomendaDAO.salvarOuAtualizar(encomenda);
                 View.Encomenda = null;
                 RetornaListaEncomenda();
@@ -286,9 +286,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 if (View.Encomenda.CodigoEncomenda > 0)
                     encomenda = encomendaDAO.retornaPorCodigo(View.Encomenda.CodigoEncomenda);
 
-                var logBlocoAnterior = RetornaLogObjeto(encomenda);
+                var logAnterior = RetornaLogObjeto(encomenda);
 
-                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logBlocoAnterior, true);
+                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "CADASTRO ENCOMENDA", logAnterior, true);
                 encomendaDAO.excluir(encomenda);
                 View.Encomenda = null;
                 RetornaListaEncomenda();

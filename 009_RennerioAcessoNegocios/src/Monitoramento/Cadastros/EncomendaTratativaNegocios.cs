@@ -34,7 +34,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             try
             {
                 encomendaTratativaDAO.salvarOuAtualizar(View.Tratativa);
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 try
                 {
                     if (View.Encomenda != null && View.Encomenda.CodigoEncomenda > 0)
@@ -42,13 +42,13 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                         var itemEncomenda = encomendaTratativaDAO.retornaPorCodigo(View.Encomenda.CodigoEncomenda);
                         if (itemEncomenda != null && itemEncomenda.CodigoEncomenda > 0)
                         {
-                            logBlocoAnterior = RetornaLogObjeto(itemEncomenda);
+                            logAnterior = RetornaLogObjeto(itemEncomenda);
                         }
                     }
                 }
                 catch (Exception) { }
 
-                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "ENCOMENDA TRATATIVA", logBlocoAnterior);
+                GravarLog(View.Encomenda, UsuarioLogado.NomeUsuario, "ENCOMENDA TRATATIVA", logAnterior);
                 View.Tratativa = null;
                 RetornaListaTratativa();
                 return true;

@@ -22,17 +22,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
-                string LogAntigoaa = "";
+                string logAntigo = "";
                 if (View?.Feriado?.Codigo > 0)
                 {
-                    var aa = dao.retornaPorCodigo(View.Feriado.Codigo);
-                    if (aa != null && aa.Codigo > 0)
+                    var feriadoAntigo = dao.retornaPorCodigo(View.Feriado.Codigo);
+                    if (feriadoAntigo != null && feriadoAntigo.Codigo > 0)
                     {
-                        LogAntigoaa = RetornaLogObjeto(aa);
+                        logAntigo = RetornaLogObjeto(feriadoAntigo);
                     }
                 }
                 dao.salvarOuAtualizar(View.Feriado);
-                GravarLog(View.Feriado, UsuarioLogado.NomeUsuario, "CADASTRO FERIADO", LogAntigoaa);
+                GravarLog(View.Feriado, UsuarioLogado.NomeUsuario, "CADASTRO FERIADO", logAntigo);
                 RetornaLista();
                 View.Feriado = null;
                 return true;

@@ -49,17 +49,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             try
             {
                 loteDAO.salvarOuAtualizar(View.Lote);
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 if (View.Lote != null && View.Lote.CodigoLote > 0)
                 {
-                    var itemBloco = loteDAO.retornaPorCodigo(View.Lote.CodigoLote);
-                    if (itemBloco != null && itemBloco.CodigoLote > 0)
+                    var itemLote = loteDAO.retornaPorCodigo(View.Lote.CodigoLote);
+                    if (itemLote != null && itemLote.CodigoLote > 0)
                     {
-                        logBlocoAnterior = RetornaLogObjeto(itemBloco);
+                        logAnterior = RetornaLogObjeto(itemLote);
                     }
                 }
 
-                GravarLog(View.Lote, UsuarioLogado.NomeUsuario, "CADASTRO - LOTE", logBlocoAnterior);
+                GravarLog(View.Lote, UsuarioLogado.NomeUsuario, "CADASTRO - LOTE", logAnterior);
                 View.Lote = null;
                 RetornaListaLotes();
                 return true;

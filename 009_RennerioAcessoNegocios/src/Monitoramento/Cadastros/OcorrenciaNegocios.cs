@@ -28,17 +28,17 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 var ocorrencia = View.Ocorrencia;
                 ocorrencia.Finalizado = pFinalizar;
 
-                var logBlocoAnterior = "";
+                var logAnterior = "";
                 if (View.Ocorrencia != null && View.Ocorrencia.CodigoOcorrencia > 0)
                 {
                     var itemOcorrencia = ocorrenciaDAO.retornaPorCodigo(View.Ocorrencia.CodigoOcorrencia);
                     if (itemOcorrencia != null && itemOcorrencia.CodigoOcorrencia > 0)
                     {
-                        logBlocoAnterior = RetornaLogObjeto(itemOcorrencia);
+                        logAnterior = RetornaLogObjeto(itemOcorrencia);
                     }
                 }
 
-                GravarLog(View.Ocorrencia, UsuarioLogado.NomeUsuario, "CADASTRO - OCORRENCIA", logBlocoAnterior);
+                GravarLog(View.Ocorrencia, UsuarioLogado.NomeUsuario, "CADASTRO - OCORRENCIA", logAnterior);
                 ocorrenciaDAO.salvarOuAtualizar(ocorrencia);
                 RetornaListaOcorrencias();
                 View.Ocorrencia = null;

@@ -42,11 +42,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                 string logObjeto = "";
                 if (View.Template != null && View.Template.CodigoTemplate > 0)
                 {
-                    APL_TemplateMaoDTO templateNovo = templateMaoDAO.retornaPorCodigo(View.Template.CodigoTemplate);
+                    APL_TemplateMaoDTO templateAntigo = templateMaoDAO.retornaPorCodigo(View.Template.CodigoTemplate);
 
-                    if (templateNovo != null && templateNovo.CodigoTemplate > 0)
+                    if (templateAntigo != null && templateAntigo.CodigoTemplate > 0)
                     {
-                        logObjeto = RetornaLogObjeto(templateNovo);
+                        logObjeto = RetornaLogObjeto(templateAntigo);
                     }
                 }
 

@@ -80,11 +80,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             string logObjeto = "";
             if (pTerminalDTO != null && pTerminalDTO.CodigoTerminal > 0)
             {
-                PRO_TerminalBiometricoDTO terminalNovo = terminalDAO.retornaPorCodigo(pTerminalDTO.CodigoTerminal);
+                PRO_TerminalBiometricoDTO terminalAntigo = terminalDAO.retornaPorCodigo(pTerminalDTO.CodigoTerminal);
 
-                if (terminalNovo != null && terminalNovo.CodigoTerminal > 0)
+                if (terminalAntigo != null && terminalAntigo.CodigoTerminal > 0)
                 {
-                    logObjeto = RetornaLogObjeto(terminalNovo);
+                    logObjeto = RetornaLogObjeto(terminalAntigo);
                 }
             }
 
@@ -97,11 +97,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             string logObjeto = "";
             if (pTemplateDTO != null && pTemplateDTO.CodigoTemplate > 0)
             {
-                APL_TemplateDTO templateNovo = templateDAO.retornaPorCodigo(pTemplateDTO.CodigoTemplate);
+                APL_TemplateDTO templateAntigo = templateDAO.retornaPorCodigo(pTemplateDTO.CodigoTemplate);
 
-                if (templateNovo != null && templateNovo.CodigoTemplate > 0)
+                if (templateAntigo != null && templateAntigo.CodigoTemplate > 0)
                 {
-                    logObjeto = RetornaLogObjeto(templateNovo);
+                    logObjeto = RetornaLogObjeto(templateAntigo);
                 }
             }
 
@@ -116,11 +116,11 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
 
             if (pBiometriaDTO != null && pBiometriaDTO.CodigoBiometria > 0)
             {
-                APL_BiometriaDTO templateNovo = biometriaDAO.retornaPorCodigo(pBiometriaDTO.CodigoBiometria);
+                APL_BiometriaDTO biometriaAntiga = biometriaDAO.retornaPorCodigo(pBiometriaDTO.CodigoBiometria);
 
-                if (templateNovo != null && templateNovo.CodigoBiometria > 0)
+                if (biometriaAntiga != null && biometriaAntiga.CodigoBiometria > 0)
                 {
-                    logObjeto = RetornaLogObjeto(templateNovo);
+                    logObjeto = RetornaLogObjeto(biometriaAntiga);
                 }
             }
 

@@ -128,64 +128,64 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
 
         public void SalvarOuAtualizarTerminal(PRO_TerminalBiometricoDTO pTerminalDTO)
         {
-            string CodigoTerminal_logStr = "";
+            string logAntes = "";
 
             if (pTerminalDTO != null && pTerminalDTO.CodigoTerminal > 0)
             {
                 var logEntity = terminalBiometricoDAO.retornaPorCodigo(pTerminalDTO.CodigoTerminal);
 
                 if (logEntity != null && logEntity.CodigoTerminal > 0)
-                    CodigoTerminal_logStr = RetornaLogObjeto(logEntity);
+                    logAntes = RetornaLogObjeto(logEntity);
             }   
 
             this.terminalBiometricoDAO.salvarOuAtualizar(pTerminalDTO);
-            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - TERMINAL",  CodigoTerminal_logStr);
+            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - TERMINAL",  logAntes);
         }
 
         public void SalvarOuAtualizarAntena(PRO_AntenaUHFDTO pAntenaDTO)
         {
-            string CodigoAntena_logStr = "";
+            string logAntes = "";
             if (pAntenaDTO != null && pAntenaDTO.CodigoAntena > 0)
             {
                 var logEntity = antenaUHFDAO.retornaPorCodigo(pAntenaDTO.CodigoAntena);
 
                 if (logEntity != null && logEntity.CodigoAntena > 0)
-                    CodigoAntena_logStr = RetornaLogObjeto(logEntity);
+                    logAntes = RetornaLogObjeto(logEntity);
             }
 
             this.antenaUHFDAO.salvarOuAtualizar(pAntenaDTO);
-            GravarLog(pAntenaDTO, UsuarioLogado?.NomeUsuario,"CADASTRO - ANTENA", CodigoAntena_logStr);
+            GravarLog(pAntenaDTO, UsuarioLogado?.NomeUsuario,"CADASTRO - ANTENA", logAntes);
         }
 
         public void SalvarOuAtualizarFacial(PRO_LeitorFacialDTO pTerminalDTO)
         {
-            var CodigoLeitor_logStr = "";
+            var logAntes = "";
 
             if (pTerminalDTO != null && pTerminalDTO.CodigoLeitor > 0)
             {
                 var logEntity = facialDAO.retornaPorCodigo(pTerminalDTO.CodigoLeitor);
 
                 if (logEntity != null && logEntity.CodigoLeitor > 0)
-                    CodigoLeitor_logStr = RetornaLogObjeto(logEntity);
+                    logAntes = RetornaLogObjeto(logEntity);
             }
 
             this.facialDAO.salvarOuAtualizar(pTerminalDTO);
-            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - LEITOR FACIAL", CodigoLeitor_logStr);
+            GravarLog(pTerminalDTO, UsuarioLogado?.NomeUsuario, "CADASTRO - LEITOR FACIAL", logAntes);
         }
 
         public void SalvarOuAtualizarCatraca(PRO_CatracaDTO pCatraca)
         {
-            string CodigoCatraca_logStr = "";
+            string logAntes = "";
             if (pCatraca != null && pCatraca.CodigoCatraca > 0)
             {
                 var logEntity = catracaDAO.retornaPorCodigo(pCatraca.CodigoCatraca);
 
                 if (logEntity != null && logEntity.CodigoCatraca > 0)
-                    CodigoCatraca_logStr = RetornaLogObjeto(logEntity);
+                    logAntes = RetornaLogObjeto(logEntity);
             }
 
             this.catracaDAO.salvarOuAtualizar(pCatraca);
-            GravarLog(pCatraca, UsuarioLogado?.NomeUsuario, "CADASTRO - CATRACA", CodigoCatraca_logStr);
+            GravarLog(pCatraca, UsuarioLogado?.NomeUsuario, "CADASTRO - CATRACA", logAntes);
         }
 
         public void SalvarOuAtualizarParametros(string pHost)
