@@ -99,15 +99,15 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
         {
             try
             {
-                var registroAnterior = previsaoVisitaDAO.retornaPorCodigo(pPrevisao.id);
                 var registro = previsaoVisitaDAO.retornaPorCodigo(pPrevisao.id);
-                if (registroAnterior != null)
+                var registroAnterior = previsaoVisitaDAO.retornaPorCodigo(pPrevisao.id);
+                if (registro != null)
                 {
-                    registroAnterior = pPrevisao;
+                    registro = pPrevisao;
                     string LogAntigo = "";
-                    LogAntigo = RetornaLogObjeto(registro);
-                   previsaoVisitaDAO.salvarOuAtualizar(registroAnterior);
-                    GravarLog(registroAnterior, UsuarioLogado.NomeUsuario, "MOVIMENTACOES - CONVITE", LogAntigo);
+                    LogAntigo = RetornaLogObjeto(registroAnterior);
+                   previsaoVisitaDAO.salvarOuAtualizar(registro);
+                    GravarLog(registro, UsuarioLogado.NomeUsuario, "MOVIMENTACOES - CONVITE", LogAntigo);
                     return true;
                 }
             }
