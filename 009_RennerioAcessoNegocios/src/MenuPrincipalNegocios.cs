@@ -181,8 +181,8 @@ namespace Rennerio.Acesso.Negocios
         //Retorna a lista de veículos
         public List<APL_VeiculoDTO> RetornaListaDeVeiculos(int pCodigoCliente)
         {
-            var _lstBloco = veiculoDAO.retornaTodos().ToList();
-            return _lstBloco;
+            var _lstVeiculo = veiculoDAO.retornaTodos().ToList();
+            return _lstVeiculo;
         }
 
         /// <summary>
@@ -693,10 +693,10 @@ namespace Rennerio.Acesso.Negocios
             //Cria poramentro de pesquisa pela coluna data
             DateTime dataAtual = DateTime.Now;
             dataAtual = new DateTime(dataAtual.Year, dataAtual.Month, dataAtual.Day, 00, 00, 00);
-            DateTime dataInicial = new DateTime(dataAtual.Year, dataAtual.Month, dataAtual.Day, 23, 59, 59);
+            DateTime dataFinal = new DateTime(dataAtual.Year, dataAtual.Month, dataAtual.Day, 23, 59, 59);
 
             //Filtra por datas inicial e final e trás todos os convites de acordo com a data de hoje
-            return conviteDAO.retornaListaPorDataEStatus(dataAtual, dataInicial, new[] { "LIBERADO", "PORTARIA" });
+            return conviteDAO.retornaListaPorDataEStatus(dataAtual, dataFinal, new[] { "LIBERADO", "PORTARIA" });
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Rennerio.Acesso.Negocios
         private ADM_LOGDAO logDAO;
         private APL_DispositivoDAO dispDAO;
         private APL_BiometriaDAO bioDAO;
-        private APL_TemplateDAO tempMaoDAO;
+        private APL_TemplateDAO templateDAO;
         private APL_PessoaDAO pesDAO;
 
         #endregion Atributos
@@ -27,7 +27,7 @@ namespace Rennerio.Acesso.Negocios
             logDAO = new ADM_LOGDAO();
             dispDAO = new APL_DispositivoDAO();
             bioDAO = new APL_BiometriaDAO();
-            tempMaoDAO = new APL_TemplateDAO();
+            templateDAO = new APL_TemplateDAO();
             pesDAO = new APL_PessoaDAO();
         }
         #endregion Construtor
@@ -97,7 +97,7 @@ namespace Rennerio.Acesso.Negocios
         {
             try
             {
-                return tempMaoDAO.retornaTodos().Select(a => a.IDBiometria).ToList();
+                return templateDAO.retornaTodos().Select(a => a.IDBiometria).ToList();
             }
             catch (Exception e)
             {

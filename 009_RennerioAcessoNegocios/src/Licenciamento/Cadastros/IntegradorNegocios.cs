@@ -25,14 +25,14 @@ namespace Rennerio.Acesso.Negocios.Licenciamento.Cadastros
             View.ListaIntegradores = lista;
         }
 
-        public bool SalvarOuAtualizarIntegrador(bool pRetornaCliente)
+        public bool SalvarOuAtualizarIntegrador(bool pRetornaIntegrador)
         {
             try
             {
                 var integrador = View.Integrador;
                 integradorDAO.SalvarOuAtualizar(integrador);
 
-                if (pRetornaCliente)
+                if (pRetornaIntegrador)
                 { 
                     View.Integrador = integrador; 
                 }

@@ -548,9 +548,9 @@ namespace Rennerio.Acesso.Negocios.Processador.Conexoes
 
         }
 
-        public void DarBaixaVisitante(int pCard)
+        public void DarBaixaVisitante(int pCodigoPessoa)
         {
-            List<APL_DispositivoDTO> dispositivos = dispositivoDAO.retornaListaPorPessoa(pCard);
+            List<APL_DispositivoDTO> dispositivos = dispositivoDAO.retornaListaPorPessoa(pCodigoPessoa);
             if (dispositivos?.Count > 0)
             {
                 List<APL_VisitaDTO> visitas = visitaDAO.retornaPorListaDispositivoEStatusAberto(dispositivos.Select(s => s.CodigoDispositivo).ToArray());

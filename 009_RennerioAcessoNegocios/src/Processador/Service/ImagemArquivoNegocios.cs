@@ -61,10 +61,10 @@ namespace Rennerio.Acesso.Negocios.Processador.Service
                                     {
                                         if (await aws.DeleteFileAsync($"{ item.CodigoImagem }.jpg"))
                                         {
-                                            (bool sucesso, string patch) = await SalvarArquivo(imgByte, item, null);
+                                            (bool sucesso, string caminho) = await SalvarArquivo(imgByte, item, null);
 
                                             if (sucesso)
-                                                if (await aws.UploadFileAsync(patch, $"{ item.CodigoImagem }.jpg"))
+                                                if (await aws.UploadFileAsync(caminho, $"{ item.CodigoImagem }.jpg"))
                                                 {
                                                     item.Img = null;
                                                     _imagemDAO.salvarOuAtualizar(item);
@@ -73,12 +73,12 @@ namespace Rennerio.Acesso.Negocios.Processador.Service
                                     }
                                 } else
                                 {
-                                    (bool sucesso, string patch) = await SalvarArquivo(imgByte, item, null);
+                                    (bool sucesso, string caminho) = await SalvarArquivo(imgByte, item, null);
 
                                     if (sucesso)
                                     {
                                         if (ParametroDTO.UtilizaAWS)
-                                            if (await aws.UploadFileAsync(patch, $"{ item.CodigoImagem }.jpg"))
+                                            if (await aws.UploadFileAsync(caminho, $"{ item.CodigoImagem }.jpg"))
                                                 item.AWSBackup = true;
 
                                         item.Img = null;
