@@ -38,7 +38,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
 
         private readonly APL_ImagemDAO imagemDAO;
 
-        private readonly ADM_HistoricoBloqueioDAO hBloqueiDAO;
+        private readonly ADM_HistoricoBloqueioDAO historicoBloqueioDAO;
 
         private readonly PRO_LinearEthernetDAO ethernetDAO;
 
@@ -85,7 +85,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
             rotaEquipamentoDAO = new APL_RotaEquipamentoDAO();
             rotaDAO = new APL_RotaDAO();
             imagemDAO = new APL_ImagemDAO();
-            hBloqueiDAO = new ADM_HistoricoBloqueioDAO();
+            historicoBloqueioDAO = new ADM_HistoricoBloqueioDAO();
             ethernetDAO = new PRO_LinearEthernetDAO();
             receptorDAO = new PRO_LinearModuloReceptorDAO();
             moduloGuaritaDAO = new PRO_LinearModuloGuaritaDAO();
@@ -151,7 +151,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     hb.Status = pBloqueio ? "BLOQUEADO" : "DESBLOQUEADO";
                     hb.Motivo = pMotivo;
                     hb.AlteradoPor = "Usuario: " + UsuarioLogado.NomeUsuario;
-                    hBloqueiDAO.salvarOuAtualizar(hb);
+                    historicoBloqueioDAO.salvarOuAtualizar(hb);
                 }
 
 
@@ -197,9 +197,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
         {
             List<Equipamento> equipamentos = new List<Equipamento>();
 
-            List<PRO_LinearEthernetDTO> retornaListaPorCliente = ethernetDAO.retornaListaPorCliente(View.CodigoCliente);
-            if (retornaListaPorCliente != null)
-                foreach (PRO_LinearEthernetDTO pro_LinearEthernet in retornaListaPorCliente)
+            List<PRO_LinearEthernetDTO> listaEthernet = ethernetDAO.retornaListaPorCliente(View.CodigoCliente);
+            if (listaEthernet != null)
+                foreach (PRO_LinearEthernetDTO pro_LinearEthernet in listaEthernet)
                 {
                     Equipamento equipamento = new Equipamento();
                     equipamento.TipoEquipamento = "Linear - Controladora Ethernet I & II";
@@ -216,9 +216,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                 equipamentos.AddRange(proLinearModuloGuaritaDTOs.Select(s => new Equipamento() { TipoEquipamento = "Linear - Modulo Guarita", CodigoEquipamento = s.CodigoModulo, Descricao = s.Descricao, Objeto = s }));
             }
 
-            var terminalBiometricoDTOs = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "ANVIZ");
-            if (terminalBiometricoDTOs != null)
-                foreach (var pro_TerminalBiometricoDTO in terminalBiometricoDTOs)
+            var terminaisAnviz = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "ANVIZ");
+            if (terminaisAnviz != null)
+                foreach (var pro_TerminalBiometricoDTO in terminaisAnviz)
                 {
                     Equipamento equipamento = new Equipamento();
                     equipamento.TipoEquipamento = "Anviz - Terminal Biométrico";
@@ -229,9 +229,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     equipamentos.Add(equipamento);
                 }
 
-            var terminalBiometricoDTOs2 = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "VIRDI");
-            if (terminalBiometricoDTOs2 != null)
-                foreach (var pro_TerminalBiometricoDTO in terminalBiometricoDTOs2)
+            var terminaisVirdi = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "VIRDI");
+            if (terminaisVirdi != null)
+                foreach (var pro_TerminalBiometricoDTO in terminaisVirdi)
                 {
                     Equipamento equipamento = new Equipamento();
                     equipamento.TipoEquipamento = "Virdi - Terminal Biométrico";
@@ -242,9 +242,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     equipamentos.Add(equipamento);
                 }
 
-            var terminalBiometricoDTOs3 = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "CONTROLID");
-            if (terminalBiometricoDTOs3 != null)
-                foreach (var pro_TerminalBiometricoDTO in terminalBiometricoDTOs3)
+            var terminaisControlID = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "CONTROLID");
+            if (terminaisControlID != null)
+                foreach (var pro_TerminalBiometricoDTO in terminaisControlID)
                 {
                     Equipamento equipamento = new Equipamento();
                     equipamento.TipoEquipamento = "Control ID - Terminal Biométrico";
@@ -255,9 +255,9 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                     equipamentos.Add(equipamento);
                 }
 
-            var terminalBiometricoDTOs4 = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "ZKTECO");
-            if (terminalBiometricoDTOs4 != null)
-                foreach (var pro_TerminalBiometricoDTO in terminalBiometricoDTOs4)
+            var terminaisZK = terminalBiometricoDAO.retornaListaPorClienteEMarca(View.CodigoCliente, "ZKTECO");
+            if (terminaisZK != null)
+                foreach (var pro_TerminalBiometricoDTO in terminaisZK)
                 {
                     Equipamento equipamento = new Equipamento();
                     equipamento.TipoEquipamento = "ZK - Terminal Biométrico";
