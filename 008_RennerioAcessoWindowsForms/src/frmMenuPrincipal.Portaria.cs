@@ -572,7 +572,7 @@ namespace Rennerio.Acesso.WindowsForms
 
                                     case "ZKTeco - Leitor Facial":
                                         {
-                                            PRO_LeitorFacialDTO pZKLeitorFacial = _negocios.RetornaLeitorFacil(pAcionador.CodigoCliente, pAcionador.CodigoEquipamento);
+                                            PRO_LeitorFacialDTO pZKLeitorFacial = _negocios.RetornaLeitorFacial(pAcionador.CodigoCliente, pAcionador.CodigoEquipamento);
                                             if (pZKLeitorFacial != null)
                                             {
                                                 OK = AcionarZKLeitorFacial(pZKLeitorFacial, pAcionador);

@@ -812,7 +812,7 @@ namespace Rennerio.Acesso.Negocios
             return idemiaMorphoDAO.retornaPorCodigo(pCodigo);
         }
 
-        public PRO_LeitorFacialDTO RetornaLeitorFacil(int pCodigoCliente, int pCodigo)
+        public PRO_LeitorFacialDTO RetornaLeitorFacial(int pCodigoCliente, int pCodigo)
         {
             return facialDAO.retornaPorCodigo(pCodigo);
         }

@@ -334,7 +334,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                                                             break;
                                                         case "Intelbras - Leitor Facial":
 
-                                                            Rennerio.Acesso.Classes.PRO_LeitorFacialDTO facial = _negocios.RetornaLeitorFacil(acionador.CodigoCliente, acionador.CodigoEquipamento);
+                                                            Rennerio.Acesso.Classes.PRO_LeitorFacialDTO facial = _negocios.RetornaLeitorFacial(acionador.CodigoCliente, acionador.CodigoEquipamento);
 
                                                             if (facial != null)
                                                                 AcionarIntelbrasLeitorFacial(facial, acionador);
@@ -342,7 +342,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                                                             break;
                                                         case "HikVision - Leitor Facial":
 
-                                                            Rennerio.Acesso.Classes.PRO_LeitorFacialDTO hikfacial = _negocios.RetornaLeitorFacil(acionador.CodigoCliente, acionador.CodigoEquipamento);
+                                                            Rennerio.Acesso.Classes.PRO_LeitorFacialDTO hikfacial = _negocios.RetornaLeitorFacial(acionador.CodigoCliente, acionador.CodigoEquipamento);
 
                                                             if (hikfacial != null)
                                                                 AcionarHikVisionFacial(hikfacial, acionador);

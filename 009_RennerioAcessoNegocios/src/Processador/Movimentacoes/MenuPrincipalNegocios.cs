@@ -517,7 +517,7 @@ namespace Rennerio.Acesso.Negocios.Processador.Movimentacoes
         {
             return this.idemiaMorphoDAO.retornaPorCodigo(pCodigo);
         }
-        public PRO_LeitorFacialDTO RetornaLeitorFacil(int pCodigoCliente, int pCodigo)
+        public PRO_LeitorFacialDTO RetornaLeitorFacial(int pCodigoCliente, int pCodigo)
         {
             return this.facialDAO.retornaPorCodigo(pCodigo);
         }
