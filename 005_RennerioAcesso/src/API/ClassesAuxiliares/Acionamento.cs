@@ -26,9 +26,9 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
                 switch (pAcionadorDTO.TipoEquipamento)
                 {
                     case "Linear - Controladora Ethernet I & II":
-                        PRO_LinearEthernetDTO placature = session.QueryOver<PRO_LinearEthernetDTO>().Where(w => w.CodigoPlaca == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
-                        if (placature != null)
-                            result = AcionarLinearPlacaEthernet(placature, pAcionadorDTO.Rele);
+                        PRO_LinearEthernetDTO placaEthernet = session.QueryOver<PRO_LinearEthernetDTO>().Where(w => w.CodigoPlaca == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
+                        if (placaEthernet != null)
+                            result = AcionarLinearPlacaEthernet(placaEthernet, pAcionadorDTO.Rele);
                         break;
                     case "Linear - Modulo Guarita":
                         PRO_LinearModuloReceptorDTO receptor = session.QueryOver<PRO_LinearModuloReceptorDTO>().Where(w => w.CodigoReceptor == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
@@ -74,9 +74,9 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
                             result = AcionarIdemiaMorpho(idemiaMorpho, pAcionadorDTO);
                         break;
                     case "Intelbras - Leitor Facial":
-                        PRO_LeitorFacialDTO facialInteblrasDTO = session.QueryOver<PRO_LeitorFacialDTO>().Where(w => w.CodigoLeitor == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
-                        if (facialInteblrasDTO != null)
-                            result = AcionarIntelbrasFacial(facialInteblrasDTO);
+                        PRO_LeitorFacialDTO facialIntelbrasDTO = session.QueryOver<PRO_LeitorFacialDTO>().Where(w => w.CodigoLeitor == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();
+                        if (facialIntelbrasDTO != null)
+                            result = AcionarIntelbrasFacial(facialIntelbrasDTO);
                         break;
                     case "HikVision - Leitor Facial":
                         PRO_LeitorFacialDTO facialHikVisionDTO = session.QueryOver<PRO_LeitorFacialDTO>().Where(w => w.CodigoLeitor == pAcionadorDTO.CodigoEquipamento).SingleOrDefault();

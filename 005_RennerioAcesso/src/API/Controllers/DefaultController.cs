@@ -43,7 +43,7 @@ namespace Rennerio.Acesso.API.Controllers
         APL_AcionadorRepository acionadorRepository;
         APL_UnidadeRepository unidadeRepository;
         APL_VisitanteFacialRepository visitanteFacialRepository;
-        APL_VisitanteFacialStatusRepository visitanteFaciaStatuslRepository;
+        APL_VisitanteFacialStatusRepository visitanteFacialStatusRepository;
         APL_VisitanteRepository visitanteRepository;
         APL_VisitaRepository visitaRepository;
         APL_RotaRepository rotaRepository;
@@ -74,7 +74,7 @@ namespace Rennerio.Acesso.API.Controllers
             this.acionadorRepository = new APL_AcionadorRepository(session);
             this.unidadeRepository = new APL_UnidadeRepository(session);
             this.visitanteFacialRepository = new APL_VisitanteFacialRepository(session);
-            this.visitanteFaciaStatuslRepository = new APL_VisitanteFacialStatusRepository(session);
+            this.visitanteFacialStatusRepository = new APL_VisitanteFacialStatusRepository(session);
             this.visitanteRepository = new APL_VisitanteRepository(session);
             this.visitaRepository = new APL_VisitaRepository(session);
             this.rotaRepository = new APL_RotaRepository(session);

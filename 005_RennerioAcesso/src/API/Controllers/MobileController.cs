@@ -212,17 +212,17 @@ namespace Rennerio.Acesso.API.Controllers
             try
             {
                 var blocoConvertido = Convert.ToInt32(pBloco); //Temos que converter pois no futuro vamos poder ter "Letras" no bloco
-                var lisPessoa = pessoaRepository.retornaPorUnidadeEBloco(pUnidade, blocoConvertido);
+                var listaPessoa = pessoaRepository.retornaPorUnidadeEBloco(pUnidade, blocoConvertido);
                 var imagens = new List<APL_ImagemDTO>();
-                if (lisPessoa != null)
+                if (listaPessoa != null)
                 {
-                    var listaPessoaComFoto = lisPessoa.Where(w => w.CodigoImagem > 0)?.ToList();
+                    var listaPessoaComFoto = listaPessoa.Where(w => w.CodigoImagem > 0)?.ToList();
                     if (listaPessoaComFoto != null && listaPessoaComFoto.Count > 0)
                     {
                         var codigosImagemPessoa = listaPessoaComFoto.Select(s => s.CodigoImagem).Distinct().ToArray();
                         imagens = imagemRepository.retornaPorListaCodigo(codigosImagemPessoa);
                     }
-                    var result = lisPessoa.Select(s => new PessoaComFoto()
+                    var result = listaPessoa.Select(s => new PessoaComFoto()
                     {
                         CodigoPessoa = s.CodigoPessoa,
                         Pessoa = s,

@@ -49,7 +49,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/login/from-token/")]
         public string FromToken()
         {
-            if (!VaildaToken(Request.Headers["token"]))
+            if (!ValidaToken(Request.Headers["token"]))
             {
                 return null;
             }
@@ -66,7 +66,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -111,7 +111,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -152,7 +152,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -197,7 +197,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -231,7 +231,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -259,7 +259,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -284,7 +284,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -312,7 +312,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -358,7 +358,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -393,7 +393,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -432,7 +432,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/units/{pIDUnits}/")]
         public ActionResult PutAccountUnits([FromHeader] string token, int pIDAccount, int pIDUnits, [FromBody] unidade pUnidade)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -446,7 +446,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -474,7 +474,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -525,7 +525,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -575,7 +575,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -615,7 +615,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/person/{pIDPerson}/vehicles/{pIDVehicle}")]
         public ActionResult PutAccountPersonVehicles([FromHeader] string token, int pIDAccount, int pIDPerson, int pIDVehicle, [FromBody] veiculo pVeiculo)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -651,7 +651,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/person/{pIDPerson}/vehicles/{pIDVehicle}/")]
         public ActionResult DeleteAccountPersonVehicles([FromHeader] string token, int pIDAccount, int pIDPerson, int pIDVehicle)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -688,7 +688,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized();
                 }
@@ -822,7 +822,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Produces("application/json")]
         public ActionResult GetAccountPeople([FromHeader] string token, int pIDAccount, int pIDPeople)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -884,7 +884,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/people/")]
         public ActionResult PostAccountPeople([FromHeader] string token, int pIDAccount, [FromBody] pessoa pPessoa)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1012,7 +1012,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/people/{pIDPeople}/")]
         public ActionResult PutAccountPeople([FromHeader] string token, int pIDAccount, int pIDPeople, [FromBody] pessoa pPessoa)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1088,7 +1088,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/people/{pIDPeople}/")]
         public ActionResult DeleteAccountPeople([FromHeader] string token, int pIDAccount, int pIDPeople)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1146,7 +1146,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Produces("application/json")]
         public ActionResult<Foto> GetAccountPersonPhoto([FromHeader] string token, int pIDAccount, int pIDPerson)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1182,7 +1182,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/person/{pIDPerson}/facial/")]
         public ActionResult PutAccountPersonPhotoFacial([FromHeader] string token, int pIDAccount, int pIDPerson, [FromBody] Foto pFoto)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1245,7 +1245,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Produces("application/json")]
         public ActionResult<Portas> GetAccountDoors([FromHeader] string token, int pIDAccount)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1287,7 +1287,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Produces("application/json")]
         public ActionResult<porta> GetAccountDoors([FromHeader] string token, int pIDAccount, int pIDDoor)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1325,7 +1325,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/doors/{pIDDoor}/activate/")]
         public ActionResult PutAccountDoorsActivate([FromHeader] string token, int pIDAccount, int pIDDoor, [FromBody] DoorActivateRequest body)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1442,7 +1442,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -1481,7 +1481,7 @@ namespace Rennerio.Acesso.API.Controllers
                         }
                     }
 
-                    var visitassacedule = lprevisaoVisita != null ? lprevisaoVisita.Select(s => new visitschedule()
+                    var visitschedules = lprevisaoVisita != null ? lprevisaoVisita.Select(s => new visitschedule()
                     {
                         acompanhado = s.acompanhado,
                         data_fim = s.data_fim.ToString("dd/MM/yyyy"),
@@ -1504,7 +1504,7 @@ namespace Rennerio.Acesso.API.Controllers
                         Visitante = s.Visitante
                     }).ToList() : new List<visitschedule>();
 
-                    return Ok(visitassacedule);
+                    return Ok(visitschedules);
                 }
                 else
                 {
@@ -1524,7 +1524,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -1590,7 +1590,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!VaildaToken(token))
+                if (!ValidaToken(token))
                 {
                     return Unauthorized("Token invalido.");
                 }
@@ -1690,7 +1690,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/")]
         public ActionResult PutAccountVisitSchedule([FromHeader] string token, int pIDAccount, int pIDVisitSchedule, [FromBody] visitschedule pPrevisaoVisita)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1798,7 +1798,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/entrance")]
         public ActionResult PutAccountVisitScheduleEntrance([FromHeader] string token, int pIDAccount, int pIDVisitSchedule, [FromBody] Entrance pEntrance)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1868,7 +1868,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/notify")]
         public ActionResult PutAccountVisitScheduleNotify([FromHeader] string token, int pIDAccount, int pIDVisitSchedule, [FromBody] Entrance pEntrance)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -1960,7 +1960,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/exit")]
         public ActionResult PutAccountVisitScheduleExit([FromHeader] string token, int pIDAccount, int pIDVisitSchedule, [FromBody] Entrance pEntrance)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -2008,7 +2008,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/authorization")]
         public ActionResult PutAccountVisitScheduleAuthorization([FromHeader] string token, int pIDAccount, int pIDVisitSchedule, [FromBody] Autorizacao pAutorizado)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -2065,7 +2065,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("/accounts/{pIDAccount}/visitschedule/{pIDVisitSchedule}/")]
         public ActionResult DeleteAccountUnitsVisitSchedule([FromHeader] string token, int pIDAccount, int pIDVisitSchedule)
         {
-            if (!VaildaToken(token))
+            if (!ValidaToken(token))
             {
                 return Unauthorized();
             }
@@ -2091,7 +2091,7 @@ namespace Rennerio.Acesso.API.Controllers
 
         #region Métodos Privados
 
-        private bool VaildaToken(string pToken)
+        private bool ValidaToken(string pToken)
         {
             return pToken != null && pToken == Token;
         }

@@ -30,7 +30,7 @@ namespace Rennerio.Acesso.API.Controllers
 
         private IRestResponse response;
 
-        private const string Tokeb = "<API_TOKEN>";
+        private const string Token = "<API_TOKEN>";
 
 
         private readonly APL_PessoaRepository pessoaRepository;
@@ -93,7 +93,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sincronizacao/")]
         public IActionResult GetAllUserMorador([FromHeader]string pTokenAPI)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -131,7 +131,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Login/")]
         public IActionResult Login([FromHeader]string pTokenAPI, [FromHeader]string pUsuario, [FromHeader]string pSenha)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -170,7 +170,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("LoginMulti/")]
         public IActionResult LoginMulti([FromHeader]string pTokenAPI, [FromHeader]string pUsuario, [FromHeader]string pSenha)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -212,7 +212,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AlterarSenha/")]
         public IActionResult AlterarSenha([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pSenhaAtual, [FromHeader]string pSenhaNova, [FromHeader]string pSenhaNovaConfirma)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -243,7 +243,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Perfil/Imagem/")]
         public IActionResult AlterarPerfil([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -284,7 +284,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Parametro/DadosCliente/")]
         public IActionResult DadosCliente([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -311,7 +311,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/")]
         public IActionResult GetAllMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -337,7 +337,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/{pCodigo}/")]
         public IActionResult GetByIdMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -364,7 +364,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Mural/")]
         public IActionResult SaveOrUpdateMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APT_MuralDTO pMural)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pMural.DataExpiracao != UtilClasses.DataHoraMinima && pMural.Codigo == 0)
@@ -404,7 +404,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Mural/")]
         public IActionResult GetAllUserMural([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -430,7 +430,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AreaComum/Orientacoes/{pCodigoArea}/")]
         public IActionResult PutAreaComumOrientacoes([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, [FromBody]string pOrientacoes)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -464,7 +464,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zealdor/Encomendas/ListarEncomendas")]
         public IActionResult EncomendasDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
             try
             {
@@ -499,7 +499,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zealdor/Encomendas/ListarMoradores")]
         public IActionResult MoradoresDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
             try
             {
@@ -526,7 +526,7 @@ namespace Rennerio.Acesso.API.Controllers
         public IActionResult SindicoSaveOrUpdateEncomenda([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_EncomendaDTO pEncomenda, [FromHeader]string pUnidade,
                                                           int pCodigoMorador)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -555,7 +555,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Zelador/Encomendas/Imagem/")]
         public IActionResult SaveOrUpdateImagemEncomenda([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoEncomenda, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -605,7 +605,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("VersionApp/")]
         public IActionResult VersionApp([FromHeader]string pTokenAPI)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -629,7 +629,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("VersionAppChave/")]
         public IActionResult VersionAppChave([FromHeader]string pTokenAPI)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -848,7 +848,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/")]
         public IActionResult SaveOrUpdateMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pResidente)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pResidente.CodigoPessoa == 0 && pResidente.Nome.Trim().Length <= 0)
@@ -883,7 +883,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/")]
         public IActionResult SindicoSaveOrUpdateMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pResidente, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pResidente.CodigoPessoa == 0 && pResidente.Nome.Trim().Length <= 0)
@@ -921,7 +921,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/Imagem/")]
         public IActionResult SaveOrUpdateImagemMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoMorador, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -972,7 +972,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoMorador, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1025,7 +1025,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Morador/Deletar")]
         public ActionResult DeleteMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodMorador)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1054,7 +1054,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Morador/Deletar")]
         public ActionResult SindicoDeleteMorador([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodMorador)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1160,7 +1160,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/")]
         public IActionResult SaveOrUpdateFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pFuncionario)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pFuncionario.CodigoPessoa == 0 && pFuncionario.Nome.Trim().Length <= 0)
@@ -1195,7 +1195,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/")]
         public IActionResult SindicoSaveOrUpdateFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pFuncionario, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pFuncionario.CodigoPessoa == 0 && pFuncionario.Nome.Trim().Length <= 0)
@@ -1233,7 +1233,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/Imagem/")]
         public IActionResult SaveOrUpdateImagemFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoFuncionario, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1283,7 +1283,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoFuncionario, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1335,7 +1335,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Funcionario/Deletar")]
         public ActionResult DeleteFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodFuncionario)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1364,7 +1364,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Funcionario/Deletar")]
         public ActionResult SindicoDeleteFuncionario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodFuncionario)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1471,7 +1471,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/")]
         public IActionResult SaveOrUpdateAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pAutorizado)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pAutorizado.CodigoPessoa == 0 && pAutorizado.Nome.Trim().Length <= 0)
@@ -1506,7 +1506,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/")]
         public IActionResult SindicoSaveOrUpdateAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_PessoaDTO pAutorizado, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pAutorizado.CodigoPessoa == 0 && pAutorizado.Nome.Trim().Length <= 0)
@@ -1544,7 +1544,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/Imagem/")]
         public IActionResult SaveOrUpdateImagemAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1594,7 +1594,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/Imagem/")]
         public IActionResult SaveOrUpdateSindicoImagemAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1646,7 +1646,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Autorizado/Deletar")]
         public ActionResult DeleteAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1675,7 +1675,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Autorizado/Deletar")]
         public ActionResult SindicoDeleteAutorizado([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoAutorizado)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1781,7 +1781,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/")]
         public IActionResult SaveOrUpdateVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_VeiculoDTO pVeiculo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pVeiculo.CodigoVeiculo == 0 && pVeiculo.Placa.Trim().Length <= 0)
@@ -1815,7 +1815,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/")]
         public IActionResult SindicoSaveOrUpdateVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APL_VeiculoDTO pVeiculo, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             if (pVeiculo.CodigoVeiculo == 0 && pVeiculo.Placa.Trim().Length <= 0)
@@ -1852,7 +1852,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/Imagem/")]
         public IActionResult SaveOrUpdateImagemVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo, [FromBody]ReceberImageBase64 pBase64Imagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1902,7 +1902,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/Imagem/")]
         public IActionResult SindicoSaveOrUpdateImagemVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo, [FromBody]ReceberImageBase64 pBase64Imagem, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1954,7 +1954,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Veiculo/Deletar")]
         public ActionResult DeleteVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -1981,7 +1981,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Veiculo/Deletar")]
         public ActionResult SindicoDeleteVeiculo([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoVeiculo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2012,7 +2012,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/BaseImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetBaseImageByIdBase([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!Tokeb.Equals(TA))
+            if (!Token.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2049,7 +2049,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!Tokeb.Equals(TA))
+            if (!Token.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2086,7 +2086,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileThumbImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileThumbImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!Tokeb.Equals(TA))
+            if (!Token.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2137,7 +2137,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/BaseThumbImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetBaseThumbImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!Tokeb.Equals(TA))
+            if (!Token.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2188,7 +2188,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/FileDownloadImage/{pCodigoImagem}/{pDefault}/")]
         public IActionResult GetFileDownloadImageById([FromQuery]string TA, [FromQuery]string TU, int pCodigoImagem, string pDefault = "P")
         {
-            if (!Tokeb.Equals(TA))
+            if (!Token.Equals(TA))
                 return Unauthorized();
 
             try
@@ -2224,7 +2224,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/ObjectImage/{pCodigoImagem}/")]
         public IActionResult GetObjectImageById([FromHeader]string pTokenAPI, int pCodigoImagem)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2248,7 +2248,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Acionadores/")]
         public IActionResult GetAllUserAcionadores([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2286,7 +2286,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RetornaCameraPorID/{pCodigoCamera}/")]
         public IActionResult GetCameraAcionador([FromHeader]string pTokenAPI, [FromRoute]int pCodigoCamera)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2310,7 +2310,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Visitant/Acionadores/")]
         public IActionResult GetAllVisitantAcionadores([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2336,7 +2336,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Cameras/")]
         public IActionResult GetAllUserCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2362,7 +2362,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("AllCameras/")]
         public IActionResult GetAllCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pTipo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2391,7 +2391,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("CameraRTSP/{pCodigo}")]
         public IActionResult GetCameraById([FromHeader]string pTokenAPI, int pCodigo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2414,7 +2414,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/CamerasSalvar/")]
         public IActionResult SaveOrUpdateCameras([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]PRO_CameraIPDTO pCamera)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2446,7 +2446,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RelatorioAcessos/Pedestre")]
         public IActionResult RetornaAcessosPedestres([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2481,7 +2481,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/RelatorioAcessos/Pedestre")]
         public IActionResult SindicoRetornaAcessosPedestres([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2519,7 +2519,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/RelatorioAcessos/Veiculos")]
         public IActionResult RetornaAcessosVeiculos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2554,7 +2554,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/RelatorioAcessos/Veiculos")]
         public IActionResult SindicoRetornaAcessosVeiculos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal, [FromHeader]string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2594,7 +2594,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/AreasDisponiveis")]
         public IActionResult MeusEventosAreasDisponiveis([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2636,7 +2636,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/AreaHorario/{pCodigoArea}/")]
         public IActionResult MeusEventosAreasHorario([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2645,10 +2645,10 @@ namespace Rennerio.Acesso.API.Controllers
 
                 if (pessoaDTO != null)
                 {
-                    var horaio = areaComumHorariosRepository.retornaPorCodigoArea(pCodigoArea).FirstOrDefault();
+                    var horario = areaComumHorariosRepository.retornaPorCodigoArea(pCodigoArea).FirstOrDefault();
 
-                    if (horaio == null)
-                        horaio = new APT_AreaComumHorariosDTO
+                    if (horario == null)
+                        horario = new APT_AreaComumHorariosDTO
                         {
                             CodigoArea = pCodigoArea,
                             Segunda = true,
@@ -2674,7 +2674,7 @@ namespace Rennerio.Acesso.API.Controllers
                             DomingoFinal = Convert.ToDateTime("2000-01-01 23:59:59"),
                         };
 
-                    return Ok(horaio);
+                    return Ok(horario);
                 }
                 else
                     return NoContent();
@@ -2689,7 +2689,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2724,7 +2724,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/MeusEventos/")]
         public IActionResult SindicoMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]string pDataHoraInicial, [FromHeader]string pDataHoraFinal)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2762,7 +2762,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/{pCodigo}/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2791,7 +2791,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/MeusEventos/{pCodigo}/")]
         public IActionResult SindicoMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2823,7 +2823,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Visitante/MeusEventos/{pCodigo}/")]
         public IActionResult VisitanteMeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigo)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2855,7 +2855,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("EventosDoMes/{pCodigoArea}/{pMes}/{pAno}/")]
         public IActionResult EventosDoMes([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, int pMes, int pAno)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2885,7 +2885,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("EventosDoDia/{pCodigoArea}/{pDia}/{pMes}/{pAno}/")]
         public IActionResult EventosDoDia([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, int pCodigoArea, int pDia, int pMes, int pAno)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -2915,7 +2915,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/")]
         public IActionResult MeusEventos([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromBody]APT_ReservaAreaComumDTO pReserva)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3028,7 +3028,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/MeusEventos/Deletar")]
         public ActionResult DeleteReserva([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser, [FromHeader]int pCodigoReserva)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3055,7 +3055,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Eventos/AguardandoAprovacao/")]
         public IActionResult SindicoEventosAguardandoAprovacao([FromHeader]string pTokenAPI, [FromHeader]string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3134,7 +3134,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Portas")]
         public IActionResult GetAllUserArmario([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3160,7 +3160,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Encomendas")]
         public IActionResult GetAllUserEncomendas([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3185,7 +3185,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("User/Armario/Lista")]
         public IActionResult GetAllUsersLista([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3220,7 +3220,7 @@ namespace Rennerio.Acesso.API.Controllers
         {
             try
             {
-                if (!Tokeb.Equals(pTokenAPI))
+                if (!Token.Equals(pTokenAPI))
                     return Unauthorized();
 
                 try
@@ -3261,7 +3261,7 @@ namespace Rennerio.Acesso.API.Controllers
         [Route("Sindico/Armario/Lista")]
         public IActionResult GetAllSindicoLista([FromHeader] string pTokenAPI, [FromHeader] string pTokenUser, [FromHeader] string pUnidade)
         {
-            if (!Tokeb.Equals(pTokenAPI))
+            if (!Token.Equals(pTokenAPI))
                 return Unauthorized();
 
             try
@@ -3447,10 +3447,10 @@ namespace Rennerio.Acesso.API.Controllers
         
         private CredentialCache GetCredentialCache(string pHost, string pUserName, string pPassword)
         {
-            CredentialCache cashedHub = new CredentialCache();
-            cashedHub.Add(new Uri(string.Format(pHost, "")), "Digest", new NetworkCredential(pUserName, pPassword));
+            CredentialCache credentialCache = new CredentialCache();
+            credentialCache.Add(new Uri(string.Format(pHost, "")), "Digest", new NetworkCredential(pUserName, pPassword));
 
-            return cashedHub;
+            return credentialCache;
         }
 
         private System.Drawing.Size GetThumbnailSize(System.Drawing.Image original)

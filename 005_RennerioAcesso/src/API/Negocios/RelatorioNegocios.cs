@@ -18,14 +18,14 @@ namespace Rennerio.Acesso.API.Negocios
             visitaRepository = new APL_VisitaRepository(session);
             visitanteRepository = new APL_VisitanteRepository(session);
         }
-        public List<PRO_AcessosDTO> retornaAcessoPedestre(string unidade, DateTime inical, DateTime final)
+        public List<PRO_AcessosDTO> retornaAcessoPedestre(string unidade, DateTime inicial, DateTime final)
         {
-            return acessosRespository.retornaAcessoPedestrePorDataInicialFinal(unidade, inical, final);
+            return acessosRespository.retornaAcessoPedestrePorDataInicialFinal(unidade, inicial, final);
         }
 
-        public List<PRO_AcessosDTO> retornaAcessoVeiculo(string unidade, DateTime inical, DateTime final)
+        public List<PRO_AcessosDTO> retornaAcessoVeiculo(string unidade, DateTime inicial, DateTime final)
         {
-            return acessosRespository.retornaAcessoVeiculoPorDataInicialFinal(unidade, inical, final);
+            return acessosRespository.retornaAcessoVeiculoPorDataInicialFinal(unidade, inicial, final);
         }
 
         public List<APL_VisitaDTO> retornaVisita(string unidade, DateTime inicial, DateTime final)

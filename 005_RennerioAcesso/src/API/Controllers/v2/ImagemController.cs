@@ -235,8 +235,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     using (MemoryStream memory = new MemoryStream(Convert.FromBase64String(imagem.Img)))
                     using (Bitmap bitmap = new Bitmap(memory))
                     {
-                        Size thumnbnailSize = _utilImagem.GetThumbnailSize(bitmap.Width, bitmap.Height);
-                        using (Image thumb = bitmap.GetThumbnailImage(thumnbnailSize.Width, thumnbnailSize.Height, null, IntPtr.Zero))
+                        Size thumbnailSize = _utilImagem.GetThumbnailSize(bitmap.Width, bitmap.Height);
+                        using (Image thumb = bitmap.GetThumbnailImage(thumbnailSize.Width, thumbnailSize.Height, null, IntPtr.Zero))
                         using (MemoryStream strm = new MemoryStream())
                         {
                             thumb.Save(strm, format: ImageFormat.Jpeg);
@@ -293,8 +293,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
                     using (MemoryStream memory = new MemoryStream(Convert.FromBase64String(imagem.Img)))
                     using (Bitmap bitmap = new Bitmap(memory))
                     {
-                        Size thumnbnailSize = _utilImagem.GetThumbnailSize(bitmap.Width, bitmap.Height);
-                        using (Image thumb = bitmap.GetThumbnailImage(thumnbnailSize.Width, thumnbnailSize.Height, null, IntPtr.Zero))
+                        Size thumbnailSize = _utilImagem.GetThumbnailSize(bitmap.Width, bitmap.Height);
+                        using (Image thumb = bitmap.GetThumbnailImage(thumbnailSize.Width, thumbnailSize.Height, null, IntPtr.Zero))
                         using (MemoryStream strm = new MemoryStream())
                         {
                             thumb.Save(strm, format: ImageFormat.Jpeg);
