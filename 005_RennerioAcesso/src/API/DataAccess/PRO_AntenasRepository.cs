@@ -24,7 +24,7 @@ namespace Rennerio.Acesso.API.DataAccess
         /// Only antennas whose Marca is exactly "SEMPARAR" are searched. If several share a lane,
         /// the first row returned wins.
         /// </summary>
-        public PRO_AntenaUHFDTO retornaSemPararPoNumeroPista(int numeroPista)
+        public PRO_AntenaUHFDTO retornaSemPararPorNumeroPista(int numeroPista)
         {
             return this.Sessao.QueryOver<PRO_AntenaUHFDTO>().Where(w => w.Marca == "SEMPARAR").And(a => a.NumPista == numeroPista).List().FirstOrDefault();
         }

@@ -29,7 +29,7 @@ namespace Rennerio.Acesso.API.Negocios
             bicicleta.CodigoCliente = pessoaLogada.CodigoCliente;
 			return repository.salvarOuAtualizar(bicicleta);
         }
-        internal APL_ImagemDTO salvarOutAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
+        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
         {
             var bicicleta = repository.retornaPorCodigo(imagem.CodigoReferencia);
             if (bicicleta == null)

@@ -39,7 +39,7 @@ namespace Rennerio.Acesso.API.Negocios
             return pessoaRepository.retornaPorCodigo(codigo);
         }
 
-        public APL_ImagemDTO salvarOutAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
+        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
         {
             var pessoa = pessoaRepository.retornaPorCodigo(saveImagem.CodigoReferencia);
             if (pessoa == null)

@@ -33,7 +33,7 @@ namespace Rennerio.Acesso.API.Negocios
             return repository.salvarOuAtualizar(pet);
         }
 
-        internal APL_ImagemDTO salvarOutAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
+        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
         {
             var pet = repository.retornaPorCodigo(imagem.CodigoReferencia);
             if (pet == null)

@@ -40,7 +40,7 @@ namespace Rennerio.Acesso.API.Negocios
             return veiculoRepository.retornaPorCodigo(codigo);
         }
 
-        public APL_ImagemDTO salvarOutAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
+        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
         {
             var veiculo = veiculoRepository.retornaPorCodigo(saveImagem.CodigoReferencia);
             if (veiculo == null)

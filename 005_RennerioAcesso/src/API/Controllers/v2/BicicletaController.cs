@@ -65,7 +65,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var saved = this.service.salvarOutAtualizarImagem(imagem);
+                var saved = this.service.salvarOuAtualizarImagem(imagem);
 
                 return Ok(SaveOrUpdateResponse.newSaveOrUpdate(saved.CodigoImagem));
             }

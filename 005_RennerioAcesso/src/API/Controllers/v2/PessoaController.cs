@@ -142,7 +142,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var response = _service.salvarOutAtualizarImagem(imagemPessoa);
+                var response = _service.salvarOuAtualizarImagem(imagemPessoa);
                 return Ok(ClassesAuxiliares.v2.SaveOrUpdateResponse.newSaveOrUpdate(response.CodigoImagem));
             }
             catch (Exception ex)

@@ -58,7 +58,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var response = service.salvarOutAtualizarImagem(imagem);
+                var response = service.salvarOuAtualizarImagem(imagem);
                 return Ok(ClassesAuxiliares.v2.SaveOrUpdateResponse.newSaveOrUpdate(response.CodigoImagem));
             }
             catch (Exception ex)
