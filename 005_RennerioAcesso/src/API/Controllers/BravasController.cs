@@ -42,13 +42,13 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     int codigoBravas = Convert.ToInt32(evento.@event.device.codigoIntegracaoCondominio);
 
-                    PRO_PlacaBravasDTO codigo = placaBravasRepository.retornaPorCodigo(codigoBravas);
+                    PRO_PlacaBravasDTO placaBravas = placaBravasRepository.retornaPorCodigo(codigoBravas);
 
-                    if (codigo != null)
+                    if (placaBravas != null)
                     {
-                        codigo.UltimoRecebimento = DateTime.Now;
+                        placaBravas.UltimoRecebimento = DateTime.Now;
 
-                        placaBravasRepository.salvarOuAtualizar(codigo);
+                        placaBravasRepository.salvarOuAtualizar(placaBravas);
 
                         //ACESSO
                         if (evento.@event.type == "Acesso")
@@ -109,8 +109,8 @@ namespace Rennerio.Acesso.API.Controllers
                                 string resultado = evento.@event.date + " " + evento.@event.time;
                                 acesso.DataHoraGerou = DateTime.Now;
                                 acesso.DataHora = Convert.ToDateTime(resultado);
-                                acesso.CodigoEquipamento = codigo.Codigo;
-                                acesso.CodigoCliente = codigo.CodigoCliente;
+                                acesso.CodigoEquipamento = placaBravas.Codigo;
+                                acesso.CodigoCliente = placaBravas.CodigoCliente;
                                 acesso.TipoEquipamento = "BRAVAS - PLACA";
                                 acesso.Leitora = modulo.Descricao;
                                 acesso.DescricaoEquipamento = modulo.Descricao;
@@ -143,12 +143,12 @@ namespace Rennerio.Acesso.API.Controllers
                                 pessoa = pessoaRepository.retornaPorCodigo(codigoPessoa);
                             }
 
-                            evt.CodigoCliente = codigo.CodigoCliente;
+                            evt.CodigoCliente = placaBravas.CodigoCliente;
                             evt.Unidade = pessoa == null ? (veiculo == null ? default : veiculo.Unidade) : pessoa.Unidade;
                             evt.TipoEquipamento = "Bravas - Placa";
                             evt.CodigoPessoa = pessoa == null ? (veiculo == null ? default : veiculo.CodigoVeiculo) : pessoa.CodigoPessoa;
                             evt.NomePessoa = pessoa == null ? (veiculo == null ? default : veiculo.Modelo) : pessoa.Nome;
-                            evt.DataHora = codigo.UltimoRecebimento;
+                            evt.DataHora = placaBravas.UltimoRecebimento;
                             evt.Observacao = "";
                             evt.CodigoImagem = pessoa == null ? (veiculo == null ? default : veiculo.CodigoImagem) : pessoa.CodigoImagem;
 
@@ -159,7 +159,7 @@ namespace Rennerio.Acesso.API.Controllers
 
                             if (modulo != null)
                             {
-                                evt.CodigoEquipamento = codigo.Codigo;
+                                evt.CodigoEquipamento = placaBravas.Codigo;
                                 evt.Leitora = modulo.Descricao;
                                 evt.DescricaoEquipamento = modulo.Descricao;
                             }

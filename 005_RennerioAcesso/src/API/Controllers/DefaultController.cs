@@ -375,12 +375,12 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     foreach (var item in lstLinearEthernet)
                     {
-                        Equipamento equipamentoIntelbras = new Equipamento();
-                        equipamentoIntelbras.TipoEquipamento = "Linear - Controladora Ethernet I & II";
-                        equipamentoIntelbras.CodigoEquipamento = item.CodigoPlaca;
-                        equipamentoIntelbras.Descricao = item.Descricao;
-                        equipamentoIntelbras.Objeto = item;
-                        listaRetorno.Add(equipamentoIntelbras);
+                        Equipamento equipamento = new Equipamento();
+                        equipamento.TipoEquipamento = "Linear - Controladora Ethernet I & II";
+                        equipamento.CodigoEquipamento = item.CodigoPlaca;
+                        equipamento.Descricao = item.Descricao;
+                        equipamento.Objeto = item;
+                        listaRetorno.Add(equipamento);
                     }
                 }
                 var lstLinearModuloGuarita = linearModuloGuaritaRepository.retornaTodos().ToList();
@@ -388,12 +388,12 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     foreach (var item in lstLinearModuloGuarita)
                     {
-                        Equipamento equipamentoIntelbras = new Equipamento();
-                        equipamentoIntelbras.TipoEquipamento = "Linear - Modulo Guarita";
-                        equipamentoIntelbras.CodigoEquipamento = item.CodigoModulo;
-                        equipamentoIntelbras.Descricao = item.Descricao;
-                        equipamentoIntelbras.Objeto = item;
-                        listaRetorno.Add(equipamentoIntelbras);
+                        Equipamento equipamento = new Equipamento();
+                        equipamento.TipoEquipamento = "Linear - Modulo Guarita";
+                        equipamento.CodigoEquipamento = item.CodigoModulo;
+                        equipamento.Descricao = item.Descricao;
+                        equipamento.Objeto = item;
+                        listaRetorno.Add(equipamento);
                     }
                 }
                 var lstTerminalBiometrico = terminalBiometricoRepository.retornaTodos().ToList();
@@ -953,11 +953,11 @@ namespace Rennerio.Acesso.API.Controllers
                     }
 
                     TimeSpan t = TimeSpan.FromTicks(DateTime.Now.Ticks);
-                    Response_Alarminfoplate lightyearRetransfer = new Response_Alarminfoplate();
-                    lightyearRetransfer.info = "Ok";
-                    lightyearRetransfer.content = "retransfer_stop";
-                    lightyearRetransfer.is_pay = "true";
-                    lightyearRetransfer.serialData = new Serialdata[]{
+                    Response_Alarminfoplate respostaAlarme = new Response_Alarminfoplate();
+                    respostaAlarme.info = "Ok";
+                    respostaAlarme.content = "retransfer_stop";
+                    respostaAlarme.is_pay = "true";
+                    respostaAlarme.serialData = new Serialdata[]{
                     new Serialdata{
                         serialChannel = 0,
                         data = Convert.ToBase64String(Encoding.UTF8.GetBytes(t.TotalSeconds.ToString())),
@@ -969,7 +969,7 @@ namespace Rennerio.Acesso.API.Controllers
                         dataLen = t.TotalSeconds.ToString().Length
                     }
                 };
-                    return Ok(new { stream = lightyearRetransfer });
+                    return Ok(new { stream = respostaAlarme });
                 }
 
             }
@@ -1177,41 +1177,41 @@ namespace Rennerio.Acesso.API.Controllers
                                 switch (equipamento.Marca)
                                 {
                                     case "INTELBRAS":
-                                        using (var v5 = new csConexaoIntelbrasFacial())
+                                        using (var conexao = new csConexaoIntelbrasFacial())
                                         {
                                             if (action == "INSERT")
                                             {
-                                                resultado = v5.EnviarFace(equipamento, pessoa, imagem, false, Convert.ToBoolean(UtilizaExpiraExtendido));
+                                                resultado = conexao.EnviarFace(equipamento, pessoa, imagem, false, Convert.ToBoolean(UtilizaExpiraExtendido));
                                             }
                                             else if (action == "DELETE")
                                             {
-                                                resultado = v5.EnviarFace(equipamento, pessoa, imagem, true, false);
+                                                resultado = conexao.EnviarFace(equipamento, pessoa, imagem, true, false);
                                             }
                                         }
                                         break;
                                     case "CONTROLID":
-                                        using (var v5 = new csConexaoControlIDFacial(equipamento, imagem))
+                                        using (var conexao = new csConexaoControlIDFacial(equipamento, imagem))
                                         {
                                             if (action == "INSERT")
                                             {
-                                                resultado = v5.Sincronizar(pessoa, false, null, Convert.ToBoolean(UtilizaExpiraExtendido));
+                                                resultado = conexao.Sincronizar(pessoa, false, null, Convert.ToBoolean(UtilizaExpiraExtendido));
                                             }
                                             else if (action == "DELETE")
                                             {
-                                                resultado = v5.Sincronizar(pessoa, true, null, false);
+                                                resultado = conexao.Sincronizar(pessoa, true, null, false);
                                             }
                                         }
                                         break;
                                     case "HIKVISION":
-                                        using (var v5 = new csConexaoHikivisionFacial(equipamento, parametroRepository.retornaTodos().FirstOrDefault()))
+                                        using (var conexao = new csConexaoHikivisionFacial(equipamento, parametroRepository.retornaTodos().FirstOrDefault()))
                                         {
                                             if (action == "INSERT")
                                             {
-                                                resultado = v5.EnviarPessoa(pessoa, Convert.ToBoolean(UtilizaExpiraExtendido));
+                                                resultado = conexao.EnviarPessoa(pessoa, Convert.ToBoolean(UtilizaExpiraExtendido));
                                             }
                                             else if (action == "DELETE")
                                             {
-                                                resultado = v5.DeletarPessoa(pessoa) ? "SUCESSO" : "ERRO";
+                                                resultado = conexao.DeletarPessoa(pessoa) ? "SUCESSO" : "ERRO";
                                             }
                                         }
                                         break;
@@ -1283,15 +1283,15 @@ namespace Rennerio.Acesso.API.Controllers
                                 switch (equipamento.Marca)
                                 {
                                     case "CONTROLID":
-                                        using (var v5 = new csConexaoControlIDFacial(equipamento, null))
+                                        using (var conexao = new csConexaoControlIDFacial(equipamento, null))
                                         {
                                             if (action == "INSERT")
                                             {
-                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, false, visita.QrCodeVisitante, false);
+                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + conexao.Sincronizar(pessoa, false, visita.QrCodeVisitante, false);
                                             }
                                             else if (action == "DELETE")
                                             {
-                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + v5.Sincronizar(pessoa, true, visita.QrCodeVisitante, false);
+                                                resultado = resultado + " @@ " + equipamento.Descricao + "(" + equipamento.Host + ") - " + conexao.Sincronizar(pessoa, true, visita.QrCodeVisitante, false);
                                             }
                                         }
                                         break;
@@ -1359,7 +1359,7 @@ namespace Rennerio.Acesso.API.Controllers
                 }
                 var ImagemBase64 = Convert.ToBase64String(bitmapData);
 
-                var stickers = pItensEmail.Marca + "/" + pItensEmail.Modelo;
+                var marcaModelo = pItensEmail.Marca + "/" + pItensEmail.Modelo;
 
                 var HTML = new StringBuilder();
 
@@ -1419,7 +1419,7 @@ namespace Rennerio.Acesso.API.Controllers
                 HTML.AppendLine("    <tr>");
                 HTML.AppendLine("      <td>" + pItensEmail.Responsavel + "</td>");
                 HTML.AppendLine("      <td>" + pItensEmail.Placa + "</td>");
-                HTML.AppendLine("      <td>" + stickers + "</td>");
+                HTML.AppendLine("      <td>" + marcaModelo + "</td>");
                 HTML.AppendLine("      <td>" + pItensEmail.pTag + "</td>");
                 HTML.AppendLine("    </tr>");
                 HTML.AppendLine("  </tbody>");

@@ -88,10 +88,10 @@ namespace Rennerio.Acesso.API.Controllers
                                             {
                                                 if (eve.Data.Type == "Entry" && eve.Code == "AccessControl")
                                                 {
-                                                    int pessoa = Convert.ToInt32(eve.Data.UserID);
+                                                    int codigoPessoa = Convert.ToInt32(eve.Data.UserID);
 
                                                     {
-                                                        APL_PessoaDTO pessoaBD = pessoaRepository.retornaPorCodigo(pessoa);
+                                                        APL_PessoaDTO pessoaBD = pessoaRepository.retornaPorCodigo(codigoPessoa);
                                                         if (eve.Data.UserID.Length == 8)
                                                         {
                                                             try
@@ -155,7 +155,7 @@ namespace Rennerio.Acesso.API.Controllers
                                                             acesso.TipoEquipamento = "INTELBRAS - Leitor Facial";
                                                             acesso.CodigoEquipamento = facial.CodigoLeitor;
                                                             acesso.DescricaoEquipamento = facial.Descricao;
-                                                            acesso.CodigoPessoa = pessoa;
+                                                            acesso.CodigoPessoa = codigoPessoa;
                                                             acesso.NomePessoa = pessoaBD.Nome;
                                                             acesso.DataHora = DateTime.Now;
                                                             acesso.Observacao = "";

@@ -39,9 +39,9 @@ namespace Rennerio.Acesso.API.Controllers
                     try
                     {
 
-                    string endreco = reader.ReadToEnd();
+                    string corpo = reader.ReadToEnd();
 
-                    string[] vars = endreco.Split("\t");
+                    string[] vars = corpo.Split("\t");
 
                     string[] time =  vars[0].Split("=");
                     string[] pin =  vars[1].Split("=");
@@ -149,7 +149,7 @@ namespace Rennerio.Acesso.API.Controllers
             using (var reader = new StreamReader(this.HttpContext.Request.Body))
             {
 
-                string endreco = reader.ReadToEnd();
+                string corpo = reader.ReadToEnd();
 
             }
 
@@ -162,7 +162,7 @@ namespace Rennerio.Acesso.API.Controllers
             using (var reader = new StreamReader(this.HttpContext.Request.Body))
             {
 
-                string endreco = reader.ReadToEnd();
+                string corpo = reader.ReadToEnd();
 
             }
 
@@ -219,9 +219,9 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     try
                     {
-                        string endreco = reader.ReadToEnd();
+                        string corpo = reader.ReadToEnd();
 
-                        string[] vars = endreco.Split("\t");                        
+                        string[] vars = corpo.Split("\t");                        
                     }
                     catch (Exception)
                     {

@@ -98,9 +98,9 @@ namespace Rennerio.Acesso.API.DataAccess
         {
             try
             {
-                var dt = Sessao.CreateSQLQuery("SELECT CURRENT_TIMESTAMP");
-                var d = dt.UniqueResult<DateTime>();
-                return d;
+                var sqlQuery = Sessao.CreateSQLQuery("SELECT CURRENT_TIMESTAMP");
+                var retorno = sqlQuery.UniqueResult<DateTime>();
+                return retorno;
             }
             catch (Exception ex)
             {

@@ -78,9 +78,9 @@ namespace Rennerio.Acesso.API.Negocios
         {
             try
             {
-                var retorno = new Acionamento();
+                var acionamento = new Acionamento();
                 var dto = repository.retornaPorCodigo(codigo);
-                return retorno.Acionar(session, dto);
+                return acionamento.Acionar(session, dto);
             }
             catch (Exception ex)
             {

@@ -57,12 +57,12 @@ namespace Rennerio.Acesso.API.Negocios
         }
         internal object excluirBicicletaPorCodigo(int pCodigoBicicleta)
         {
-            var pet = repository.retornaPorCodigo(pCodigoBicicleta);
-            if (pet == null)
+            var bicicleta = repository.retornaPorCodigo(pCodigoBicicleta);
+            if (bicicleta == null)
             {
                 throw new Exception("Pet não encontrada!");
             }
-            repository.excluir(pet);
+            repository.excluir(bicicleta);
             return true;
         }
     }

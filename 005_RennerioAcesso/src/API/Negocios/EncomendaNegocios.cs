@@ -19,9 +19,9 @@ namespace Rennerio.Acesso.API.Negocios
             return encomendaRepository.retornaListaPorBlocoEUnidadeStatus(unidade, bloco, status).ToList();
         }
 
-        public List<APL_EncomendaDTO> retornaListaEncomendasPorUnidadeEBloco(string unidade, string bloco)
+        public List<APL_EncomendaDTO> retornaListaEncomendasPorUnidadeEBloco(string bloco, string unidade)
         {
-            return encomendaRepository.retornaListaPorBlocoUnidade(unidade, bloco);
+            return encomendaRepository.retornaListaPorBlocoUnidade(bloco, unidade);
         }
     }
 }

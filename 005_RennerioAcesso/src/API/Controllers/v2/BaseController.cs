@@ -33,10 +33,10 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             get
             {
-                string blocoId = HttpContext.User.Claims.FirstOrDefault(f => f.Type == ClaimTypes.Sid).Value;
-                if (!string.IsNullOrEmpty(blocoId))
+                string unidadeId = HttpContext.User.Claims.FirstOrDefault(f => f.Type == ClaimTypes.Sid).Value;
+                if (!string.IsNullOrEmpty(unidadeId))
                 {
-                    return int.Parse(blocoId);
+                    return int.Parse(unidadeId);
                 }
 
                 return 0;

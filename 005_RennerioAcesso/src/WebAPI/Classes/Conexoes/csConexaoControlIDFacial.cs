@@ -60,11 +60,11 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
                 // calls in this class use RestSharp's default timeout.
                 client.Timeout = 2000;
                 var response = client.Execute(request);
-                Session MyDeserializedClass = JsonConvert.DeserializeObject<Session>(response.Content);
+                Session sessaoRetornada = JsonConvert.DeserializeObject<Session>(response.Content);
                 // When the body does not hold a session object, _sessao keeps its previous value.
-                if (MyDeserializedClass != null)
+                if (sessaoRetornada != null)
                 {
-                    _sessao = MyDeserializedClass.session;
+                    _sessao = sessaoRetornada.session;
                 }
                 lRetorno = true;
             }
@@ -89,11 +89,11 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
 
                 request.AddHeader("content-type", "application/json");
                 var response = client.Execute(request);
-                ReturnSessionIsValid MyDeserializedClass = JsonConvert.DeserializeObject<ReturnSessionIsValid>(response.Content);
-                if (MyDeserializedClass != null)
+                ReturnSessionIsValid validadeSessao = JsonConvert.DeserializeObject<ReturnSessionIsValid>(response.Content);
+                if (validadeSessao != null)
                 {
 
-                    return MyDeserializedClass.session_is_valid;
+                    return validadeSessao.session_is_valid;
 
                 }
                 return false;
@@ -345,8 +345,8 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
 
                 request.AddHeader("content-type", "application/json");
 
-                QrCode qrCodeTeste = new QrCode { value = qr, user_id = Convert.ToInt64(codpessoa) };
-                string json = JsonConvert.SerializeObject(qrCodeTeste);
+                QrCode qrCode = new QrCode { value = qr, user_id = Convert.ToInt64(codpessoa) };
+                string json = JsonConvert.SerializeObject(qrCode);
                 string json2 = "{\"object\":\"qrcodes\"," +
                             "\"fields\":[\"id\", \"value\", \"user_id\"]," +
                             "\"values\":[" + json + "]" +
@@ -387,9 +387,9 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
                 IRestResponse response = client.Execute(request, Method.POST);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
-                    Users MyDeserializedClass = JsonConvert.DeserializeObject<Users>(response.Content);
+                    Users usuarios = JsonConvert.DeserializeObject<Users>(response.Content);
 
-                    if (MyDeserializedClass.users.Length == 0 || MyDeserializedClass.users == null)
+                    if (usuarios.users.Length == 0 || usuarios.users == null)
                         return false;
                     else
                     {

@@ -22,19 +22,19 @@ namespace Rennerio.Acesso.WebAPI.Classes.Mobile
         }
 
         /// <summary>
-        /// The parameter holds a vehicle despite its name. It must not be null.
+        /// veiculo must not be null.
         /// </summary>
-        public PRT_VeiculoDTO(APL_VeiculoDTO visitante) :
+        public PRT_VeiculoDTO(APL_VeiculoDTO veiculo) :
             base()
         {
-            Codigo = visitante.CodigoVeiculo;
-            CodigoCliente = visitante.CodigoCliente;
-            NumeroApartamento = visitante.Unidade;
-            Placa = visitante.Placa;           
-            Marca = visitante.Marca;
-            Modelo = visitante.Modelo;
-            Cor = visitante.Cor;
-            CodigoImagem = visitante.CodigoImagem;
+            Codigo = veiculo.CodigoVeiculo;
+            CodigoCliente = veiculo.CodigoCliente;
+            NumeroApartamento = veiculo.Unidade;
+            Placa = veiculo.Placa;           
+            Marca = veiculo.Marca;
+            Modelo = veiculo.Modelo;
+            Cor = veiculo.Cor;
+            CodigoImagem = veiculo.CodigoImagem;
             // CodigoUnidade is always 0 and Visitante always false, whatever the source holds.
             // CodigoRota, the validity dates and CodigoPessoa are never assigned and keep their
             // defaults.
@@ -42,7 +42,7 @@ namespace Rennerio.Acesso.WebAPI.Classes.Mobile
             Visitante = false;
             // DataCadastro is read through BaseClasse, so the member declared there is used even
             // if the vehicle type declares one of the same name.
-            DataCadastro = ((BaseClasse)visitante).DataCadastro;        
+            DataCadastro = ((BaseClasse)veiculo).DataCadastro;        
         }
 
         public PRT_VeiculoDTO(int pCodigo)
