@@ -1524,7 +1524,7 @@ namespace Rennerio.Acesso.API.Controllers
                 {
                     if (parametroDTO != null && acionador != null)
                     {
-                        IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(parametroDTO.HostServer), Convert.ToInt32(7550));
+                        IPEndPoint remoteEP = new IPEndPoint(IPAddress.Parse(parametroDTO.HostServer), 7550);
                         using (UdpClient udpClient = new UdpClient())
                         {
                             //Cria o comando para enviar
