@@ -35,10 +35,10 @@ namespace Rennerio.Acesso.API.ClassesAuxiliares
         /// </summary>
         private static readonly HashSet<int> NumerosHashSet = new HashSet<int>()
         {
-            75,
-            1,
-            38,
-            153
+            (int)NumerosEventHikvision.FaceValida,
+            (int)NumerosEventHikvision.CartaoValido,
+            (int)NumerosEventHikvision.DigitalValida,
+            (int)NumerosEventHikvision.QrCodeValido
         };
     }
 }
