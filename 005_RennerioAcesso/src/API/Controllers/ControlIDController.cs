@@ -580,27 +580,27 @@ namespace Rennerio.Acesso.API.Controllers
                     PRO_AcessosDTO acesso = new PRO_AcessosDTO();
                     int codigoPessoa = Convert.ToInt32(user_id);
                     APL_PessoaDTO pessoa = pessoaRepository.retornaPorCodigo(codigoPessoa);
-                    PRO_CatracaDTO catracaVenda = catracaRepository.retornaPorSerial(device_id);
-                    if (pessoa != null && catracaVenda != null)
+                    PRO_CatracaDTO catraca = catracaRepository.retornaPorSerial(device_id);
+                    if (pessoa != null && catraca != null)
                     {
-                        catracaVenda.UltimoEvento = DateTime.Now;
+                        catraca.UltimoEvento = DateTime.Now;
                         TimeSpan time = DateTime.Now - pessoa.CatraUltimaPassagem;
                         if (time.TotalHours >= 15 && pessoa.TipoCadastro != "CARTÕES DOS VISITANTE")
                             pessoa.CatraEmUso = "N";
 
-                        BiometricImageResult nd = new BiometricImageResult();
+                        BiometricImageResult resposta = new BiometricImageResult();
 
-                        acesso.CodigoCliente = catracaVenda.CodigoCliente;
+                        acesso.CodigoCliente = catraca.CodigoCliente;
                         acesso.Unidade = pessoa.Unidade;
                         acesso.TipoEquipamento = "Control ID - Catraca";
-                        acesso.CodigoEquipamento = catracaVenda.CodigoCatraca;
-                        acesso.DescricaoEquipamento = catracaVenda.Descricao;
+                        acesso.CodigoEquipamento = catraca.CodigoCatraca;
+                        acesso.DescricaoEquipamento = catraca.Descricao;
                         acesso.CodigoPessoa = codigoPessoa;
                         acesso.NomePessoa = pessoa.Nome;
                         acesso.CodigoImagem = pessoa.CodigoImagem;
                         acesso.Bloco = pessoa.Bloco;
-                        acesso.DataHora = catracaVenda.UltimoEvento;
-                        acesso.DataHoraGerou = catracaVenda.UltimoEvento;
+                        acesso.DataHora = catraca.UltimoEvento;
+                        acesso.DataHoraGerou = catraca.UltimoEvento;
                         acesso.IDBloco = pessoa.IDScondBloco;
                         acesso.IDUnidade = pessoa.IDScondUnidade;
                         acesso.Observacao = "Acesso Autorizado";
@@ -630,35 +630,35 @@ namespace Rennerio.Acesso.API.Controllers
                             return BadRequest();
 
                         if (pessoa.TipoCadastro == "CARTÕES DOS VISITANTE" && visita.StatusCatraca == "S")
-                            nd = sendMessageBaixaVisitante(acesso, portal_id, identifier_id, catracaVenda.SentidoEntrada);
+                            resposta = sendMessageBaixaVisitante(acesso, portal_id, identifier_id, catraca.SentidoEntrada);
                         else if (pessoa.TipoCadastro == "CARTÕES DOS VISITANTE" && (visita.StatusCatraca == "N" || visita.StatusCatraca == null))
                         {
-                            if(catracaVenda.SentidoEntrada == "HORARIO")
-                                nd = sendMessage(acesso, portal_id, "clockwise");
-                            else if (catracaVenda.SentidoEntrada == "ANTI - HORARIO")
-                                nd = sendMessage(acesso, portal_id, "anticlockwise");
+                            if(catraca.SentidoEntrada == "HORARIO")
+                                resposta = sendMessage(acesso, portal_id, "clockwise");
+                            else if (catraca.SentidoEntrada == "ANTI - HORARIO")
+                                resposta = sendMessage(acesso, portal_id, "anticlockwise");
                             visita.StatusCatraca = "S";
-                            catracaVenda.CodigoPessoaUltima = pessoa.CodigoPessoa;
+                            catraca.CodigoPessoaUltima = pessoa.CodigoPessoa;
 
                             visitaRepository.salvarOuAtualizar(visita);
-                            catracaRepository.salvarOuAtualizar(catracaVenda);
+                            catracaRepository.salvarOuAtualizar(catraca);
                         }
                         else
                         {
-                            if (!catracaVenda.AntiPassback && pessoa.TipoCadastro != "CARTÕES DOS VISITANTE")
-                                nd = sendMessage(acesso, portal_id, "both");
-                            else if ((pessoa.CatraEmUso == "N" || pessoa.CatraEmUso == null) && catracaVenda.SentidoEntrada == "HORARIO" || pessoa.CatraEmUso == "S" && catracaVenda.SentidoEntrada == "ANTI - HORARIO")
-                                nd = sendMessage(acesso, portal_id, "clockwise");
-                            else if ((pessoa.CatraEmUso == "N" || pessoa.CatraEmUso == null) && catracaVenda.SentidoEntrada == "ANTI - HORARIO" || pessoa.CatraEmUso == "S" && catracaVenda.SentidoEntrada == "HORARIO")
-                                nd = sendMessage(acesso, portal_id, "anticlockwise");
+                            if (!catraca.AntiPassback && pessoa.TipoCadastro != "CARTÕES DOS VISITANTE")
+                                resposta = sendMessage(acesso, portal_id, "both");
+                            else if ((pessoa.CatraEmUso == "N" || pessoa.CatraEmUso == null) && catraca.SentidoEntrada == "HORARIO" || pessoa.CatraEmUso == "S" && catraca.SentidoEntrada == "ANTI - HORARIO")
+                                resposta = sendMessage(acesso, portal_id, "clockwise");
+                            else if ((pessoa.CatraEmUso == "N" || pessoa.CatraEmUso == null) && catraca.SentidoEntrada == "ANTI - HORARIO" || pessoa.CatraEmUso == "S" && catraca.SentidoEntrada == "HORARIO")
+                                resposta = sendMessage(acesso, portal_id, "anticlockwise");
                             pessoa.CatraEmUso = pessoa.CatraEmUso == "S" ? "N" : "S";
                             pessoa.CatraUltimaPassagem = DateTime.Now;
-                            catracaVenda.CodigoPessoaUltima = pessoa.CodigoPessoa;
+                            catraca.CodigoPessoaUltima = pessoa.CodigoPessoa;
 
                             pessoaRepository.salvarOuAtualizar(pessoa);
-                            catracaRepository.salvarOuAtualizar(catracaVenda);
+                            catracaRepository.salvarOuAtualizar(catraca);
                         }
-                        return Ok(nd);
+                        return Ok(resposta);
                     }
                 }
                 return BadRequest();

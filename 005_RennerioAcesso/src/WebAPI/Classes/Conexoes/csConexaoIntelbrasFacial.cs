@@ -75,10 +75,10 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
                                             // CRLF. Each line containing RecNo gives the text
                                             // after its last '=', so a line such as x.RecNo=7
                                             // yields 7.
-                                            var temp = httpResponse.Content.Split(new string[] { "\r\n" }, StringSplitOptions.None).Where(w => w.Contains("RecNo")).ToList();
-                                            foreach (var t in temp)
+                                            var linhasRecNo = httpResponse.Content.Split(new string[] { "\r\n" }, StringSplitOptions.None).Where(w => w.Contains("RecNo")).ToList();
+                                            foreach (var linha in linhasRecNo)
                                             {
-                                                var recno = t.Split('=').LastOrDefault();
+                                                var recno = linha.Split('=').LastOrDefault();
                                                 httpRequest = "http://" + pLeitorFacial.Host + ":" + pLeitorFacial.Porta + "/" + "cgi-bin/recordUpdater.cgi?action=remove" + "&name=" + "AccessControlCard" + "&recno=" + recno;
                                                 client = new RestSharp.RestClient(httpRequest);
                                                 request = new RestSharp.RestRequest(Method.GET);
@@ -106,7 +106,7 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
                         {
                             try
                             {
-                                var t = "";
+                                var urlInsercao = "";
 
                                 var iniVigencia = DateTime.Now;
                                 var fimVigencia = DateTime.Now;
@@ -120,11 +120,11 @@ namespace Rennerio.Acesso.WebAPI.Classes.Conexoes
                                 // becomes "Ana" plus 7 spaces, and "Maria Fernanda" becomes "Maria
                                 // Fern". A null Nome throws, the inner catch swallows it, and the
                                 // method ends with "ERRO".
-                                t = "http://" + pLeitorFacial.Host + ":" + pLeitorFacial.Porta + "/" + "cgi-bin/recordUpdater.cgi?action=insert" + "&name=" + "AccessControlCard" + "&CardNo=" + "{0}" + "&CardType=" + "0" + "&CardStatus=" + "0" + "&Password=" + "" + "&CardName=" + Uri.EscapeDataString(pPessoa.Nome.PadRight(10, char.Parse(" ")).Substring(0, 10)) + "&UserID=" + pPessoa.CodigoPessoa + "&Doors[0]=" + "0" + "&UseTime=" + "200" + "&ValidDateStart=" + new DateTime(iniVigencia.Year, iniVigencia.Month, iniVigencia.Day, 0, 0, 0, 0).ToString("yyyy-MM-dd HH:mm:ss") + "&ValidDateEnd=" + new DateTime(fimVigencia.Year, fimVigencia.Month, fimVigencia.Day, 23, 59, 59, 0).ToString("yyyy-MM-dd HH:mm:ss") + "&TimeSections[0]=" + "255";
+                                urlInsercao = "http://" + pLeitorFacial.Host + ":" + pLeitorFacial.Porta + "/" + "cgi-bin/recordUpdater.cgi?action=insert" + "&name=" + "AccessControlCard" + "&CardNo=" + "{0}" + "&CardType=" + "0" + "&CardStatus=" + "0" + "&Password=" + "" + "&CardName=" + Uri.EscapeDataString(pPessoa.Nome.PadRight(10, char.Parse(" ")).Substring(0, 10)) + "&UserID=" + pPessoa.CodigoPessoa + "&Doors[0]=" + "0" + "&UseTime=" + "200" + "&ValidDateStart=" + new DateTime(iniVigencia.Year, iniVigencia.Month, iniVigencia.Day, 0, 0, 0, 0).ToString("yyyy-MM-dd HH:mm:ss") + "&ValidDateEnd=" + new DateTime(fimVigencia.Year, fimVigencia.Month, fimVigencia.Day, 23, 59, 59, 0).ToString("yyyy-MM-dd HH:mm:ss") + "&TimeSections[0]=" + "255";
                                 // The name already went through Uri.EscapeDataString, which
                                 // percent-encodes braces, so {0} is the only format item and
                                 // CardNo becomes the person code, the same value as UserID.
-                                httpRequest = string.Format(t, pPessoa.CodigoPessoa);
+                                httpRequest = string.Format(urlInsercao, pPessoa.CodigoPessoa);
                                 client = new RestSharp.RestClient(httpRequest);
                                 request = new RestSharp.RestRequest(Method.GET);
                                 request.Credentials = new NetworkCredential(pLeitorFacial.Usuario, pLeitorFacial.Senha);
