@@ -23,8 +23,7 @@ namespace Rennerio.Acesso.API.DataAccess
         /// </summary>
         public PRO_AcessosDTO retornaUltimo()
         {
-            var ultimaEntradaContagem = this.Sessao.QueryOver<PRO_AcessosDTO>().OrderBy(o => o.CodigoAcesso).Desc.Take(1).List();
-            return ultimaEntradaContagem.FirstOrDefault();
+            return this.Sessao.QueryOver<PRO_AcessosDTO>().OrderBy(o => o.CodigoAcesso).Desc.Take(1).List().FirstOrDefault();
         }
 
         /// <summary>
@@ -33,8 +32,7 @@ namespace Rennerio.Acesso.API.DataAccess
         /// </summary>
         public PRO_AcessosDTO retornaUltimaPassagem()
         {
-            var ultimaEntradaContagem = this.Sessao.QueryOver<PRO_AcessosDTO>().Where(w => w.NomePessoa != "Acesso através de botoeira").OrderBy(o => o.CodigoAcesso).Desc.Take(1).List();
-            return ultimaEntradaContagem.FirstOrDefault();
+            return this.Sessao.QueryOver<PRO_AcessosDTO>().Where(w => w.NomePessoa != "Acesso através de botoeira").OrderBy(o => o.CodigoAcesso).Desc.Take(1).List().FirstOrDefault();
         }
 
         public List<PRO_AcessosDTO> retornaUltimo(int qtd)
