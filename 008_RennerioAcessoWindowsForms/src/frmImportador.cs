@@ -353,19 +353,19 @@ namespace Rennerio.Acesso.WindowsForms
                     pgbStatusDispositivos.EditValue = 0;
                     pgbStatusDispositivos.Refresh();
 
-                    Monitoramento.Consultas.frmCPessoa pesso = new Monitoramento.Consultas.frmCPessoa();
-                    pesso.ListaPessoas = _negocios.Pessoas;
+                    Monitoramento.Consultas.frmCPessoa consultaPessoa = new Monitoramento.Consultas.frmCPessoa();
+                    consultaPessoa.ListaPessoas = _negocios.Pessoas;
 
-                    Monitoramento.Consultas.frmCVeiculo veic = new Monitoramento.Consultas.frmCVeiculo();
-                    veic.ListaVeiculos = _negocios.Veiculos;
+                    Monitoramento.Consultas.frmCVeiculo consultaVeiculo = new Monitoramento.Consultas.frmCVeiculo();
+                    consultaVeiculo.ListaVeiculos = _negocios.Veiculos;
 
                     try
                     {
 
                     foreach (int linha in lItens)
                     {
-                        pesso.DialogResult = DialogResult.None;
-                        veic.DialogResult = DialogResult.None;
+                        consultaPessoa.DialogResult = DialogResult.None;
+                        consultaVeiculo.DialogResult = DialogResult.None;
 
                         APL_DispositivoDTO obj = (APL_DispositivoDTO)gvDispositivos.GetRow(linha);
 
@@ -373,14 +373,14 @@ namespace Rennerio.Acesso.WindowsForms
                         {
                             if (obj.Tipo.Contains("CONTROLE") || obj.Tipo.Contains("PASSIVO"))
                             {
-                                veic.FiltraPlaca = obj.Observacao;                              
-                                if(veic.ShowDialog() == DialogResult.OK)
+                                consultaVeiculo.FiltraPlaca = obj.Observacao;                              
+                                if(consultaVeiculo.ShowDialog() == DialogResult.OK)
                                 {
                                     obj.CodigoPessoa = 0;
-                                    obj.CodigoVeiculo = veic.VeiculoSelecionado.CodigoVeiculo;
-                                    obj.CodigoRota = veic.VeiculoSelecionado.CodigoRota;
-                                    obj.Bloco = veic.VeiculoSelecionado.Bloco;
-                                    obj.Unidade = veic.VeiculoSelecionado.Unidade;
+                                    obj.CodigoVeiculo = consultaVeiculo.VeiculoSelecionado.CodigoVeiculo;
+                                    obj.CodigoRota = consultaVeiculo.VeiculoSelecionado.CodigoRota;
+                                    obj.Bloco = consultaVeiculo.VeiculoSelecionado.Bloco;
+                                    obj.Unidade = consultaVeiculo.VeiculoSelecionado.Unidade;
 
                                     if (!_negocios.SalvarOuAtualizarDispositivos(obj))
                                     {
@@ -394,14 +394,14 @@ namespace Rennerio.Acesso.WindowsForms
                             }
                             else
                             {
-                                pesso.FiltraPessoa = obj.Observacao;
-                                if (pesso.ShowDialog() == DialogResult.OK)
+                                consultaPessoa.FiltraPessoa = obj.Observacao;
+                                if (consultaPessoa.ShowDialog() == DialogResult.OK)
                                 {
-                                    obj.CodigoPessoa = pesso.PessoaSelecionada.CodigoPessoa;
+                                    obj.CodigoPessoa = consultaPessoa.PessoaSelecionada.CodigoPessoa;
                                     obj.CodigoVeiculo = 0;
-                                    obj.CodigoRota = pesso.PessoaSelecionada.CodigoRota;
-                                    obj.Bloco = pesso.PessoaSelecionada.Bloco;
-                                    obj.Unidade = pesso.PessoaSelecionada.Unidade;
+                                    obj.CodigoRota = consultaPessoa.PessoaSelecionada.CodigoRota;
+                                    obj.Bloco = consultaPessoa.PessoaSelecionada.Bloco;
+                                    obj.Unidade = consultaPessoa.PessoaSelecionada.Unidade;
 
                                     if (!_negocios.SalvarOuAtualizarDispositivos(obj))
                                     {
@@ -420,8 +420,8 @@ namespace Rennerio.Acesso.WindowsForms
                     }
                     finally
                     {
-                        pesso.Dispose();
-                        veic.Dispose();
+                        consultaPessoa.Dispose();
+                        consultaVeiculo.Dispose();
                     }
                 }
 

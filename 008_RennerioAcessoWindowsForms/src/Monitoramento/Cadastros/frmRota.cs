@@ -265,9 +265,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void btnAssociaEquipamentoRota_Click(object sender, EventArgs e)
         {
-            using (Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes.frmAssociaEquipamentosRota asocEquipuamentQueRota = new Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes.frmAssociaEquipamentosRota(Rota, TipoRota))
+            using (Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes.frmAssociaEquipamentosRota frmAssocia = new Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes.frmAssociaEquipamentosRota(Rota, TipoRota))
             {
-                asocEquipuamentQueRota.ShowDialog();
+                frmAssocia.ShowDialog();
             }
         }
 

@@ -503,15 +503,15 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         {
                             Debug.Print(result.Content);
 
-                            ControlIDTerminalBiometrico.RemoteEnrollStateReturn remorteState = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlIDTerminalBiometrico.RemoteEnrollStateReturn>(result.Content);
+                            ControlIDTerminalBiometrico.RemoteEnrollStateReturn remoteState = Newtonsoft.Json.JsonConvert.DeserializeObject<ControlIDTerminalBiometrico.RemoteEnrollStateReturn>(result.Content);
 
-                            if (remorteState.enroller_state == "NORMAL_STATE")
+                            if (remoteState.enroller_state == "NORMAL_STATE")
                             {
 
-                                if (remorteState.last_enroll_error == "UNKNOWN")
+                                if (remoteState.last_enroll_error == "UNKNOWN")
                                 {
 
-                                    if (remorteState.last_enroll)
+                                    if (remoteState.last_enroll)
                                     {
 
                                         result = RetornaWSControlID(_url + "load_objects.fcgi" + "?" + _session, RestSharp.Method.POST, ObjectsWS.Metodos.RetornaObjetoPorUserID("templates", Pessoa.CodigoPessoa.ToString()));
@@ -550,7 +550,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                                 }
                                 else
                                 {
-                                    status = "ERRO NA COLETA: " + remorteState.last_enroll_error;
+                                    status = "ERRO NA COLETA: " + remoteState.last_enroll_error;
                                     tentativas++;
 
                                     if (tentativas > 6) aguardarColeta = false;
@@ -560,15 +560,15 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                             else
                             {
                                 tentativas = 0;
-                                if (remorteState.biometry_sate.Contains("FIRST"))
+                                if (remoteState.biometry_sate.Contains("FIRST"))
                                 {
                                     status = "COLETANDO (1/3)";
                                 }
-                                else if (remorteState.biometry_sate.Contains("SECOND"))
+                                else if (remoteState.biometry_sate.Contains("SECOND"))
                                 {
                                     status = "COLETANDO (2/3)";
                                 }
-                                else if (remorteState.biometry_sate.Contains("THIRD"))
+                                else if (remoteState.biometry_sate.Contains("THIRD"))
                                 {
                                     status = "COLETANDO (3/3)";
                                 }

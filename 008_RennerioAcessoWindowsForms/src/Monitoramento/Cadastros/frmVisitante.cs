@@ -396,12 +396,12 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 var rest = new RestSharp.RestClient(_negocios.ParametroDTO.HostOCRBigData);
 
                 var request = new RestRequest(RestSharp.Method.POST);
-                var parametes = new
+                var parametros = new
                 {
                     DOC_IMG = new string[] { "DOC_IMG=" + pBase64Imagem }
                 };
 
-                request.AddJsonBody(parametes);
+                request.AddJsonBody(parametros);
 
                 request.AddParameter("Authorization", $"Bearer {_negocios.ParametroDTO.TokenOCRBigData}", ParameterType.HttpHeader);
 

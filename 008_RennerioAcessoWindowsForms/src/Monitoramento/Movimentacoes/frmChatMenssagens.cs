@@ -14,12 +14,12 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         #region Atributos
         private Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes.ChatNegocios _negocios;
         ADM_ChatComentarioDTO UltimoComentarioDaLista;
-        private int codUltimoComentariovizualizado = 0;
+        private int codUltimoComentarioVisualizado = 0;
         private string contentChat = "";
         private ADM_UsuarioDTO usuarioLogado;
         private ADM_ChatPostagemDTO _postagem;
         private ADM_ChatComentarioDTO _comentario;
-        private ADM_ChatVisualizacaoDTO _vizualizacao;
+        private ADM_ChatVisualizacaoDTO _visualizacao;
         #endregion
 
         #region Construtor
@@ -82,10 +82,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                 UltimoComentarioDaLista = value.LastOrDefault();
                 if (UltimoComentarioDaLista != null)
                 {
-                    if (UltimoComentarioDaLista.CodigoComentario != codUltimoComentariovizualizado)
+                    if (UltimoComentarioDaLista.CodigoComentario != codUltimoComentarioVisualizado)
                     {
                         _negocios.SalvarVisualizacao();
-                        codUltimoComentariovizualizado = UltimoComentarioDaLista.CodigoComentario;
+                        codUltimoComentarioVisualizado = UltimoComentarioDaLista.CodigoComentario;
                     }
                 }
             }
@@ -94,16 +94,16 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         {
             get
             {
-                if (_vizualizacao == null)
-                    _vizualizacao = new ADM_ChatVisualizacaoDTO();
-                _vizualizacao.CodigoComentario = UltimoComentarioDaLista.CodigoComentario;
-                _vizualizacao.CodigoPostagem = UltimoComentarioDaLista.CodigoReferencia;
-                _vizualizacao.CodigoUsuario = usuarioLogado.CodigoUsuario;
-                return _vizualizacao;
+                if (_visualizacao == null)
+                    _visualizacao = new ADM_ChatVisualizacaoDTO();
+                _visualizacao.CodigoComentario = UltimoComentarioDaLista.CodigoComentario;
+                _visualizacao.CodigoPostagem = UltimoComentarioDaLista.CodigoReferencia;
+                _visualizacao.CodigoUsuario = usuarioLogado.CodigoUsuario;
+                return _visualizacao;
             }
             set
             {
-                _vizualizacao = value;
+                _visualizacao = value;
                 if (value == null) value = new ADM_ChatVisualizacaoDTO();
             }
         }

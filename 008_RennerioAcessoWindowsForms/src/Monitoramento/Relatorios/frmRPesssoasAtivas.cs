@@ -64,7 +64,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
         {
             IList<APL_SituacaoCadastralDTO> lstPessoasExcluidas = _negocios.RetornaPessoasExcluidasPorData(pPeriodo);
             IList<APL_PessoaDTO> lstPessoas = _negocios.RetornaListaPessoasPorData(pPeriodo);
-            List<APL_SituacaoCadastralDTO> lstPesoasAtivas = new List<APL_SituacaoCadastralDTO>();
+            List<APL_SituacaoCadastralDTO> lstPessoasAtivas = new List<APL_SituacaoCadastralDTO>();
             foreach (APL_SituacaoCadastralDTO obj in lstPessoasExcluidas)
             {
                 DateTime dataCadastro = DateTime.MinValue;
@@ -75,7 +75,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                     dataCadastro = obj.DataCadastroPessoa;
                     dataExcluida = obj.DataExclusao;
                     APL_SituacaoCadastralDTO tempItem = new APL_SituacaoCadastralDTO(obj, dataCadastro, dataExcluida);
-                    lstPesoasAtivas.Add(tempItem);
+                    lstPessoasAtivas.Add(tempItem);
                 }
             }
             foreach (APL_PessoaDTO objNoDelete in lstPessoas)
@@ -83,10 +83,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 DateTime dataCadastro = objNoDelete.DataCadastro;
                 DateTime dataExcluida = new DateTime(1800, 01, 01, 00,00,00);
                 APL_SituacaoCadastralDTO newObj = new APL_SituacaoCadastralDTO(objNoDelete, dataCadastro,dataExcluida);
-                lstPesoasAtivas.Add(newObj);
+                lstPessoasAtivas.Add(newObj);
             }
             BSPessoas.Clear();
-            BSPessoas.DataSource = lstPesoasAtivas;
+            BSPessoas.DataSource = lstPessoasAtivas;
             this.gvPessoas.BestFitColumns();
         }
         private void setRotas()
