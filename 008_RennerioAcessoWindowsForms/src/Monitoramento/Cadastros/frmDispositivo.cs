@@ -349,10 +349,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                     string[] array = new string[2];
 
-                    string teste = long.Parse(retCard.card_value.ToString()).ToString("X").PadLeft(12, '0').Remove(4, 4);
+                    string cartaoHex = long.Parse(retCard.card_value.ToString()).ToString("X").PadLeft(12, '0').Remove(4, 4);
 
-                    array[0] = Int32.Parse((teste).Substring(0, 4), System.Globalization.NumberStyles.HexNumber).ToString("000");//Facility NextProx
-                    array[1] = Int32.Parse((teste).Substring(4, 4), System.Globalization.NumberStyles.HexNumber).ToString("00000");//Code NextProx 
+                    array[0] = Int32.Parse((cartaoHex).Substring(0, 4), System.Globalization.NumberStyles.HexNumber).ToString("000");//Facility NextProx
+                    array[1] = Int32.Parse((cartaoHex).Substring(4, 4), System.Globalization.NumberStyles.HexNumber).ToString("00000");//Code NextProx 
 
                     return array;
                 }

@@ -150,9 +150,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         {
             if (e.Column.FieldName == "NomeUsuario")
             {
-                string AComparar = usuarioLogado.CodigoUsuario.ToString();
-                string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
-                if (ComparaisonElement != AComparar)
+                string codigoUsuarioLogado = usuarioLogado.CodigoUsuario.ToString();
+                string codigoUsuarioLinha = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
+                if (codigoUsuarioLinha != codigoUsuarioLogado)
                 {
                     e.Appearance.BackColor = System.Drawing.Color.Blue;
                     e.Appearance.ForeColor = System.Drawing.Color.White;
@@ -160,9 +160,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             }
             else if (e.Column.FieldName == "DataHora")
             {
-                string AComparar = usuarioLogado.CodigoUsuario.ToString();
-                string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
-                if (ComparaisonElement != AComparar)
+                string codigoUsuarioLogado = usuarioLogado.CodigoUsuario.ToString();
+                string codigoUsuarioLinha = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
+                if (codigoUsuarioLinha != codigoUsuarioLogado)
                 {
                     e.Appearance.BackColor = System.Drawing.Color.Blue;
                     e.Appearance.ForeColor = System.Drawing.Color.White;
@@ -170,9 +170,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             }
             else if (e.Column.FieldName == "Descricao")
             {
-                string AComparar = usuarioLogado.CodigoUsuario.ToString();
-                string ComparaisonElement = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
-                if (ComparaisonElement != AComparar)
+                string codigoUsuarioLogado = usuarioLogado.CodigoUsuario.ToString();
+                string codigoUsuarioLinha = cardView1.GetRowCellValue(e.RowHandle, "CodigoUsuario").ToString();
+                if (codigoUsuarioLinha != codigoUsuarioLogado)
                 {
                     e.Appearance.BackColor = System.Drawing.Color.Blue;
                     e.Appearance.ForeColor = System.Drawing.Color.White;

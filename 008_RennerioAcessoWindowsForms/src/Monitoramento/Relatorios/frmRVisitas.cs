@@ -152,10 +152,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
 			if (e.Column.FieldName == "Empresa" && e.ListSourceRowIndex >= 0)
 			{
-				APL_VisitaDTO engagementRecruiter = gvVisitas.GetRow(e.ListSourceRowIndex) as APL_VisitaDTO;
-				if (engagementRecruiter != null)
+				APL_VisitaDTO visita = gvVisitas.GetRow(e.ListSourceRowIndex) as APL_VisitaDTO;
+				if (visita != null)
 				{
-					APL_VisitanteDTO vis = _negocios.RetornaListaVisitante(new int[] { engagementRecruiter.CodigoVisitante }).FirstOrDefault();
+					APL_VisitanteDTO vis = _negocios.RetornaListaVisitante(new int[] { visita.CodigoVisitante }).FirstOrDefault();
 					if (vis != null)
 					{
 						e.DisplayText = vis.Empresa;
