@@ -174,7 +174,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             lblStatus.Text = "";
             lblStatus.Refresh();
             PRO_TerminalBiometricoDTO terminal = null;
-            PRO_LeitorFacialDTO pFacial = null;
+            PRO_LeitorFacialDTO facial = null;
             if (MarcaColeta != MarcasTermBiometrico.HIKVISION)
             {
                 using (Processador.Consultas.frmCTerminais frm = new Processador.Consultas.frmCTerminais())
@@ -357,8 +357,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                     frm.ListaFaciais = _negocios.RetornaListaFaciais(MarcaColeta,CodigoCliente);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
-                        pFacial = frm.FacialSelecionado;
-                        ColetarBioHikVisionFacial(pFacial);
+                        facial = frm.FacialSelecionado;
+                        ColetarBioHikVisionFacial(facial);
                         btnColetar.Enabled = true;
                     }
                 }

@@ -169,9 +169,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         }
         #endregion
 
-        private void ColetarControlID(PRO_CatracaDTO pTerminal)
+        private void ColetarControlID(PRO_CatracaDTO pCatraca)
         {
-            var enderecoHost = "http://" + pTerminal.Host + ":" + pTerminal.Porta + "/";
+            var enderecoHost = "http://" + pCatraca.Host + ":" + pCatraca.Porta + "/";
 
             string session = "";
 
@@ -180,8 +180,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 Method.POST,
                 new Login()
                 {
-                    login = pTerminal.Usuario,
-                    password = pTerminal.Senha
+                    login = pCatraca.Usuario,
+                    password = pCatraca.Senha
                 });
 
             if (responseWS.StatusCode == HttpStatusCode.OK)

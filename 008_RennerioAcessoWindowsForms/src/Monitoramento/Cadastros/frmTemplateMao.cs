@@ -58,15 +58,15 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void btnMaoDireita_Click(object sender, EventArgs e)
         {
-            APL_TemplateMaoDTO apllistatemplate = this._negocios.RetornaTemplatePeloLado("DIREITA");
+            APL_TemplateMaoDTO templateMao = this._negocios.RetornaTemplatePeloLado("DIREITA");
             this.Template = null;
-            if (apllistatemplate != null)
+            if (templateMao != null)
             {
                 if (XtraMessageBox.Show("Deseja sobrepor o cadastro?", "Atenção", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     return;
                 }
-                this.Template = apllistatemplate;
+                this.Template = templateMao;
             }
             PRO_IdemiaMorphoDTO morpho = null;
             using (frmCMorphos fselecionarmorphos = new frmCMorphos())
@@ -90,22 +90,22 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         this.lblStatus.Refresh();
                         if (usuariolocal != null)
                         {
-                            apllistatemplate = this.Template;
+                            templateMao = this.Template;
                             TemplateMao mao = usuariolocal.GetWaveHand();
-                            apllistatemplate.Template1 = UtilMorpho.GetFingerUri(mao, 0);
-                            apllistatemplate.Template2 = UtilMorpho.GetFingerUri(mao, 1);
-                            apllistatemplate.Template3 = UtilMorpho.GetFingerUri(mao, 2);
-                            apllistatemplate.Template4 = UtilMorpho.GetFingerUri(mao, 3);
-                            apllistatemplate.Dedo1 = UtilMorpho.GetFingerIdentifier(mao, 0).ToString();
-                            apllistatemplate.Dedo2 = UtilMorpho.GetFingerIdentifier(mao, 1).ToString();
-                            apllistatemplate.Dedo3 = UtilMorpho.GetFingerIdentifier(mao, 2).ToString();
-                            apllistatemplate.Dedo4 = UtilMorpho.GetFingerIdentifier(mao, 3).ToString();
-                            apllistatemplate.Format1 = UtilMorpho.GetFingerFormat(mao, 0).ToString();
-                            apllistatemplate.Format2 = UtilMorpho.GetFingerFormat(mao, 1).ToString();
-                            apllistatemplate.Format3 = UtilMorpho.GetFingerFormat(mao, 2).ToString();
-                            apllistatemplate.Format4 = UtilMorpho.GetFingerFormat(mao, 3).ToString();
-                            apllistatemplate.Tipo = "DIREITA";
-                            this._negocios.SalvarOuAtualizarTemplate(apllistatemplate);
+                            templateMao.Template1 = UtilMorpho.GetFingerUri(mao, 0);
+                            templateMao.Template2 = UtilMorpho.GetFingerUri(mao, 1);
+                            templateMao.Template3 = UtilMorpho.GetFingerUri(mao, 2);
+                            templateMao.Template4 = UtilMorpho.GetFingerUri(mao, 3);
+                            templateMao.Dedo1 = UtilMorpho.GetFingerIdentifier(mao, 0).ToString();
+                            templateMao.Dedo2 = UtilMorpho.GetFingerIdentifier(mao, 1).ToString();
+                            templateMao.Dedo3 = UtilMorpho.GetFingerIdentifier(mao, 2).ToString();
+                            templateMao.Dedo4 = UtilMorpho.GetFingerIdentifier(mao, 3).ToString();
+                            templateMao.Format1 = UtilMorpho.GetFingerFormat(mao, 0).ToString();
+                            templateMao.Format2 = UtilMorpho.GetFingerFormat(mao, 1).ToString();
+                            templateMao.Format3 = UtilMorpho.GetFingerFormat(mao, 2).ToString();
+                            templateMao.Format4 = UtilMorpho.GetFingerFormat(mao, 3).ToString();
+                            templateMao.Tipo = "DIREITA";
+                            this._negocios.SalvarOuAtualizarTemplate(templateMao);
                             XtraMessageBox.Show("Coletado com sucesso!");
                         }
                         else
@@ -119,15 +119,15 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
         private void btnMaoEsquerda_Click(object sender, EventArgs e)
         {
-            APL_TemplateMaoDTO apllistatemplate = this._negocios.RetornaTemplatePeloLado("ESQUERDA");
+            APL_TemplateMaoDTO templateMao = this._negocios.RetornaTemplatePeloLado("ESQUERDA");
             this.Template = null;
-            if (apllistatemplate != null)
+            if (templateMao != null)
             {
                 if (XtraMessageBox.Show("Deseja sobrepor o cadastro?", "Atenção", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     return;
                 }
-                this.Template = apllistatemplate;
+                this.Template = templateMao;
             }
             PRO_IdemiaMorphoDTO morpho = null;
             using (frmCMorphos fselecionarmorphos = new frmCMorphos())
@@ -152,21 +152,21 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         if (usuariolocal != null)
                         {
                             TemplateMao mao = usuariolocal.GetWaveHand();
-                            apllistatemplate = this.Template;
-                            apllistatemplate.Template1 = UtilMorpho.GetFingerUri(mao, 0);
-                            apllistatemplate.Template2 = UtilMorpho.GetFingerUri(mao, 1);
-                            apllistatemplate.Template3 = UtilMorpho.GetFingerUri(mao, 2);
-                            apllistatemplate.Template4 = UtilMorpho.GetFingerUri(mao, 3);
-                            apllistatemplate.Dedo1 = UtilMorpho.GetFingerIdentifier(mao, 0).ToString();
-                            apllistatemplate.Dedo2 = UtilMorpho.GetFingerIdentifier(mao, 1).ToString();
-                            apllistatemplate.Dedo3 = UtilMorpho.GetFingerIdentifier(mao, 2).ToString();
-                            apllistatemplate.Dedo4 = UtilMorpho.GetFingerIdentifier(mao, 3).ToString();
-                            apllistatemplate.Format1 = UtilMorpho.GetFingerFormat(mao, 0).ToString();
-                            apllistatemplate.Format2 = UtilMorpho.GetFingerFormat(mao, 1).ToString();
-                            apllistatemplate.Format3 = UtilMorpho.GetFingerFormat(mao, 2).ToString();
-                            apllistatemplate.Format4 = UtilMorpho.GetFingerFormat(mao, 3).ToString();
-                            apllistatemplate.Tipo = "ESQUERDA";
-                            this._negocios.SalvarOuAtualizarTemplate(apllistatemplate);
+                            templateMao = this.Template;
+                            templateMao.Template1 = UtilMorpho.GetFingerUri(mao, 0);
+                            templateMao.Template2 = UtilMorpho.GetFingerUri(mao, 1);
+                            templateMao.Template3 = UtilMorpho.GetFingerUri(mao, 2);
+                            templateMao.Template4 = UtilMorpho.GetFingerUri(mao, 3);
+                            templateMao.Dedo1 = UtilMorpho.GetFingerIdentifier(mao, 0).ToString();
+                            templateMao.Dedo2 = UtilMorpho.GetFingerIdentifier(mao, 1).ToString();
+                            templateMao.Dedo3 = UtilMorpho.GetFingerIdentifier(mao, 2).ToString();
+                            templateMao.Dedo4 = UtilMorpho.GetFingerIdentifier(mao, 3).ToString();
+                            templateMao.Format1 = UtilMorpho.GetFingerFormat(mao, 0).ToString();
+                            templateMao.Format2 = UtilMorpho.GetFingerFormat(mao, 1).ToString();
+                            templateMao.Format3 = UtilMorpho.GetFingerFormat(mao, 2).ToString();
+                            templateMao.Format4 = UtilMorpho.GetFingerFormat(mao, 3).ToString();
+                            templateMao.Tipo = "ESQUERDA";
+                            this._negocios.SalvarOuAtualizarTemplate(templateMao);
                             XtraMessageBox.Show("Coletado com sucesso!");
                         }
                         else

@@ -287,7 +287,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
 
 
-                    bool seracarregado = pcbxTipo.SelectedIndex > 0;
+                    bool exclusao = pcbxTipo.SelectedIndex > 0;
 
 
                     foreach (Equipamento item in ListaEquipamentos)
@@ -335,58 +335,58 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                 switch (item.TipoEquipamento)
                                 {
                                     case "Linear - Controladora Ethernet I & II":
-                                        LinearControladoraEthernet((PRO_LinearEthernetDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        LinearControladoraEthernet((PRO_LinearEthernetDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "Linear - Modulo Guarita":
 
                                         if (ListaReceptoresDoModulo != null)
                                         {
-                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, seracarregado, ListaReceptoresDoModulo, (List<APL_RotaEquipamentoDTO>)null);
+                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, exclusao, ListaReceptoresDoModulo, (List<APL_RotaEquipamentoDTO>)null);
                                         }
                                         break;
                                     case "Bravas - Placa":
                                         if (ListaModulosBravas != null)
                                         {
-                                            BravasPlaca((PRO_PlacaBravasDTO)item.Objeto, listaDeCadastro, seracarregado, ListaModulosBravas, null);
+                                            BravasPlaca((PRO_PlacaBravasDTO)item.Objeto, listaDeCadastro, exclusao, ListaModulosBravas, null);
                                         }
                                         break;
                                     case "Anviz - Terminal Biométrico":
-                                        AnvizTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        AnvizTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "Virdi - Terminal Biométrico":
-                                        VirdiTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        VirdiTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "Control ID - Terminal Biométrico":
-                                        ControlIDTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        ControlIDTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "Control ID - Catraca":
-                                        ControlIDCatraca((PRO_CatracaDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        ControlIDCatraca((PRO_CatracaDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "ZK - Terminal Biométrico":
-                                        ZKTecoTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        ZKTecoTermBiometrico((PRO_TerminalBiometricoDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "IDEMIA - MORPHO":
-                                        IdemiaMorpho((PRO_IdemiaMorphoDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        IdemiaMorpho((PRO_IdemiaMorphoDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "CONTROLID - Leitor Facial":
-                                        ControlIDFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        ControlIDFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "INTELBRAS - Leitor Facial":
-                                        IntelbrasFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        IntelbrasFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "HIKVISION - Leitor Facial":
-                                        HikVisionFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        HikVisionFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     case "ZKTECO - Leitor Facial":
-                                        ZKTecoFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        ZKTecoFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, exclusao);
 
                                         break;
                                     case "DAHUA - Camera IP":
-                                        DahuaCameraIP((PRO_CameraIPDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        DahuaCameraIP((PRO_CameraIPDTO)item.Objeto, listaDeCadastro, exclusao);
 
                                         break;
                                     case "VIRDI - Leitor Facial":
-                                        VirdiFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, seracarregado);
+                                        VirdiFacial((PRO_LeitorFacialDTO)item.Objeto, listaDeCadastro, exclusao);
                                         break;
                                     default:
                                         break;
@@ -404,7 +404,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     string mensagem = "";
                     foreach (APL_PessoaDTO pessoa in PessoaSelecionadas)
                     {
-                        if (!seracarregado)
+                        if (!exclusao)
                         {
                             _negocios.GravarLog(pessoa, "", "SINCRONIZAR", mensagem, false);
                         }

@@ -89,7 +89,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
                 if (ckSemFacial.Checked)
                 {
-                    List<int> templates = _negocios.RetornaListaTodasPessoasFacial();
+                    List<int> pessoasComFacial = _negocios.RetornaListaTodasPessoasFacial();
                     foreach (APL_PessoaDTO pessoa in pessoas)
                     {
                         if (pessoa.CodigoImagem == 0 && pessoa.Nome != "VISITANTE")
@@ -112,7 +112,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
                 if (ckTemFacial.Checked)
                 {
-                    List<int> templates = _negocios.RetornaListaTodasPessoasFacial();
+                    List<int> pessoasComFacial = _negocios.RetornaListaTodasPessoasFacial();
                     foreach (APL_PessoaDTO pessoa in pessoas)
                     {
                         if (pessoa.CodigoImagem != 0 && pessoa.Nome != "VISITANTE")

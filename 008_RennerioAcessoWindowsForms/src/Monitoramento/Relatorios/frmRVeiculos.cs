@@ -91,14 +91,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
         {
             try
             {
-                using (xrlGenerico objRelatorioBoleto = new xrlGenerico(this.Text
+                using (xrlGenerico relatorio = new xrlGenerico(this.Text
                                                                 + "  "
                                                                 + (!string.IsNullOrEmpty(_negocios.ParametroDTO.CabecalhoRelatorio) ? _negocios.ParametroDTO.CabecalhoRelatorio : "")
                                                                 , !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : ""
                                                                 ))
                 {
-                objRelatorioBoleto.Detail.Controls.Add(new WinControlContainer { WinControl = gcVeiculos });
-                using (ReportPrintTool printTool = new ReportPrintTool(objRelatorioBoleto, false))
+                relatorio.Detail.Controls.Add(new WinControlContainer { WinControl = gcVeiculos });
+                using (ReportPrintTool printTool = new ReportPrintTool(relatorio, false))
                 {
                     printTool.ShowPreviewDialog();
                 }

@@ -49,11 +49,11 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios {
 
         private void btnImprimir_Click(object sender, EventArgs e) {
             try {
-                xrlGenerico xrlUnidades = new xrlGenerico($"{Text}  {(!string.IsNullOrEmpty(_negocios.ParametroDTO.CabecalhoRelatorio) ? _negocios.ParametroDTO.CabecalhoRelatorio : "")}", !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : "");
+                xrlGenerico xrlVisitantes = new xrlGenerico($"{Text}  {(!string.IsNullOrEmpty(_negocios.ParametroDTO.CabecalhoRelatorio) ? _negocios.ParametroDTO.CabecalhoRelatorio : "")}", !string.IsNullOrEmpty(_negocios.ParametroDTO.RodapeRelatorio) ? _negocios.ParametroDTO.RodapeRelatorio : "");
 
-                xrlUnidades.Detail.Controls.Add(new WinControlContainer { WinControl = this.gcVisitantes });
+                xrlVisitantes.Detail.Controls.Add(new WinControlContainer { WinControl = this.gcVisitantes });
 
-                using (ReportPrintTool pt = new ReportPrintTool(xrlUnidades, false)) {
+                using (ReportPrintTool pt = new ReportPrintTool(xrlVisitantes, false)) {
                     pt.ShowPreviewDialog();
                 }
             }
