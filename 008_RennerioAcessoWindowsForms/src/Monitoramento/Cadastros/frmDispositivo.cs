@@ -25,7 +25,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
         private APL_DispositivoDTO _dispositivo;
         private APL_PessoaDTO _pessoa;
         private APL_VeiculoDTO _veiculo;
-        private string pMarca = null;
+        private string _marca = null;
         private string TipoDispositivo = "";
         private int temCadastro = 0;
         private int erro = 0;
@@ -64,17 +64,17 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             {
                 txtFacility.Text = "";
                 txtFacility.Enabled = false;
-                pMarca = "MIFIRE";
+                _marca = "MIFIRE";
             }
 
             if (pTipoDispositivo == "TAG_ZK")
             {
-                pMarca = "ZK";
+                _marca = "ZK";
                 txtFacility.Text = "";
                 txtFacility.Enabled = false;
                 txtCode.Text = "";
                 txtCode.Enabled = false;
-                cbxMarca.Text = pMarca;
+                cbxMarca.Text = _marca;
                 cbxMarca.Enabled = false;
             }
 
@@ -83,7 +83,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             {
                 txtFacility.Text = "";
                 txtCode.Text = "";
-                pMarca = "ControlID";
+                _marca = "ControlID";
                 cbxMarca.Enabled = false;
             }
 
@@ -97,13 +97,13 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
             if (pTipoDispositivo == "TAG")
             {
-                pMarca = "125";
+                _marca = "125";
             }
         }
 
         private void frmDispositivo_Load(Object sender, EventArgs e)
         {
-            _negocios.RetornaListaDispositivos(this.TipoDispositivo, this.pMarca);
+            _negocios.RetornaListaDispositivos(this.TipoDispositivo, this._marca);
             this.Dispositivo = null;
 
             if (TipoDispositivo == "SEM PARAR")
@@ -164,7 +164,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                     if (retornaidsemparar == null)
                     {
-                        if (_negocios.SalvarOuAtualizarDispositivo(pMarca))
+                        if (_negocios.SalvarOuAtualizarDispositivo(_marca))
                         {
                             XtraMessageBox.Show("Dispositivo salvo com sucesso!", "Atenção");
                              return;
@@ -177,7 +177,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                     {
                         if (_negocios.EnviarPessoaSemParar(Veiculo.CodigoVeiculo, txtCode.Text))
                         {
-                            if (_negocios.SalvarOuAtualizarDispositivo(pMarca))
+                            if (_negocios.SalvarOuAtualizarDispositivo(_marca))
                             {
                                 XtraMessageBox.Show("Dispositivo salvo com sucesso!", "Atenção");
                                 btnSalvar.Enabled = false;
@@ -189,7 +189,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         }
                         else
                         {
-                            if (_negocios.SalvarOuAtualizarDispositivo(pMarca))
+                            if (_negocios.SalvarOuAtualizarDispositivo(_marca))
                             {
                                 XtraMessageBox.Show("Dispositivo salvo com sucesso!", "Atenção");
                                 btnSalvar.Enabled = false;
@@ -205,7 +205,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 }        
                 else
                 {
-                    if (_negocios.SalvarOuAtualizarDispositivo(pMarca))
+                    if (_negocios.SalvarOuAtualizarDispositivo(_marca))
                     {
                         XtraMessageBox.Show("Dispositivo salvo com sucesso!", "Atenção");
                         btnSalvar.Enabled = false;
@@ -215,7 +215,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             }
             else
             {
-                if (_negocios.SalvarOuAtualizarDispositivo(pMarca))
+                if (_negocios.SalvarOuAtualizarDispositivo(_marca))
                 {
                     XtraMessageBox.Show("Dispositivo salvo com sucesso!", "Atenção");
                    
@@ -226,7 +226,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 }
             }
 
-            _negocios.RetornaListaDispositivos(TipoDispositivo, pMarca);
+            _negocios.RetornaListaDispositivos(TipoDispositivo, _marca);
         }
 
         private void btnLimpar_Click(Object sender, EventArgs e)
@@ -371,9 +371,9 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                 return bitmap; 
             }
-            catch(Exception erro)    
+            catch(Exception ex)    
             {
-                XtraMessageBox.Show(erro.Message);
+                XtraMessageBox.Show(ex.Message);
             }
 
             return null;
@@ -410,10 +410,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                     _dispositivo.CodigoCliente = this.Pessoa.CodigoCliente;  
                     
                     if (TipoDispositivo == "TAG_CONTROLID")
-                        _dispositivo.Marca = this.pMarca;
+                        _dispositivo.Marca = this._marca;
 
                     if (TipoDispositivo == "TAG_ZK")
-                        _dispositivo.Marca = this.pMarca;
+                        _dispositivo.Marca = this._marca;
 
                 }
                 else if (TipoDispositivo == "PASSIVO")
