@@ -64,7 +64,7 @@ namespace Rennerio.Acesso.WindowsForms
                         }
                         catch (Exception ex)
                         {
-                            Console.WriteLine("The process failed: {0}", ex.Message.ToString());
+                            Console.WriteLine("The process failed: {0}", ex.Message);
                         }
 
 					    try

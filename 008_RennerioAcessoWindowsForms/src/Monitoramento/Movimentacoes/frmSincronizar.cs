@@ -341,7 +341,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                                         if (ListaReceptoresDoModulo != null)
                                         {
-                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, exclusao, ListaReceptoresDoModulo, (List<APL_RotaEquipamentoDTO>)null);
+                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, exclusao, ListaReceptoresDoModulo, null);
                                         }
                                         break;
                                     case "Bravas - Placa":
