@@ -26,9 +26,7 @@ namespace Rennerio.Acesso.WindowsForms
 
         private void frmExportar_Load(object sender, EventArgs e)
         {
-            List<APL_PessoaExportarDTO> _retorno = _negocios.RetornaListaPessoas();
-
-            gcPessoas.DataSource = _retorno;
+            gcPessoas.DataSource = _negocios.RetornaListaPessoas();
         }
         private void btnCarregarExcel_Click(object sender, EventArgs e)
         {

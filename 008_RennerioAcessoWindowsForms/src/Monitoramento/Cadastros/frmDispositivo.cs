@@ -367,9 +367,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             {
                 BarCodeW.Options = EncodingO;
                 BarCodeW.Format = BarcodeFormat.QR_CODE;
-                Bitmap bitmap = BarCodeW.Write(pTexto);
-
-                return bitmap; 
+                return BarCodeW.Write(pTexto);
             }
             catch(Exception ex)    
             {

@@ -74,16 +74,14 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
                 {
                     dataCadastro = obj.DataCadastroPessoa;
                     dataExcluida = obj.DataExclusao;
-                    APL_SituacaoCadastralDTO tempItem = new APL_SituacaoCadastralDTO(obj, dataCadastro, dataExcluida);
-                    lstPessoasAtivas.Add(tempItem);
+                    lstPessoasAtivas.Add(new APL_SituacaoCadastralDTO(obj, dataCadastro, dataExcluida));
                 }
             }
             foreach (APL_PessoaDTO objNoDelete in lstPessoas)
             {
                 DateTime dataCadastro = objNoDelete.DataCadastro;
                 DateTime dataExcluida = new DateTime(1800, 01, 01, 00,00,00);
-                APL_SituacaoCadastralDTO newObj = new APL_SituacaoCadastralDTO(objNoDelete, dataCadastro,dataExcluida);
-                lstPessoasAtivas.Add(newObj);
+                lstPessoasAtivas.Add(new APL_SituacaoCadastralDTO(objNoDelete, dataCadastro,dataExcluida));
             }
             BSPessoas.Clear();
             BSPessoas.DataSource = lstPessoasAtivas;
