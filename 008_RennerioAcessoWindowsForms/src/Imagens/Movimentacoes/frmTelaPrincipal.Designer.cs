@@ -56,7 +56,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
         IPEndPoint recEP = new IPEndPoint(IPAddress.Any, 0);
         string ultimoRecebido = "";
         PRO_DVRDTO DVRSelecionado = null;
-        String TipoVisuzalicao = "";
+        String TipoVisualizacao = "";
         private int codigoCameraSetada = 0;
         Boolean modoFullScreen = false;
 
@@ -342,7 +342,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
             }
 
             DVRSelecionado = pDVR;
-            TipoVisuzalicao = pTipoVisualizacao;
+            TipoVisualizacao = pTipoVisualizacao;
             if (pDVR != null && pDVR.CodigoDVR > 0)
             {
                 lblTituloCliente.Text = " " + listaDeCliente.Where(w => w.Codigo == pDVR.CodigoCliente).SingleOrDefault().RazaoSocial + " - " + pDVR.Descricao + " ";
@@ -440,7 +440,7 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
 
                 }
 
-                TipoVisuzalicao = "PRINCIPAIS";
+                TipoVisualizacao = "PRINCIPAIS";
             }
         }
 

@@ -29,7 +29,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private IntPtr m_EventID = IntPtr.Zero;
         private IntPtr m_LoginID = IntPtr.Zero;  //Device login
         private Int64 m_ID = 1;
-        private List<AlarmInfo> m_ManangeAlarmInfo = new List<AlarmInfo>();
+        private List<AlarmInfo> m_ManageAlarmInfo = new List<AlarmInfo>();
         private const int ALARM_START = 1;
         private const int ALARM_STOP = 0;
         private bool m_IsListen = false;                         //Whether or not the listening event
@@ -127,7 +127,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private void InitOrLogoutUI()
         {
 
-            m_ManangeAlarmInfo.Clear();
+            m_ManageAlarmInfo.Clear();
             m_LoginID = IntPtr.Zero;
 
             StopListenUI();
@@ -140,7 +140,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private void StopListenUI()
         {
             m_IsListen = false;
-            m_ManangeAlarmInfo.Clear();
+            m_ManageAlarmInfo.Clear();
         }
         private void Login()
         {
@@ -230,11 +230,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                             info.Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             info.Channel = i;
                             info.Status = ALARM_START;
-                            AlarmInfo old = m_ManangeAlarmInfo.Find(p => p.AlarmType == type && p.Channel == i);
+                            AlarmInfo old = m_ManageAlarmInfo.Find(p => p.AlarmType == type && p.Channel == i);
 
                             if (old == null)
                             {
-                                m_ManangeAlarmInfo.Add(info);
+                                m_ManageAlarmInfo.Add(info);
                                 m_ID++;
                                 UpdateAlarmInfo(info);
 
@@ -250,7 +250,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         }
                         else
                         {
-                            AlarmInfo info2 = m_ManangeAlarmInfo.Find(p => p.AlarmType == type && p.Channel == i);
+                            AlarmInfo info2 = m_ManageAlarmInfo.Find(p => p.AlarmType == type && p.Channel == i);
 
                             if (info2 != null)
                             {
@@ -260,7 +260,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                 info.Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                                 info.Channel = i;
                                 info.Status = ALARM_STOP;
-                                m_ManangeAlarmInfo.Remove(info2);
+                                m_ManageAlarmInfo.Remove(info2);
                                 m_ID++;
                                 UpdateAlarmInfo(info);
                             }
@@ -551,7 +551,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         }
 
 
-        public bool DeletearPessoa(APL_PessoaDTO pPesssoa)
+        public bool DeletarPessoa(APL_PessoaDTO pPessoa)
         {
             return false;
         }
@@ -639,14 +639,14 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                 if (Candidata.stPersonInfo.szFacePicInfo[0].dwFileLenth > 0 &&
                                     DentroDoBuffer(Candidata.stPersonInfo.szFacePicInfo[0].dwOffSet, Candidata.stPersonInfo.szFacePicInfo[0].dwFileLenth, dwBufSize))
                                 {
-                                    byte[] m_CadidatePictureData = new byte[Candidata.stPersonInfo.szFacePicInfo[0].dwFileLenth];
+                                    byte[] m_CandidatePictureData = new byte[Candidata.stPersonInfo.szFacePicInfo[0].dwFileLenth];
                                     Marshal.Copy(IntPtr.Add(pBuffer,
                                         (int)Candidata.stPersonInfo.szFacePicInfo[0].dwOffSet),
-                                        m_CadidatePictureData,
+                                        m_CandidatePictureData,
                                         0,
                                         (int)Candidata.stPersonInfo.szFacePicInfo[0].dwFileLenth);
 
-                                    using (MemoryStream ms = new MemoryStream(m_CadidatePictureData))
+                                    using (MemoryStream ms = new MemoryStream(m_CandidatePictureData))
                                     {
 
                                         try

@@ -127,16 +127,16 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 request.Credentials = ccUser;
                 
                 DateTime dtValidadeInicial = Convert.ToDateTime("2000-01-01");
-                DateTime dtValidadFinal = DateTime.Now.AddYears(12);
+                DateTime dtValidadeFinal = DateTime.Now.AddYears(12);
                 if (pPessoa.ValidadeAcessoInicial.HasValue)
                 {
                     dtValidadeInicial = pPessoa.ValidadeAcessoInicial.Value;
                 }
                 if (pPessoa.ValidadeAcessoFinal.HasValue)
                 {
-                    dtValidadFinal = pPessoa.ValidadeAcessoFinal.Value;
+                    dtValidadeFinal = pPessoa.ValidadeAcessoFinal.Value;
                 }
-                var userInfoControlDto = new { UserInfo = new { employeeNo = pPessoa.CodigoPessoa.ToString(), name = pPessoa.Nome, userType = "normal", Valid = new { enable = true, beginTime = dtValidadeInicial.ToString("yyyy-MM-ddT00:00:00"), endTime = dtValidadFinal.ToString("yyyy-MM-ddT23:59:00"), timeType = "local" }, password = "", doorRight = "1", RightPlan = new[] { new { doorNo = 1, planTemplateNo = pNumeroRota } } } };
+                var userInfoControlDto = new { UserInfo = new { employeeNo = pPessoa.CodigoPessoa.ToString(), name = pPessoa.Nome, userType = "normal", Valid = new { enable = true, beginTime = dtValidadeInicial.ToString("yyyy-MM-ddT00:00:00"), endTime = dtValidadeFinal.ToString("yyyy-MM-ddT23:59:00"), timeType = "local" }, password = "", doorRight = "1", RightPlan = new[] { new { doorNo = 1, planTemplateNo = pNumeroRota } } } };
                 request.AddJsonBody(userInfoControlDto);
 
                 IRestResponse response = client.Execute(request);

@@ -661,15 +661,15 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 foreach (APL_RotaDTO item in pRotas)
                 {
                     int rotaPlaca = item.Numero - 1;
-                    List<APL_RotaEquipamentoDTO> veuiqpamentosRota = pEquipamentoAssociados.Where(w => w.CodigoRota == item.CodigoRota && w.TipoEquipamento.Contains("Ethernet")).ToList();
+                    List<APL_RotaEquipamentoDTO> equipamentosRota = pEquipamentoAssociados.Where(w => w.CodigoRota == item.CodigoRota && w.TipoEquipamento.Contains("Ethernet")).ToList();
                     /// Lista de habilitação das portas
                     byte[] bitFlag  = new byte[32];
-                    if ( veuiqpamentosRota != null && veuiqpamentosRota.Count > 0){
+                    if ( equipamentosRota != null && equipamentosRota.Count > 0){
                         int posicao = 1;
                         for (int i=0 ; i < 32; i++)
                         {                            
                             ///Dispositivo1
-                            primeira = veuiqpamentosRota.Where(w => w.Endereco == posicao.ToString()).FirstOrDefault();
+                            primeira = equipamentosRota.Where(w => w.Endereco == posicao.ToString()).FirstOrDefault();
                             if (primeira == null)
                                 primeira = new APL_RotaEquipamentoDTO() { Leitora1 = true, Leitora2 = true, Leitora3 = true, Leitora4 = true };
                             if ( primeira.Leitora1 )
@@ -682,7 +682,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                 bitFlag[i] |= (byte)0x08;
                             ///Dispositivo2
                             posicao = posicao + 1;
-                            primeira = veuiqpamentosRota.Where(w => w.Endereco == posicao.ToString()).FirstOrDefault();
+                            primeira = equipamentosRota.Where(w => w.Endereco == posicao.ToString()).FirstOrDefault();
                             if (primeira == null)
                                 primeira = new APL_RotaEquipamentoDTO() { Leitora1 = true, Leitora2 = true, Leitora3 = true, Leitora4 = true };
                             if (primeira.Leitora1)
@@ -697,9 +697,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         }
                     }
                     enviado &= EnviarDadosPlaca(_sdk.EditarHabilitacaoLeitoras(rotaPlaca, bitFlag));
-                    if (veuiqpamentosRota != null && veuiqpamentosRota.Count > 0)
+                    if (equipamentosRota != null && equipamentosRota.Count > 0)
                     {
-                        foreach( APL_RotaEquipamentoDTO leitora in veuiqpamentosRota )
+                        foreach( APL_RotaEquipamentoDTO leitora in equipamentosRota )
                             {
                                 //EDITA GRUPOS DE LEITORAS
                                 enviado &= EnviarDadosPlaca(_sdk.EditarGrupoLeitoras(rotaPlaca, Convert.ToByte(Convert.ToInt32(leitora.Endereco) - 1), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca), Convert.ToByte(rotaPlaca)));

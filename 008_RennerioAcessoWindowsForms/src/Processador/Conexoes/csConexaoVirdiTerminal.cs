@@ -260,9 +260,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             return false;
         }
 
-        public void DeletaUsuario(Int32 pCodigoTerminal, Int32 pCodigoUsario)
+        public void DeletaUsuario(Int32 pCodigoTerminal, Int32 pCodigoUsuario)
         {
-            terminalUserData.DeleteUserFromTerminal(0, pCodigoTerminal, pCodigoUsario);
+            terminalUserData.DeleteUserFromTerminal(0, pCodigoTerminal, pCodigoUsuario);
         }
 
         public void DeletaTodosUsuario(Int32 pCodigoTerminal)

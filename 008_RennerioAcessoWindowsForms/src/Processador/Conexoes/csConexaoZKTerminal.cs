@@ -331,7 +331,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
         }
 
-        private string GetSytemOptions(string option)
+        private string GetSystemOptions(string option)
         {
             string tmp = string.Empty;
             _sdk.GetSysOption(NumeroMaquina, option, out tmp);
