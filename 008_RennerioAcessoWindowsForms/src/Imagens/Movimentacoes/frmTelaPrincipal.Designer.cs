@@ -625,10 +625,10 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
         {
             try
             {
-                PRO_DVRDTO actualRow2 = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
-                if (actualRow2 != null)
+                PRO_DVRDTO actualRow = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
+                if (actualRow != null)
                 {
-                    CarregarDVR(actualRow2, true, true);
+                    CarregarDVR(actualRow, true, true);
                 }
             }
             catch (Exception E)
@@ -644,10 +644,10 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
         {
             try
             {
-                PRO_DVRDTO actualRow2 = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
-                if (actualRow2 != null)
+                PRO_DVRDTO actualRow = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
+                if (actualRow != null)
                 {
-                    CarregarDVR(actualRow2, true, !btnTodasAsCameras.Enabled);
+                    CarregarDVR(actualRow, true, !btnTodasAsCameras.Enabled);
                 }
             }
             catch (Exception E)
@@ -662,10 +662,10 @@ namespace Rennerio.Acesso.WindowsForms.Imagens.Movimentacoes
         {
             try
             {
-                PRO_DVRDTO actualRow2 = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
-                if (actualRow2 != null)
+                PRO_DVRDTO actualRow = (PRO_DVRDTO)gvDVRs.GetFocusedRow();
+                if (actualRow != null)
                 {
-                    CarregarDVR(actualRow2);
+                    CarregarDVR(actualRow);
                 }
             }
             catch (Exception E)

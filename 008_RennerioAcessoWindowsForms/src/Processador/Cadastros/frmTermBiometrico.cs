@@ -154,9 +154,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
             this.Terminal = null;
             this._negocios.RetornaListaTerminais();
 
-            string[] listaDeMarcasQueDeveMostrarOBotao = { "anviz", "virdi", "zkteco" };
+            string[] listaDeMarcasQueNaoDeveMostrarOBotao = { "anviz", "virdi", "zkteco" };
 
-            if (listaDeMarcasQueDeveMostrarOBotao.Contains(this.Marca.ToString().ToLower()))
+            if (listaDeMarcasQueNaoDeveMostrarOBotao.Contains(this.Marca.ToString().ToLower()))
                 btnSetServidorMonitoramento.Visible = false;
         }
 

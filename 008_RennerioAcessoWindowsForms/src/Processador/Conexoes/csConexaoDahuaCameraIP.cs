@@ -377,7 +377,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             { Fim = pPessoa.ValidadeAcessoFinal.Value; }
 
 
-            if (PessoaJaExiste(pPessoa))
+            if (PessoaNaoExiste(pPessoa))
             {
                 NET_IN_OPERATE_FACERECONGNITIONDB stInPerson = new NET_IN_OPERATE_FACERECONGNITIONDB();
 
@@ -465,7 +465,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
         }
 
-        public bool PessoaJaExiste(APL_PessoaDTO pPessoa)
+        public bool PessoaNaoExiste(APL_PessoaDTO pPessoa)
         {
             if (IntPtr.Zero == m_LoginID)
             {

@@ -179,11 +179,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                             {
                                 if ((dispositivoItem.Tipo.Contains("CARTÃO - TAG")) || (dispositivoItem.Tipo.Contains("QR")))
                                 {
-                                    string codHexa = dispositivoItem.Code;
+                                    string numeroCartao = dispositivoItem.Code;
                                     if ((!dispositivoItem.Tipo.Contains("QR")) && (!String.IsNullOrEmpty(dispositivoItem.Facility)))
                                     {                                        
                                         String codigoHexa = (long.Parse(dispositivoItem.Facility)).ToString("X") + (long.Parse(dispositivoItem.Code)).ToString("X").PadLeft(4, '0');
-                                        codHexa = (long.Parse(codigoHexa.Trim(), System.Globalization.NumberStyles.HexNumber)).ToString().PadLeft(10, '0');
+                                        numeroCartao = (long.Parse(codigoHexa.Trim(), System.Globalization.NumberStyles.HexNumber)).ToString().PadLeft(10, '0');
                                         
                                     }
                                     var userInfoControlCardDto = new
@@ -191,7 +191,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                         CardInfo = new
                                         {
                                             employeeNo = pPessoa.CodigoPessoa.ToString(),
-                                            cardNo = codHexa,
+                                            cardNo = numeroCartao,
                                             cardType = "normalCard"
                                         }
                                     };//criar no leitor a relação do TAG e pessoa

@@ -155,21 +155,21 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
 
                     if (pMaos.Count > 1)
                     {
-                        foreach (APL_TemplateMaoDTO local_loopVariable in pMaos)
+                        foreach (APL_TemplateMaoDTO mao in pMaos)
                         {
-                            if (local_loopVariable.Tipo == "ESQUERDA")
+                            if (mao.Tipo == "ESQUERDA")
                             {
-                                lsMaosEsquerda.Add(new Template(local_loopVariable.Template1, UtilMorpho.GetBioDataFormat(local_loopVariable.Format1), UtilMorpho.GetBioDataId(local_loopVariable.Dedo1)));
-                                lsMaosEsquerda.Add(new Template(local_loopVariable.Template2, UtilMorpho.GetBioDataFormat(local_loopVariable.Format2), UtilMorpho.GetBioDataId(local_loopVariable.Dedo2)));
-                                lsMaosEsquerda.Add(new Template(local_loopVariable.Template3, UtilMorpho.GetBioDataFormat(local_loopVariable.Format3), UtilMorpho.GetBioDataId(local_loopVariable.Dedo3)));
-                                lsMaosEsquerda.Add(new Template(local_loopVariable.Template4, UtilMorpho.GetBioDataFormat(local_loopVariable.Format4), UtilMorpho.GetBioDataId(local_loopVariable.Dedo4)));
+                                lsMaosEsquerda.Add(new Template(mao.Template1, UtilMorpho.GetBioDataFormat(mao.Format1), UtilMorpho.GetBioDataId(mao.Dedo1)));
+                                lsMaosEsquerda.Add(new Template(mao.Template2, UtilMorpho.GetBioDataFormat(mao.Format2), UtilMorpho.GetBioDataId(mao.Dedo2)));
+                                lsMaosEsquerda.Add(new Template(mao.Template3, UtilMorpho.GetBioDataFormat(mao.Format3), UtilMorpho.GetBioDataId(mao.Dedo3)));
+                                lsMaosEsquerda.Add(new Template(mao.Template4, UtilMorpho.GetBioDataFormat(mao.Format4), UtilMorpho.GetBioDataId(mao.Dedo4)));
                             }
                             else
                             {
-                                lsMaosDireita.Add(new Template(local_loopVariable.Template1, UtilMorpho.GetBioDataFormat(local_loopVariable.Format1), UtilMorpho.GetBioDataId(local_loopVariable.Dedo1)));
-                                lsMaosDireita.Add(new Template(local_loopVariable.Template2, UtilMorpho.GetBioDataFormat(local_loopVariable.Format2), UtilMorpho.GetBioDataId(local_loopVariable.Dedo2)));
-                                lsMaosDireita.Add(new Template(local_loopVariable.Template3, UtilMorpho.GetBioDataFormat(local_loopVariable.Format3), UtilMorpho.GetBioDataId(local_loopVariable.Dedo3)));
-                                lsMaosDireita.Add(new Template(local_loopVariable.Template4, UtilMorpho.GetBioDataFormat(local_loopVariable.Format4), UtilMorpho.GetBioDataId(local_loopVariable.Dedo4)));
+                                lsMaosDireita.Add(new Template(mao.Template1, UtilMorpho.GetBioDataFormat(mao.Format1), UtilMorpho.GetBioDataId(mao.Dedo1)));
+                                lsMaosDireita.Add(new Template(mao.Template2, UtilMorpho.GetBioDataFormat(mao.Format2), UtilMorpho.GetBioDataId(mao.Dedo2)));
+                                lsMaosDireita.Add(new Template(mao.Template3, UtilMorpho.GetBioDataFormat(mao.Format3), UtilMorpho.GetBioDataId(mao.Dedo3)));
+                                lsMaosDireita.Add(new Template(mao.Template4, UtilMorpho.GetBioDataFormat(mao.Format4), UtilMorpho.GetBioDataId(mao.Dedo4)));
                             }
                         }
                     }

@@ -23,9 +23,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             try
             {
-                string pHost = "https://" + _placa.Host + ":" + _placa.PortaAPI + "/";
+                string url = "https://" + _placa.Host + ":" + _placa.PortaAPI + "/";
 
-                var client = new RestClient(pHost + "portaria/v1/bravas/command");
+                var client = new RestClient(url + "portaria/v1/bravas/command");
                 client.RemoteCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => true;
 
                 var request = new RestRequest(Method.POST);

@@ -207,14 +207,14 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         APL_ImagemDTO wImagemDTO = _negocios.RetornaImagemPorID(pPessoaDTO.CodigoImagem);
                         if (wImagemDTO != null)
                         {
-                            byte[] headerBytes = Convert.FromBase64String(wImagemDTO.Img); byte[] bytes = new byte[4];
-                            bytes[0] = (byte)(headerBytes.Length & 0xFF);
-                            bytes[1] = (byte)((headerBytes.Length >> 8) & 0xFF);
-                            bytes[2] = (byte)((headerBytes.Length >> 16) & 0xFF);
-                            bytes[3] = (byte)((headerBytes.Length >> 24) & 0xFF);
+                            byte[] imagemBytes = Convert.FromBase64String(wImagemDTO.Img); byte[] bytes = new byte[4];
+                            bytes[0] = (byte)(imagemBytes.Length & 0xFF);
+                            bytes[1] = (byte)((imagemBytes.Length >> 8) & 0xFF);
+                            bytes[2] = (byte)((imagemBytes.Length >> 16) & 0xFF);
+                            bytes[3] = (byte)((imagemBytes.Length >> 24) & 0xFF);
                             if (BitConverter.IsLittleEndian) { Array.Reverse(bytes); }
-                            int arraySize = headerBytes.Length;
-                            var arrays = new List<byte>(); arrays.AddRange(bytes); arrays.AddRange(headerBytes);
+                            int arraySize = imagemBytes.Length;
+                            var arrays = new List<byte>(); arrays.AddRange(bytes); arrays.AddRange(imagemBytes);
                             serveruserData.FaceNumber = 1;
                             serveruserData.FaceData = arrays.ToArray();
                         }

@@ -64,10 +64,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Consultas {
 
         private void gvMorphos_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e) {
             if (e.RowHandle < 0) return;
-            var usuario = (PRO_IdemiaMorphoDTO)gvMorphos.GetRow(e.RowHandle);
-            if (usuario == null) return;
+            var morpho = (PRO_IdemiaMorphoDTO)gvMorphos.GetRow(e.RowHandle);
+            if (morpho == null) return;
 
-            if (usuario.PontoDeColeta) {
+            if (morpho.PontoDeColeta) {
                 e.Appearance.BackColor = Color.DarkGreen;
             }
         }

@@ -63,10 +63,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Consultas {
 
         private void gvTerminais_RowStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowStyleEventArgs e) {
             if (e.RowHandle < 0) return;
-            var usuario = (PRO_TerminalBiometricoDTO)gvTerminais.GetRow(e.RowHandle);
-            if (usuario == null) return;
+            var terminal = (PRO_TerminalBiometricoDTO)gvTerminais.GetRow(e.RowHandle);
+            if (terminal == null) return;
 
-            if (usuario.PontoDeColeta) {
+            if (terminal.PontoDeColeta) {
                 e.Appearance.BackColor = Color.DarkGreen;
             }
         }

@@ -2181,9 +2181,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
 
                                     request.AddParameter("application/octet-stream", Convert.FromBase64String(imagem.Img), ParameterType.RequestBody);
 
-                                    var responseSET4 = client.Execute(request, Method.POST);
+                                    var responseFoto = client.Execute(request, Method.POST);
 
-                                    if (responseSET4.StatusCode == HttpStatusCode.OK)
+                                    if (responseFoto.StatusCode == HttpStatusCode.OK)
                                     {
 
                                     }
@@ -2396,9 +2396,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
 
                                     request.AddParameter("application/octet-stream", Convert.FromBase64String(imagem.Img), ParameterType.RequestBody);
 
-                                    var responseSET4 = clienteFoto.Execute(request, Method.POST);
+                                    var responseFoto = clienteFoto.Execute(request, Method.POST);
 
-                                    if (responseSET4.StatusCode == HttpStatusCode.OK)
+                                    if (responseFoto.StatusCode == HttpStatusCode.OK)
                                     {
 
                                     }
