@@ -197,7 +197,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
             {
                 return;
             }
-            if (((MouseEventArgs)e).Clicks == 2 && ((MouseEventArgs)e).Button == MouseButtons.Left)
+            if (e.Clicks == 2 && e.Button == MouseButtons.Left)
             {
                 Antena = (PRO_AntenaUHFDTO)gvTerminiais.GetRow(e.RowHandle);
             }
@@ -209,7 +209,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Cadastros
             {
                 return;
             }
-            if (((MouseEventArgs)e).Clicks == 2 && ((MouseEventArgs)e).Button == MouseButtons.Left)
+            if (e.Clicks == 2 && e.Button == MouseButtons.Left)
             {
                 Antena = (PRO_AntenaUHFDTO)gvTerminiais.GetRow(e.RowHandle);
             }

@@ -784,7 +784,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     break;
             }
 
-            return (int)0;
+            return 0;
 
         }
         #region implementaçãoDispose

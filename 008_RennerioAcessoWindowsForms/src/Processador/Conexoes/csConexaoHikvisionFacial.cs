@@ -541,7 +541,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                                     {
                                                         System.Diagnostics.Debug.Print(dadosJson);
                                                         AccessLog register = JsonConvert.DeserializeObject<AccessLog>(dadosJson);
-                                                        DateTime momento = Convert.ToDateTime(register.dateTime);
+                                                        DateTime momento = register.dateTime;
 
                                                         if (register != null && register.eventType == "AccessControllerEvent")
                                                         {

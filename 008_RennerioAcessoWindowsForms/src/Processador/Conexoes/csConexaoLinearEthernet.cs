@@ -172,7 +172,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                     /// insere os bytes na classe da placa				
                     byte[] bufferLido = new byte[_pendente.Length + bytesLidos];
                     Array.Copy(_pendente, bufferLido, _pendente.Length);
-                    for (int i = 0; i < (int)bytesLidos; i++) {
+                    for (int i = 0; i < bytesLidos; i++) {
                         bufferLido[_pendente.Length + i] = dadosPlaca[i];
                     }
                     _pendente = new byte[0];
@@ -189,24 +189,24 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                                 if (LinearControladoraEthernet.VerificaCheckSum(bufferLido, (j + 5), tamanhoMSGvalidada)) {
                                     /////Converte o buffer para uma mensagem de recebimento
                                     byte[] newBuf = new byte[tamanhoMSGvalidada];
-                                    for (int i = 0; i < (int)tamanhoMSGvalidada; i++) {
+                                    for (int i = 0; i < tamanhoMSGvalidada; i++) {
                                         newBuf[i] = bufferLido[j + 5 + i];
                                     }
-                                    byte[] arrayAValidar = new byte[(int)tamanhoMSGvalidada + 8];
-                                    for (int i = 0; i < (int)tamanhoMSGvalidada + 8; i++) {
+                                    byte[] arrayAValidar = new byte[tamanhoMSGvalidada + 8];
+                                    for (int i = 0; i < tamanhoMSGvalidada + 8; i++) {
                                         arrayAValidar[i] = bufferLido[j + i];
                                     }
                                     // dados validados.
-                                    string size = Convert.ToString((int)tamanhoMSGvalidada + 8);
+                                    string size = Convert.ToString(tamanhoMSGvalidada + 8);
                                     string str = LinearControladoraEthernet.BytesToHexString(arrayAValidar);
-                                    str = str.Substring(0, ((int)tamanhoMSGvalidada + 8) * 2);
-                                    for (int x = 2; x < ((int)tamanhoMSGvalidada + 8) * 3; x += 3) {
+                                    str = str.Substring(0, (tamanhoMSGvalidada + 8) * 2);
+                                    for (int x = 2; x < (tamanhoMSGvalidada + 8) * 3; x += 3) {
                                         str = str.Insert(x, " ");
                                     }
                                     Parallel.Invoke(
                                       () => MensagemRecebida(newBuf)                              
                                     );                            
-                                    j += (int)tamanhoMSGvalidada;                            
+                                    j += tamanhoMSGvalidada;                            
                                 }
                             }
                         }

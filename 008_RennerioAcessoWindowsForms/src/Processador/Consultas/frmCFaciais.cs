@@ -47,7 +47,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Consultas
         {
             if (e.RowHandle >= 0)
             {
-                if (((MouseEventArgs)e).Clicks == 2 && ((MouseEventArgs)e).Button == MouseButtons.Left)
+                if (e.Clicks == 2 && e.Button == MouseButtons.Left)
                 {
                     FacialSelecionado = (PRO_LeitorFacialDTO)gvFaciais.GetRow(e.RowHandle);
                 }

@@ -56,8 +56,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Consultas {
         #region gvMorphos Events
         private void gvMorphos_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (e.RowHandle < 0) return;
-            if (((MouseEventArgs)e).Clicks != 2 ||
-                ((MouseEventArgs)e).Button != MouseButtons.Left) return;
+            if (e.Clicks != 2 ||
+                e.Button != MouseButtons.Left) return;
 
             MorphoSelecionado = (PRO_IdemiaMorphoDTO)gvMorphos.GetRow(e.RowHandle);
         }

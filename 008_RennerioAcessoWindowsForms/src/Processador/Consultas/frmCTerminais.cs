@@ -55,8 +55,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Consultas {
         #region gvTerminais Events
         private void gvTerminais_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
             if (e.RowHandle < 0) return;
-            if (((MouseEventArgs)e).Clicks != 2 ||
-                ((MouseEventArgs)e).Button != MouseButtons.Left) return;
+            if (e.Clicks != 2 ||
+                e.Button != MouseButtons.Left) return;
 
             TerminalSelecionado = (PRO_TerminalBiometricoDTO)gvTerminais.GetRow(e.RowHandle);
         }

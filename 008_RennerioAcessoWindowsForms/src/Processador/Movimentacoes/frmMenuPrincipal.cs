@@ -395,7 +395,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                 Debug.Print(ex.Message);
             }
 
-            u.BeginReceive(new AsyncCallback(ReceiveCallback), (UdpClient)u);
+            u.BeginReceive(new AsyncCallback(ReceiveCallback), u);
         }
 
         private bool AcionarLinearEthernet1e2(PRO_LinearEthernetDTO pEthernet, APL_AcionadorDTO pAcionador)
