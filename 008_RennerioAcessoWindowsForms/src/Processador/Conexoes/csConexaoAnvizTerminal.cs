@@ -137,7 +137,6 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         }
         public bool IniciaConexaoSemTimer()
         {
-            bool retorno;
             try
             {
                 coleta = true;
@@ -157,8 +156,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             {
                 Debug.Print(e.Message);
             }
-            retorno = TCPConexao != null && TCPConexao.Connected;
-            return retorno;
+            return TCPConexao != null && TCPConexao.Connected;
         }
         public void FinalizaConexaoPlacaColeta()
         {

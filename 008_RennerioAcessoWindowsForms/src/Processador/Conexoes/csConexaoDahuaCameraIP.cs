@@ -718,8 +718,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 }
             }
 
-            int x = 0;
-            return x;  // The value equal to 0 returns for success
+            return 0;  // The value equal to 0 returns for success
 
         }
 

@@ -327,9 +327,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
              
             APL_PessoaDTO pessoa = (APL_PessoaDTO)usuario;
             int index = 1;
-            foreach (var t in templates)
+            foreach (var template in templates)
             {
-                APL_TemplateDTO template = t;
                 FingerPrintRecord fingerPrintRecord = new FingerPrintRecord(pessoa.CodigoPessoa.ToString(), template.Template, template.Panico);
                 fingerPrintRecord.FingerPrintCfg.fingerPrintID = index;
                 index++;
@@ -453,8 +452,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             memStream.Position = 0;
             using (var reader = new StreamReader(memStream))
             {
-                var xml = reader.ReadToEnd();
-                return xml;
+                return reader.ReadToEnd();
             }
         }
 

@@ -2113,11 +2113,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
                                     card.id = dispositivo.CodigoDispositivo;
                                     card.user_id = dispositivo.CodigoPessoa;
 
-                                    long value = 0;
-
-                                    value = Convert.ToInt64((Convert.ToInt32(dispositivo.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(dispositivo.Code));
-
-                                    card.value = value;
+                                    card.value = Convert.ToInt64((Convert.ToInt32(dispositivo.Facility) * Math.Pow(2, 32)) + Convert.ToInt32(dispositivo.Code));
 
                                     result = ControlIDTerminalBiometrico.RetornaWSControlID(url + "create_objects.fcgi" + "?" + session, Method.POST, ControlIDTerminalBiometrico.WebServices.ObjectsWS.Metodos.GravarObjeto("cards", JsonConvert.SerializeObject(new ControlIDTerminalBiometrico.Card[] { card })));
 
