@@ -38,7 +38,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         }
         public void Inicializa()
         {
-            TimerConexao = new Timer(this.TickTimerConexao, null, 1000, -1);
+            TimerConexao = new Timer(this.TickTimerConexao, null, 1000, Timeout.Infinite);
         }
 
         public bool InicializaSemTimer(bool pAcionamento = false )
@@ -78,7 +78,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 Debug.Print(ex.Message);
             }
             try {
-                TimerConexao.Change(20000, -1);
+                TimerConexao.Change(20000, Timeout.Infinite);
             }
             catch (ObjectDisposedException ex) {
                 Debug.Print(ex.Message);
