@@ -245,7 +245,7 @@ namespace Rennerio.Acesso.WindowsForms.Componentes
                             this.conviteDTO.Status = "COMPLETO";
                             this._negocios.ConviteSalvarOuAtualizar(this.conviteDTO);
 
-                            _negocios.SalvarOuAtualizarVisitaPoConvite(conviteDTO);
+                            _negocios.SalvarOuAtualizarVisitaPorConvite(conviteDTO);
 
                             if (pessoaDTO != null)
                             {

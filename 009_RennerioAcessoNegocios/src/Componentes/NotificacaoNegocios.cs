@@ -88,7 +88,7 @@ namespace Rennerio.Acesso.Negocios.Componentes
             }
             return false;
         }
-        public bool SalvarOuAtualizarVisitaPoConvite(APL_ConviteDTO pConvite)
+        public bool SalvarOuAtualizarVisitaPorConvite(APL_ConviteDTO pConvite)
         {
             try
             {
