@@ -161,10 +161,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Movimentacoes
 
         private void frmImportarTemplateControlID_Load(object sender, EventArgs e)
         {
-            var sessionID = ControlIDTerminalBiometrico.RetornaWSControlID(host + "login.fcgi", Method.POST, new ControlIDTerminalBiometrico.Login() { login = TerminalBiometrico.Usuario, password = TerminalBiometrico.Senha });
-            if (sessionID.StatusCode == HttpStatusCode.OK)
+            var respostaLogin = ControlIDTerminalBiometrico.RetornaWSControlID(host + "login.fcgi", Method.POST, new ControlIDTerminalBiometrico.Login() { login = TerminalBiometrico.Usuario, password = TerminalBiometrico.Senha });
+            if (respostaLogin.StatusCode == HttpStatusCode.OK)
             {
-                var session = JsonConvert.DeserializeObject<ControlIDTerminalBiometrico.Session>(sessionID.Content);
+                var session = JsonConvert.DeserializeObject<ControlIDTerminalBiometrico.Session>(respostaLogin.Content);
                 token = "session=" + session.session;
 
 
