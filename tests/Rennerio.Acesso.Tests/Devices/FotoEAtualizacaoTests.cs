@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Rennerio.Acesso.Tests
 {
-    // The SDK-backed screens of issue 14: the webcam (AForge stand-in) and DVR (dhnetsdk stand-in with the Dahua device
+    // The screens backed by vendor SDKs: the webcam (AForge stand-in) and DVR (dhnetsdk stand-in with the Dahua device
     // stand-in) photo screens, and the update check (AutoUpdater stand-in) against the update feed stand-in.
     public class FotoEAtualizacaoTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Rennerio.Acesso.Tests.Forms
 {
-    // Issue 5: the block list (frmCBloco, opened by the units menu) shows the blocks read from the database in the
+    // The block list (frmCBloco, opened by the units menu) shows the blocks read from the database in the
     // stand-in grid, and a double click on a row goes through the grid's RowClick to the form's handler, which picks it.
     public class GradeBlocosTests
     {

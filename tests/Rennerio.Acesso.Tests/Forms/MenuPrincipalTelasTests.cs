@@ -17,7 +17,7 @@ using static Rennerio.Acesso.Framework.Util;
 
 namespace Rennerio.Acesso.Tests.Forms
 {
-    // Issue 6: every screen the client's main menu (WindowsForms.frmMenuPrincipal) opens, built with the arguments its
+    // Every screen the client's main menu (WindowsForms.frmMenuPrincipal) opens, built with the arguments its
     // handler passes; the person, vehicle, unit, block and terminal a handler first picks in a list come from the
     // database. The report screens are opened, queried and checked by RelatoriosTelasTests.
     public class MenuPrincipalTelasTests

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Rennerio.Acesso.Tests.Forms
 {
-    // Issue 8: each of the 21 report screens of the client menu runs its query (its load or its CONSULTAR button)
+    // Each of the 21 report screens of the client menu runs its query (its load or its CONSULTAR button)
     // on rows the test wrote through the product's DAOs, and its grid binds those rows.
     public class RelatoriosTelasTests
     {
@@ -82,7 +82,7 @@ namespace Rennerio.Acesso.Tests.Forms
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
         }
 
-        // Issue 27: "Filtrar pelo horário" with no weekday ticked lists, over two days, each day's rows within the hours only.
+        // "Filtrar pelo horário" with no weekday ticked lists, over two days, each day's rows within the hours only.
         [Fact]
         public void AcessosComFiltroPeloHorarioListaCadaDiaNasHoras()
         {
@@ -105,7 +105,7 @@ namespace Rennerio.Acesso.Tests.Forms
             Assert.Equal(new[] { "DENTRO " + m }, nomes);
         }
 
-        // Issue 33: a person registered in January and removed in June was active in March: March's list shows them.
+        // A person registered in January and removed in June was active in March: March's list shows them.
         [Fact]
         public void PessoasAtivasListaQuemFoiExcluidoDepoisDoMes()
         {

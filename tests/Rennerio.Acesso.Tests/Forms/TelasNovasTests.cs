@@ -23,7 +23,7 @@ using static Rennerio.Acesso.Framework.Util;
 
 namespace Rennerio.Acesso.Tests.Forms
 {
-    // Issue 7: the screens written this session do their main action on the database stand-in: a register is filled
+    // The screens below do their main action on the database stand-in: a register is filled
     // through its view property (what typing does), saved with its button and then listed in its grid; the pickers
     // and sheets give back what was chosen. Screens with no action (frmSobre, frmPorteiroUtech) are opened by
     // MenuPrincipalTelasTests; frmCliente (licensing database) is left to the Licenciamento tests.

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Rennerio.Acesso.Tests
 {
-    // Issue 24: the jobs that call outside services, each against its stand-in in stubs/services. The services whose
+    // The jobs that call outside services, each against its stand-in in stubs/services. The services whose
     // address is an appSettings key are started on the port the tests' App.config names; the others get a free port
     // through ADM_Parametro or the screen's fields.
     public class ServicosExternosTests

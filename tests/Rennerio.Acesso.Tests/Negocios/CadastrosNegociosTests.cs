@@ -140,7 +140,7 @@ namespace Rennerio.Acesso.Tests
             Assert.Equal(1, morador.PerfilFenmeto);
         }
 
-        // Issue 30: the resident's picture is read and deleted through the API's ImagemController, which wants its token.
+        // The resident's picture is read and deleted through the API's ImagemController, which wants its token.
         [Fact]
         public void FotoDoMoradorLidaEExcluidaPelaApi()
         {

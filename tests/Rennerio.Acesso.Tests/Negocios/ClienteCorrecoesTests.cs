@@ -23,7 +23,7 @@ using Xunit;
 
 namespace Rennerio.Acesso.Tests
 {
-    // Issue 21: client jobs that gave a wrong result when used from the menu.
+    // Client jobs as the menu runs them, each checked for the result it must give.
     public class ClienteCorrecoesTests
     {
         class RelatorioViewFalsa : IRelatorioView { }
