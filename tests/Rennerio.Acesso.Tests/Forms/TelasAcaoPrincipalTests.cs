@@ -27,10 +27,10 @@ namespace Rennerio.Acesso.Tests.Forms
     // through its view property (what typing does), saved with its button and then listed in its grid; the pickers
     // and sheets give back what was chosen. Screens with no action (frmSobre, frmPorteiroUtech) are opened by
     // MenuPrincipalTelasTests; frmCliente (licensing database) is left to the Licenciamento tests.
-    public class TelasNovasTests
+    public class TelasAcaoPrincipalTests
     {
         [Fact]
-        public void CadaTelaNovaFazSuaAcaoNoBanco()
+        public void CadaTelaFazSuaAcaoNoBanco()
         {
             Operador.Entrar();
             string m = Operador.Unico("N");

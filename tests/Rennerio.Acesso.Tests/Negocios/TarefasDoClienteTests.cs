@@ -24,7 +24,7 @@ using Xunit;
 namespace Rennerio.Acesso.Tests
 {
     // Client jobs as the menu runs them, each checked for the result it must give.
-    public class ClienteCorrecoesTests
+    public class TarefasDoClienteTests
     {
         class RelatorioViewFalsa : IRelatorioView { }
 
