@@ -7,7 +7,7 @@ namespace Rennerio.Acesso.Tests
     public class AnvizTerminalBiometricoTests
     {
         [Fact]
-        public void TemplateBaixadoDoTerminalEhLidoEResponstaCorrompidaEhRecusada()
+        public void TemplateBaixadoDoTerminalEhLidoERespostaCorrompidaEhRecusada()
         {
             var cmd = new Comandos();
             byte[] pedido = cmd.ANVIZ_DownloadFPTemplate(7, 1234, 1);
