@@ -92,8 +92,7 @@ namespace Rennerio.Acesso.Classes.Base
             try
             {
                 byte[] encData_byte = System.Text.Encoding.UTF8.GetBytes(texto);
-                string TextoNovo = Convert.ToBase64String(encData_byte);
-                return TextoNovo.ToString();
+                return Convert.ToBase64String(encData_byte);
             }
 
             catch (Exception)
