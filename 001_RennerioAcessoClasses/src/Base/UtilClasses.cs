@@ -124,21 +124,18 @@ namespace Rennerio.Acesso.Classes.Base
         public static bool VerifyHash(string input, string hash)
         {
             // Hash the input.
-            using (SHA256 sha256Hash = SHA256.Create())
+            string hashOfInput = GetHash(input);
+
+            // Create a StringComparer an compare the hashes.
+            StringComparer comparer = StringComparer.OrdinalIgnoreCase;
+
+            if (0 == comparer.Compare(hashOfInput, hash))
             {
-                string hashOfInput = GetHash(input);
-
-                // Create a StringComparer an compare the hashes.
-                StringComparer comparer = StringComparer.OrdinalIgnoreCase;
-
-                if (0 == comparer.Compare(hashOfInput, hash))
-                {
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
+                return true;
+            }
+            else
+            {
+                return false;
             }
         }
 
