@@ -96,9 +96,9 @@ namespace Rennerio.Acesso.Service
                             try
                             {
                                 client1.Connect();
-                                using (var fileStreamz = new FileStream(arquivo, FileMode.Open))
+                                using (var fileStream = new FileStream(arquivo, FileMode.Open))
                                 {
-                                    client1.UploadFile(fileStreamz, Path.Combine("/", dataAtual + ".bak"));
+                                    client1.UploadFile(fileStream, Path.Combine("/", dataAtual + ".bak"));
                                 }
                                 client1.Disconnect();
                             }
