@@ -11,7 +11,7 @@ namespace Rennerio.Acesso.Tests
         {
             var cmd = new Comandos();
             byte[] pedido = cmd.ANVIZ_DownloadFPTemplate(7, 1234, 1);
-            Assert.Equal(0xA5, pedido[0]);
+            Assert.Equal(Comandos.STX, pedido[0]);
             Assert.Equal(7, pedido[4]);
             Assert.Equal(Comandos.CMD_DOWNLOAD_TEMPLATE, pedido[5]);
             ushort crcPedido = Comandos.CRC16(pedido, 0, pedido.Length - 2);
@@ -21,7 +21,7 @@ namespace Rennerio.Acesso.Tests
             byte[] template = new byte[338];
             for (int i = 0; i < template.Length; i++) template[i] = (byte)(i * 7);
             byte[] resposta = new byte[11 + template.Length];
-            resposta[0] = 0xA5; resposta[4] = 7; resposta[5] = 0xC4; resposta[6] = 0;
+            resposta[0] = Comandos.STX; resposta[4] = 7; resposta[5] = 0xC4; resposta[6] = 0;
             resposta[7] = (byte)(template.Length >> 8); resposta[8] = (byte)template.Length;
             Array.Copy(template, 0, resposta, 9, template.Length);
             ushort crc = Comandos.CRC16(resposta, 0, 9 + template.Length);
