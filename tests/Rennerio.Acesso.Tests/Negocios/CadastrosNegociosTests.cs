@@ -137,7 +137,7 @@ namespace Rennerio.Acesso.Tests
             Assert.Null(view.Morador);
             var morador = Assert.Single(view.ListaMoradores);
             Assert.Equal("Maria Teste", morador.Nome);
-            Assert.Equal(1, morador.PerfilFenmeto);
+            Assert.Equal((int)Framework.Util.PerfilFenmeto.Titular, morador.PerfilFenmeto);
         }
 
         // The resident's picture is read and deleted through the API's ImagemController, which wants its token.
