@@ -125,7 +125,7 @@ namespace Rennerio.Acesso.API.Models.SCond
 
         /// <summary>
         /// Same conversion as the visit-schedule list in SCondController: dates as dd/MM/yyyy,
-        /// times as H:m, numbers as text.
+        /// times as hh:mm, numbers as text.
         /// </summary>
         public visitschedule(APL_PrevisaoVisitaDTO s)
         {
