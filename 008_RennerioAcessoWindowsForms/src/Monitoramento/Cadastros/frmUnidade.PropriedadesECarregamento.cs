@@ -66,7 +66,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 _autorizado.PermiteTerceiros = ackPermiteTerceiros.Checked;
                 _autorizado.Observacoes = artxtObservacoes.Text.Trim();
                 _autorizado.UtilizaCarona = ackUtilizaCarona.Checked;
-                _autorizado.PerfilFenmeto = 4; // AUTORIZADO
+                _autorizado.PerfilFenmeto = (int)Util.PerfilFenmeto.Autorizado;
 
                 if (aluRota.EditValue != null)
                 {
@@ -184,7 +184,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                 _funcionario.PermiteTerceiros = fckPermiteTerceiros.Checked;
                 _funcionario.Observacoes = frtxtObservacoes.Text.Trim();
                 _funcionario.UtilizaCarona = fckUtilizaCarona.Checked;
-                _funcionario.PerfilFenmeto = 3; //FUNCIONARIO
+                _funcionario.PerfilFenmeto = (int)Util.PerfilFenmeto.Funcionario;
 
                 if (fluRota.EditValue != null)
                 {

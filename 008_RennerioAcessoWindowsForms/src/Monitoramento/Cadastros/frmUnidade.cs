@@ -415,7 +415,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
 
                 if (_morador.PerfilFenmeto <= 0) 
                 {
-                    _morador.PerfilFenmeto = _morador.TipoPessoa == "Titular" ? 1 : 2;
+                    _morador.PerfilFenmeto = _morador.TipoPessoa == "Titular" ? (int)Util.PerfilFenmeto.Titular : (int)Util.PerfilFenmeto.Dependente;
                 }
 
                 if (mluRota.EditValue != null)
