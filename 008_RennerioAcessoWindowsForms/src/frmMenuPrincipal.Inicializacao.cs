@@ -370,7 +370,7 @@ namespace Rennerio.Acesso.WindowsForms
             tMensagens.Name = "Mensagens CHAT";
 
             //Corrige rota de visitante que foi finalizada incorretamente
-            _negocios.CorrigiRotaVisitante();
+            _negocios.CorrigirRotaVisitante();
 
             if (parametro.UtilizaFacialVisitante)
             {

@@ -288,7 +288,7 @@ namespace Rennerio.Acesso.WindowsForms
 
                 if (_negocios.ParametroDTO.UtilizaVisitaAutomaticaAutorizados)
                 {
-                    pAut = _negocios.RetornaAutoriazadoPeloRG(txtRG.Text.Trim());
+                    pAut = _negocios.RetornaAutorizadoPeloRG(txtRG.Text.Trim());
                 }
 
                 if (pAut == null)

@@ -31,7 +31,7 @@ namespace Rennerio.Acesso.Negocios
             veiculoDAO = new APL_VeiculoDAO();
         }
 
-        public APL_ImagemDTO RetornaImagen(int pCodigoImagem) => imagemDAO.retornaPorCodigo(pCodigoImagem);
+        public APL_ImagemDTO RetornaImagem(int pCodigoImagem) => imagemDAO.retornaPorCodigo(pCodigoImagem);
 
         public List<APL_PessoaDTO> RetornaPessoas()
         {

@@ -63,7 +63,7 @@ namespace Rennerio.Acesso.Negocios
         //Atributos locais
         int codigoAcessoUltimo = 0;
         int codigoEventoUltimo = 0;
-        int codigoUltimaMenssagem = 0;
+        int codigoUltimaMensagem = 0;
         int codigoUsuarioLogado = 0;
         private readonly IIntegracao rennerioHibrido;
         #endregion
@@ -97,7 +97,7 @@ namespace Rennerio.Acesso.Negocios
                 codigoEventoUltimo = eventoUltimo?.CodigoEvento ?? 0;
                 //Pega código da última mensagem
                 ADM_ChatComentarioDTO ultimaMenssagem = chatComentarioDAO.RetornaUltimo();
-                codigoUltimaMenssagem = ultimaMenssagem?.CodigoComentario ?? 0;
+                codigoUltimaMensagem = ultimaMenssagem?.CodigoComentario ?? 0;
                 //Pega Usuario logado
                 codigoUsuarioLogado = UsuarioLogado.CodigoUsuario;
             }
@@ -111,7 +111,7 @@ namespace Rennerio.Acesso.Negocios
         }
         #region Métodos Publicos da Classe
 
-        public void CorrigiRotaVisitante()
+        public void CorrigirRotaVisitante()
         {
             try
             {
@@ -228,7 +228,7 @@ namespace Rennerio.Acesso.Negocios
         /// </summary>
         /// <param name="pRG"></param>
         /// <returns></returns>
-        public APL_PessoaDTO RetornaAutoriazadoPeloRG(string pRG)
+        public APL_PessoaDTO RetornaAutorizadoPeloRG(string pRG)
         {
             return pessoaDAO.retornaPorDocumento(pRG);
         }
@@ -1014,9 +1014,9 @@ namespace Rennerio.Acesso.Negocios
             try
             {
                 ADM_ChatComentarioDTO ultimaMenssagem = chatComentarioDAO.RetornaUltimo();
-                codigoUltimaMenssagem = ultimaMenssagem?.CodigoComentario ?? codigoUltimaMenssagem;
+                codigoUltimaMensagem = ultimaMenssagem?.CodigoComentario ?? codigoUltimaMensagem;
                 var recebimento = chatVisualizacaoDAO.RetornaUltimoComentarioUsuarioLeu(codigoUsuarioLogado);
-                if (recebimento != null && codigoUltimaMenssagem > recebimento.CodigoComentario)
+                if (recebimento != null && codigoUltimaMensagem > recebimento.CodigoComentario)
                     return true;
                 return false;
             }

@@ -93,7 +93,7 @@ namespace Rennerio.Acesso.Negocios
                 return null;
             }
         }
-        public List<long> RetornaListaTemplatess()
+        public List<long> RetornaListaTemplates()
         {
             try
             {

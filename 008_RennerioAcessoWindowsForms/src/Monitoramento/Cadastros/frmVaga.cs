@@ -116,7 +116,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
                         if (luUnidade.EditValue != null)
                         {
                             _negocios.RetornaVeiculos((APL_UnidadeDTO)luUnidade.EditValue);
-                            _negocios.RetornaTiturlarPorUnidade((APL_UnidadeDTO)luUnidade.EditValue);
+                            _negocios.RetornaTitularPorUnidade((APL_UnidadeDTO)luUnidade.EditValue);
                         }
 
                     }
@@ -173,7 +173,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Cadastros
             if (luUnidade.EditValue != null)
             {
                 _negocios.RetornaVeiculos((APL_UnidadeDTO)luUnidade.EditValue);
-                _negocios.RetornaTiturlarPorUnidade((APL_UnidadeDTO)luUnidade.EditValue);
+                _negocios.RetornaTitularPorUnidade((APL_UnidadeDTO)luUnidade.EditValue);
             }
         }
         private void luPlaca_EditValueChanged(object sender, EventArgs e)

@@ -97,7 +97,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
         private void btnRepetir_Click(object sender, EventArgs e)
         {
             btnRepetir.Enabled = false;
-            _negocios.ExluirListaStatus();
+            _negocios.ExcluirListaStatus();
 
             this.SincronizarFaciais(this.codigoVisita, this.codigoCliente, this.baixa);
         }

@@ -36,7 +36,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
                 if(ckSemBiometria.Checked)
                 {
-                    List<long> templates = _negocios.RetornaListaTemplatess();
+                    List<long> templates = _negocios.RetornaListaTemplates();
                     foreach (APL_PessoaDTO pessoa in pessoas)
                     {
                         if (!templates.Contains(pessoa.CodigoPessoa) && pessoa.Nome != "VISITANTE")
@@ -59,7 +59,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 
                 if (ckTemBiometria.Checked)
                 {
-                    List<long> templates = _negocios.RetornaListaTemplatess();
+                    List<long> templates = _negocios.RetornaListaTemplates();
                     foreach (APL_PessoaDTO pessoa in pessoas)
                     {
                         if (templates.Contains(pessoa.CodigoPessoa) && pessoa.Nome != "VISITANTE")

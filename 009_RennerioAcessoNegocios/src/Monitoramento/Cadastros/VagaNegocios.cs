@@ -72,7 +72,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
             }
         }
 
-        public void RetornaTiturlarPorUnidade(APL_UnidadeDTO pUnidade)
+        public void RetornaTitularPorUnidade(APL_UnidadeDTO pUnidade)
         {
             try
             {

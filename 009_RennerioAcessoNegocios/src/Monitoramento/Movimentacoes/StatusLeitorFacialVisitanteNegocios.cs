@@ -60,7 +60,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
 
             View.ListaEquipamentoRota = listaleitores;
         }
-        public void ExluirListaStatus()
+        public void ExcluirListaStatus()
         {
             foreach (var itemlista in View.ListaStatusFacial)
                 _dao.excluir(itemlista);
