@@ -15,8 +15,8 @@ namespace Rennerio.Acesso.DataAccess.Maps
             Property<string>(p => p.Tipo, p => { p.Length(25); });
             Property<string>(p => p.Img, p => { p.Column(c => c.SqlType("text")); });
             Property<string>(p => p.Length, p => { p.Length(20); });
-            Property<bool>(p => p.FacialValido, p => { p.Column(c => c.Default((Int32)0)); p.NotNullable(true); });
-            Property<bool>(p => p.AWSBackup, p => { p.Column(c => c.Default((Int32)0)); p.NotNullable(true); });
+            Property<bool>(p => p.FacialValido, p => { p.Column(c => c.Default(0)); p.NotNullable(true); });
+            Property<bool>(p => p.AWSBackup, p => { p.Column(c => c.Default(0)); p.NotNullable(true); });
             Table("APL_Imagem");
         }
     }

@@ -14,7 +14,7 @@ namespace Rennerio.Acesso.DataAccess.Maps
             Property<DateTime>(p => p.DataHora, p => { p.Column(c => c.Default("getDate()")); p.NotNullable(true); });
             Property<string>(p => p.Ocorrencia, p => { p.Length(8000); });
             Property<string>(p => p.Responsavel, p => { p.Length(150); });
-            Property<bool>(p => p.Finalizado, p => { p.Column(c => c.Default((Int32)0)); p.NotNullable(true); });
+            Property<bool>(p => p.Finalizado, p => { p.Column(c => c.Default(0)); p.NotNullable(true); });
             Table("APL_Ocorrencia");
         }
     }
