@@ -39,6 +39,15 @@ namespace Rennerio.Acesso.API.Tests
             return (string)JObject.Parse(await resposta.Content.ReadAsStringAsync())["Token"];
         }
 
+        // A v2 request with the Bearer token and the given headers; returns the status.
+        private async Task<HttpStatusCode> V2(HttpMethod metodo, string rota, string token, params (string, string)[] cabecalhos)
+        {
+            var pedido = new HttpRequestMessage(metodo, rota);
+            pedido.Headers.Authorization = AuthenticationHeaderValue.Parse(token);
+            foreach (var (nome, valor) in cabecalhos) pedido.Headers.Add(nome, valor);
+            return (await http.SendAsync(pedido)).StatusCode;
+        }
+
         private PRO_AcessosDTO UltimoAcesso(int codigoEquipamento, int codigoPessoa)
         {
             using (var sessao = api.Fabrica.OpenSession())
@@ -406,6 +415,17 @@ namespace Rennerio.Acesso.API.Tests
                 }
                 finally { aparelho.Kill(); }
             }
+        }
+
+        [Fact]
+        public async Task V2_convidados_de_todas_as_unidades_so_para_o_sindico()
+        {
+            var sindico = api.Morador();
+            sindico.TipoPessoa = "SINDICO";
+            api.Salvar(sindico);
+            var periodo = new[] { ("pDataHoraInicial", "2024-01-01"), ("pDataHoraFinal", "2024-01-02") };
+            Assert.Equal(HttpStatusCode.NotFound, await V2(HttpMethod.Get, "api/v2/convidado/sindico", await Login(api.Morador(), "1234"), periodo));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Get, "api/v2/convidado/sindico", await Login(sindico, "1234"), periodo));
         }
     }
 }

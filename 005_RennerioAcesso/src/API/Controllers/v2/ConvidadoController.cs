@@ -15,6 +15,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
 
     [Route("api/v2/convidado")]
     [ApiController]
+    [Authorize]
     public class ConvidadoController : ControllerBase
     {
         private readonly ConvidadoNegocios service;
@@ -63,6 +64,9 @@ namespace Rennerio.Acesso.API.Controllers.v2
             DateTime dataFinal;
             try
             {
+                if (HttpContext.User.Claims.FirstOrDefault(f => f.Type == "http://schemas.microsoft.com/ws/2008/06/identity/claims/role")?.Value != "SINDICO")
+                    return NotFound();
+
                 dataInicial = DateTime.Parse(pDataHoraInicial).Date;
 
                 dataFinal = DateTime.Parse(pDataHoraFinal).Date.AddHours(23).AddMinutes(59).AddSeconds(59);
