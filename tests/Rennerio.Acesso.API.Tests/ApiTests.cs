@@ -427,5 +427,16 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.NotFound, await V2(HttpMethod.Get, "api/v2/convidado/sindico", await Login(api.Morador(), "1234"), periodo));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Get, "api/v2/convidado/sindico", await Login(sindico, "1234"), periodo));
         }
+
+        [Fact]
+        public async Task V2_pessoa_de_outra_unidade_nao_e_excluida()
+        {
+            var outra = api.Morador();
+            outra.IDScondUnidade = 102;
+            api.Salvar(outra);
+            string token = await Login(api.Morador(), "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/pessoa", token, ("codigoPessoa", outra.CodigoPessoa.ToString())));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/pessoa", token, ("codigoPessoa", api.Morador().CodigoPessoa.ToString())));
+        }
     }
 }

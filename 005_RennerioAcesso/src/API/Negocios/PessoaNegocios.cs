@@ -66,10 +66,11 @@ namespace Rennerio.Acesso.API.Negocios
             return imagem;
         }
 
-        public bool excluirPessoaPorCodigo(int codigoPessoa)
+        public bool excluirPessoaPorCodigo(int codigoPessoa, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pessoa = pessoaRepository.retornaPorCodigo(codigoPessoa);
-            if (pessoa == null)
+            if (pessoa == null || pessoa.IDScondUnidade != pessoaLogada.IDScondUnidade)
             {
                 throw new Exception("Pessoa não encontrada!");
             }

@@ -160,7 +160,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
                 if (codigoPessoa == idPessoa)
                     throw new Exception("A pessoa não pode apagar o proprio registro!");
 
-                return Ok(_service.excluirPessoaPorCodigo(codigoPessoa));
+                return Ok(_service.excluirPessoaPorCodigo(codigoPessoa, idPessoa));
             }
             catch (Exception ex)
             {
