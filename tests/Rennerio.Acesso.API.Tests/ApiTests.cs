@@ -438,5 +438,16 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/pessoa", token, ("codigoPessoa", outra.CodigoPessoa.ToString())));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/pessoa", token, ("codigoPessoa", api.Morador().CodigoPessoa.ToString())));
         }
+
+        [Fact]
+        public async Task V2_pessoa_de_outra_unidade_nao_e_lida()
+        {
+            var outra = api.Morador();
+            outra.IDScondUnidade = 102;
+            api.Salvar(outra);
+            string token = await Login(api.Morador(), "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Get, "api/v2/pessoa/porId", token, ("codigoPessoa", outra.CodigoPessoa.ToString())));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Get, "api/v2/pessoa/porId", token, ("codigoPessoa", api.Morador().CodigoPessoa.ToString())));
+        }
     }
 }

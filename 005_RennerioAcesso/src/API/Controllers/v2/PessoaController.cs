@@ -74,8 +74,10 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                
-                return Ok(_service.retornaPessoaPorCodigo(codigoPessoa));
+                var pessoa = _service.retornaPessoaPorCodigo(codigoPessoa);
+                if (pessoa != null && pessoa.IDScondUnidade != int.Parse(HttpContext.User.Claims.FirstOrDefault(a => a.Type == ClaimTypes.Sid).Value))
+                    return BadRequest("Pessoa não encontrada!");
+                return Ok(pessoa);
             }
             catch (Exception ex)
             {
