@@ -449,5 +449,15 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Get, "api/v2/pessoa/porId", token, ("codigoPessoa", outra.CodigoPessoa.ToString())));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Get, "api/v2/pessoa/porId", token, ("codigoPessoa", api.Morador().CodigoPessoa.ToString())));
         }
+
+        [Fact]
+        public async Task V2_veiculo_de_outra_unidade_nao_e_excluido()
+        {
+            var outro = api.Salvar(new APL_VeiculoDTO { Placa = "OUT1234", Unidade = ApiFixture.Unico(), IDScondBloco = 1 });
+            var meu = api.Salvar(new APL_VeiculoDTO { Placa = "MEU1234", Unidade = "101", IDScondBloco = 1 });
+            string token = await Login(api.Morador(), "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/veiculo", token, ("pCodigoVeiculo", outro.CodigoVeiculo.ToString())));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/veiculo", token, ("pCodigoVeiculo", meu.CodigoVeiculo.ToString())));
+        }
     }
 }

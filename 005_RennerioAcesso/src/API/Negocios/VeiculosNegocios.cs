@@ -67,10 +67,11 @@ namespace Rennerio.Acesso.API.Negocios
             return imagem;
         }
 
-        public bool excluirVeiculoPorCodigo(int codigoVeiculo)
+        public bool excluirVeiculoPorCodigo(int codigoVeiculo, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var veiculo = veiculoRepository.retornaPorCodigo(codigoVeiculo);
-            if (veiculo == null)
+            if (veiculo == null || veiculo.Unidade != pessoaLogada.Unidade || veiculo.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Veiculo não encontrada!");
             }
