@@ -459,5 +459,15 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/veiculo", token, ("pCodigoVeiculo", outro.CodigoVeiculo.ToString())));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/veiculo", token, ("pCodigoVeiculo", meu.CodigoVeiculo.ToString())));
         }
+
+        [Fact]
+        public async Task V2_bicicleta_de_outra_unidade_nao_e_excluida()
+        {
+            var outra = api.Salvar(new APL_BicicletaDTO { Marca = "CALOI", Unidade = ApiFixture.Unico(), IDScondBloco = 1 });
+            var minha = api.Salvar(new APL_BicicletaDTO { Marca = "CALOI", Unidade = "101", IDScondBloco = 1 });
+            string token = await Login(api.Morador(), "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/bicicleta", token, ("pCodigoBicicleta", outra.CodigoBicicleta.ToString())));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/bicicleta", token, ("pCodigoBicicleta", minha.CodigoBicicleta.ToString())));
+        }
     }
 }

@@ -55,10 +55,11 @@ namespace Rennerio.Acesso.API.Negocios
             repository.salvarOuAtualizar(bicicleta);
             return imagemNew;
         }
-        internal object excluirBicicletaPorCodigo(int pCodigoBicicleta)
+        internal object excluirBicicletaPorCodigo(int pCodigoBicicleta, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var bicicleta = repository.retornaPorCodigo(pCodigoBicicleta);
-            if (bicicleta == null)
+            if (bicicleta == null || bicicleta.Unidade != pessoaLogada.Unidade || bicicleta.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Pet não encontrada!");
             }

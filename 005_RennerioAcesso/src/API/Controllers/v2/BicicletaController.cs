@@ -82,7 +82,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
             {
                 int pCodigoPessoa = int.Parse(HttpContext.User.Claims.FirstOrDefault(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier").Value);
 
-                return Ok(this.service.excluirBicicletaPorCodigo(pCodigoBicicleta));
+                return Ok(this.service.excluirBicicletaPorCodigo(pCodigoBicicleta, pCodigoPessoa));
             }
             catch (Exception err)
             {
