@@ -469,5 +469,15 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/bicicleta", token, ("pCodigoBicicleta", outra.CodigoBicicleta.ToString())));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/bicicleta", token, ("pCodigoBicicleta", minha.CodigoBicicleta.ToString())));
         }
+
+        [Fact]
+        public async Task V2_pet_de_outra_unidade_nao_e_excluido()
+        {
+            var outro = api.Salvar(new APL_PetDTO { Nome = "REX", Unidade = ApiFixture.Unico(), IDScondBloco = 1 });
+            var meu = api.Salvar(new APL_PetDTO { Nome = "REX", Unidade = "101", IDScondBloco = 1 });
+            string token = await Login(api.Morador(), "1234");
+            Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/pet", token, ("pCodigoPet", outro.CodigoPet.ToString())));
+            Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/pet", token, ("pCodigoPet", meu.CodigoPet.ToString())));
+        }
     }
 }

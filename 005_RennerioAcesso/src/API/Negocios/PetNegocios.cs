@@ -60,10 +60,11 @@ namespace Rennerio.Acesso.API.Negocios
             return imagemNew;
         }
 
-        internal bool excluirPetPorCodigo(int pCodigoPet)
+        internal bool excluirPetPorCodigo(int pCodigoPet, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pet = repository.retornaPorCodigo(pCodigoPet);
-            if (pet == null)
+            if (pet == null || pet.Unidade != pessoaLogada.Unidade || pet.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Pet não encontrada!");
             }

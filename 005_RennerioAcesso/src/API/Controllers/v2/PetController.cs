@@ -73,7 +73,7 @@ namespace Rennerio.Acesso.API.Controllers.v2
             try
             {
                 int idPessoa = int.Parse(HttpContext.User.Claims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier).Value);
-                return Ok(service.excluirPetPorCodigo(pCodigoPet));
+                return Ok(service.excluirPetPorCodigo(pCodigoPet, idPessoa));
             }
             catch (Exception ex)
             {
