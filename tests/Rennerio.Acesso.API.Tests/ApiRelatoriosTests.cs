@@ -32,10 +32,11 @@ namespace Rennerio.Acesso.API.Tests
             http = api.CreateClient();
         }
 
-        // A resident of unit id (block "B" + id), logged in through v2; returns the Bearer token.
-        private async Task<string> MoradorDaUnidade()
+        // A resident (or the given TipoPessoa) of unit id (block "B" + id), logged in through v2; returns the Bearer token.
+        private async Task<string> MoradorDaUnidade(string tipoPessoa = "Titular")
         {
             var morador = api.Morador();
+            morador.TipoPessoa = tipoPessoa;
             morador.Unidade = id;
             morador.Bloco = "B" + id;
             api.Salvar(morador);
@@ -65,6 +66,20 @@ namespace Rennerio.Acesso.API.Tests
             string hoje = DateTime.Today.ToString("yyyy-MM-dd");
             var acessos = JArray.Parse(await Get("api/Relatorio/RelatorioAcessos/Pedestre", token, ("inicial", hoje), ("final", hoje)));
             Assert.Equal(new[] { "FACIAL " + id, "PEDESTRE " + id }, acessos.Select(a => (string)a["NomePessoa"]).OrderBy(n => n));
+        }
+
+        [Fact]
+        public async Task V2_relatorios_do_sindico_recusam_o_morador()
+        {
+            string hoje = DateTime.Today.ToString("yyyy-MM-dd");
+            foreach (var rota in new[] { "api/Relatorio/Sindico/RelatorioAcessos/Pedestre", "api/Relatorio/Sindico/RelatorioAcessos/Veiculos" })
+            {
+                var pedido = new HttpRequestMessage(HttpMethod.Get, rota);
+                pedido.Headers.Authorization = AuthenticationHeaderValue.Parse(await MoradorDaUnidade());
+                foreach (var (nome, valor) in new[] { ("inicial", hoje), ("final", hoje), ("unidade", "101") }) pedido.Headers.Add(nome, valor);
+                Assert.Equal(HttpStatusCode.NotFound, (await http.SendAsync(pedido)).StatusCode);
+                await Get(rota, await MoradorDaUnidade("SINDICO"), ("inicial", hoje), ("final", hoje), ("unidade", "101"));
+            }
         }
 
         [Fact]

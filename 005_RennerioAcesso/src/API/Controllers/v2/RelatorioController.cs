@@ -1,11 +1,13 @@
 using System;
 using Rennerio.Acesso.API.Negocios;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace Rennerio.Acesso.API.Controllers.v2
 {
     [Route("api/[controller]")]
     [ApiController]
+    [Authorize]
     public class RelatorioController : BaseController<RelatorioNegocios>
     {
         public RelatorioController( RelatorioNegocios service) : base(service)
@@ -44,6 +46,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
+                if (_tipoPessoa != "SINDICO")
+                    return NotFound();
                 var dataInicial = DateTime.Parse(inicial).Date;
                 var dataFinal = DateTime.Parse(final).Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                 var dif = dataFinal.AddDays(-7);
@@ -95,6 +99,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
+                if (_tipoPessoa != "SINDICO")
+                    return NotFound();
                 var dataInicial = DateTime.Parse(inicial).Date;
                 var dataFinal = DateTime.Parse(final).Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                 var dif = dataFinal.AddDays(-7);
