@@ -479,5 +479,29 @@ namespace Rennerio.Acesso.API.Tests
             Assert.Equal(HttpStatusCode.BadRequest, await V2(HttpMethod.Delete, "api/v2/pet", token, ("pCodigoPet", outro.CodigoPet.ToString())));
             Assert.Equal(HttpStatusCode.OK, await V2(HttpMethod.Delete, "api/v2/pet", token, ("pCodigoPet", meu.CodigoPet.ToString())));
         }
+
+        [Fact]
+        public async Task V2_registros_de_outra_unidade_nao_sao_alterados()
+        {
+            var (outra, minha) = (api.Morador(), api.Morador());
+            outra.IDScondUnidade = 102;
+            api.Salvar(outra);
+            string unidade = ApiFixture.Unico();
+            var veiculos = (api.Salvar(new APL_VeiculoDTO { Placa = "OUT1234", Unidade = unidade, IDScondBloco = 1 }), api.Salvar(new APL_VeiculoDTO { Placa = "MEU1234", Unidade = "101", IDScondBloco = 1 }));
+            var bicicletas = (api.Salvar(new APL_BicicletaDTO { Marca = "CALOI", Unidade = unidade, IDScondBloco = 1 }), api.Salvar(new APL_BicicletaDTO { Marca = "CALOI", Unidade = "101", IDScondBloco = 1 }));
+            var pets = (api.Salvar(new APL_PetDTO { Nome = "REX", Unidade = unidade, IDScondBloco = 1 }), api.Salvar(new APL_PetDTO { Nome = "REX", Unidade = "101", IDScondBloco = 1 }));
+            string token = await Login(api.Morador(), "1234");
+            foreach (var (rota, codigo, deOutra, meu) in new (string, string, int, int)[] {
+                ("api/v2/pessoa/morador", "CodigoPessoa", outra.CodigoPessoa, minha.CodigoPessoa), ("api/v2/pessoa/imagem", "CodigoReferencia", outra.CodigoPessoa, minha.CodigoPessoa),
+                ("api/v2/veiculo", "CodigoVeiculo", veiculos.Item1.CodigoVeiculo, veiculos.Item2.CodigoVeiculo), ("api/v2/veiculo/imagem", "CodigoReferencia", veiculos.Item1.CodigoVeiculo, veiculos.Item2.CodigoVeiculo),
+                ("api/v2/bicicleta", "CodigoBicicleta", bicicletas.Item1.CodigoBicicleta, bicicletas.Item2.CodigoBicicleta), ("api/v2/bicicleta/imagem", "CodigoReferencia", bicicletas.Item1.CodigoBicicleta, bicicletas.Item2.CodigoBicicleta),
+                ("api/v2/pet", "CodigoPet", pets.Item1.CodigoPet, pets.Item2.CodigoPet), ("api/v2/pet/imagem", "CodigoReferencia", pets.Item1.CodigoPet, pets.Item2.CodigoPet) })
+                foreach (var (registro, esperado) in new[] { (deOutra, HttpStatusCode.BadRequest), (meu, HttpStatusCode.OK) })
+                {
+                    var pedido = new HttpRequestMessage(HttpMethod.Put, rota) { Content = new StringContent($"{{\"{codigo}\": {registro}, \"Nome\": \"NOVO\", \"Base64\": \"AAAA\"}}", Encoding.UTF8, "application/json") };
+                    pedido.Headers.Authorization = AuthenticationHeaderValue.Parse(token);
+                    Assert.Equal((rota, esperado), (rota, (await http.SendAsync(pedido)).StatusCode));
+                }
+        }
     }
 }

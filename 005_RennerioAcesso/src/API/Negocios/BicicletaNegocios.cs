@@ -23,16 +23,19 @@ namespace Rennerio.Acesso.API.Negocios
         internal object salvarOuAtualizarBicicleta(APL_BicicletaDTO bicicleta, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
+            if (bicicleta.CodigoBicicleta > 0 && !(repository.retornaPorCodigo(bicicleta.CodigoBicicleta) is APL_BicicletaDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+                throw new Exception("Bicicleta não encontrada!");
             bicicleta.Unidade = pessoaLogada.Unidade;
             bicicleta.Bloco = pessoaLogada.Bloco;
             bicicleta.IDScondBloco = pessoaLogada.IDScondBloco;
             bicicleta.CodigoCliente = pessoaLogada.CodigoCliente;
 			return repository.salvarOuAtualizar(bicicleta);
         }
-        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
+        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var bicicleta = repository.retornaPorCodigo(imagem.CodigoReferencia);
-            if (bicicleta == null)
+            if (bicicleta == null || bicicleta.Unidade != pessoaLogada.Unidade || bicicleta.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Veiculo não encontrada.");
             }

@@ -24,6 +24,8 @@ namespace Rennerio.Acesso.API.Negocios
         public APL_PessoaDTO salvarOuAtualizarPessoa(APL_PessoaDTO pessoaDTO, string tipoCadastro, int codigoPessoaLogada)
         {
             var moradorCondominio = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
+            if (pessoaDTO.CodigoPessoa > 0 && pessoaRepository.retornaPorCodigo(pessoaDTO.CodigoPessoa)?.IDScondUnidade != moradorCondominio.IDScondUnidade)
+                throw new Exception("Pessoa não encontrada!");
             pessoaDTO.Unidade = moradorCondominio.Unidade;
             pessoaDTO.Bloco = moradorCondominio.Bloco;
             pessoaDTO.IDScondBloco = moradorCondominio.IDScondBloco;
@@ -39,10 +41,11 @@ namespace Rennerio.Acesso.API.Negocios
             return pessoaRepository.retornaPorCodigo(codigo);
         }
 
-        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
+        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pessoa = pessoaRepository.retornaPorCodigo(saveImagem.CodigoReferencia);
-            if (pessoa == null)
+            if (pessoa == null || pessoa.IDScondUnidade != pessoaLogada.IDScondUnidade)
             {
                 throw new Exception("Pessoa não encontrada.");
             }

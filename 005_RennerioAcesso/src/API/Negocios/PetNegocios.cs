@@ -26,6 +26,8 @@ namespace Rennerio.Acesso.API.Negocios
         internal object salvarOuAtualizarPet(APL_PetDTO pet, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
+            if (pet.CodigoPet > 0 && !(repository.retornaPorCodigo(pet.CodigoPet) is APL_PetDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+                throw new Exception("Pet não encontrada!");
             pet.Unidade = pessoaLogada.Unidade;
             pet.Bloco = pessoaLogada.Bloco;
             pet.IDScondBloco = pessoaLogada.IDScondBloco;
@@ -33,10 +35,11 @@ namespace Rennerio.Acesso.API.Negocios
             return repository.salvarOuAtualizar(pet);
         }
 
-        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem)
+        internal APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest imagem, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pet = repository.retornaPorCodigo(imagem.CodigoReferencia);
-            if (pet == null)
+            if (pet == null || pet.Unidade != pessoaLogada.Unidade || pet.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Veiculo não encontrada.");
             }

@@ -28,6 +28,8 @@ namespace Rennerio.Acesso.API.Negocios
         public APL_VeiculoDTO salvarOuAtualizarVeiculo(APL_VeiculoDTO veiculoDTO, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
+            if (veiculoDTO.CodigoVeiculo > 0 && !(veiculoRepository.retornaPorCodigo(veiculoDTO.CodigoVeiculo) is APL_VeiculoDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+                throw new Exception("Veiculo não encontrada!");
             veiculoDTO.Unidade = pessoaLogada.Unidade;
             veiculoDTO.Bloco = pessoaLogada.Bloco;
             veiculoDTO.IDScondBloco = pessoaLogada.IDScondBloco;
@@ -40,10 +42,11 @@ namespace Rennerio.Acesso.API.Negocios
             return veiculoRepository.retornaPorCodigo(codigo);
         }
 
-        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem)
+        public APL_ImagemDTO salvarOuAtualizarImagem(ClassesAuxiliares.v2.SaveImagemRequest saveImagem, int codigoPessoaLogada)
         {
+            var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var veiculo = veiculoRepository.retornaPorCodigo(saveImagem.CodigoReferencia);
-            if (veiculo == null)
+            if (veiculo == null || veiculo.Unidade != pessoaLogada.Unidade || veiculo.IDScondBloco != pessoaLogada.IDScondBloco)
             {
                 throw new Exception("Veiculo não encontrada.");
             }

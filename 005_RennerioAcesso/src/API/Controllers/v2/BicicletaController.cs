@@ -65,7 +65,9 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var saved = this.service.salvarOuAtualizarImagem(imagem);
+                int pCodigoPessoa = int.Parse(HttpContext.User.Claims.FirstOrDefault(c => c.Type == "http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier").Value);
+
+                var saved = this.service.salvarOuAtualizarImagem(imagem, pCodigoPessoa);
 
                 return Ok(SaveOrUpdateResponse.newSaveOrUpdate(saved.CodigoImagem));
             }

@@ -144,7 +144,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var response = _service.salvarOuAtualizarImagem(imagemPessoa);
+                int id = int.Parse(HttpContext.User.Claims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier).Value);
+                var response = _service.salvarOuAtualizarImagem(imagemPessoa, id);
                 return Ok(ClassesAuxiliares.v2.SaveOrUpdateResponse.newSaveOrUpdate(response.CodigoImagem));
             }
             catch (Exception ex)

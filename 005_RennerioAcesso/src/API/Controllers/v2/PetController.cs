@@ -58,7 +58,8 @@ namespace Rennerio.Acesso.API.Controllers.v2
         {
             try
             {
-                var response = service.salvarOuAtualizarImagem(imagem);
+                var idPessoa = int.Parse(HttpContext.User.Claims.FirstOrDefault(c => c.Type == ClaimTypes.NameIdentifier).Value);
+                var response = service.salvarOuAtualizarImagem(imagem, idPessoa);
                 return Ok(ClassesAuxiliares.v2.SaveOrUpdateResponse.newSaveOrUpdate(response.CodigoImagem));
             }
             catch (Exception ex)
