@@ -137,5 +137,42 @@ namespace Rennerio.Acesso.API.Tests
             using (var miniatura = Image.FromStream(new MemoryStream(await resposta.Content.ReadAsByteArrayAsync())))
                 Assert.Equal((120, 80), (miniatura.Width, miniatura.Height));
         }
+
+        // Image addresses and app items: plain rows through the API's own code.
+
+        [Fact]
+        public async Task Interno_foto_de_pessoa_e_visitante_nao_e_buscada_em_endereco_interno()
+        {
+            var pessoa = api.Salvar(new APL_PessoaDTO { Nome = "FOTO " + id, Unidade = id, Bloco = "F" });
+            var visitante = api.Salvar(new APL_VisitanteDTO { Nome = "VISITA " + id });
+            var livre = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            livre.Start();
+            int porta = ((IPEndPoint)livre.LocalEndpoint).Port;
+            livre.Stop();
+            using (var servidor = new HttpListener())
+            {
+                servidor.Prefixes.Add($"http://127.0.0.1:{porta}/");
+                servidor.Start();
+                int pedidosRecebidos = 0;
+                _ = Task.Run(async () =>
+                {
+                    while (servidor.IsListening)
+                    {
+                        var contexto = await servidor.GetContextAsync();
+                        pedidosRecebidos++;
+                        contexto.Response.ContentType = "image/jpeg";
+                        contexto.Response.OutputStream.Write(new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+                        contexto.Response.Close();
+                    }
+                });
+                foreach (string rota in new[] { $"imagem/{pessoa.CodigoPessoa}/", $"imagem/visitante/{visitante.CodigoVisitante}/" })
+                {
+                    var pedido = new HttpRequestMessage(HttpMethod.Put, "WebAPI/Interno/cliente/1/" + rota);
+                    pedido.Headers.Add("pURL", $"http://127.0.0.1:{porta}/foto.jpg");
+                    Assert.Equal(HttpStatusCode.BadRequest, (await http.SendAsync(pedido)).StatusCode);
+                }
+                Assert.Equal(0, pedidosRecebidos);
+            }
+        }
     }
 }

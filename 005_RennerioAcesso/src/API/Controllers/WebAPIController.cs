@@ -307,7 +307,9 @@ namespace Rennerio.Acesso.API.Controllers
                         imagem = imagemRepository.retornaPorCodigo(pessoa.CodigoImagem);
                     if (imagem == null)
                         imagem = new APL_ImagemDTO();
-                    RestClient client = new RestClient(pURL);
+                    if (!EnderecoExterno(pURL))
+                        return BadRequest();
+                    RestClient client = new RestClient(pURL) { FollowRedirects = false };
                     IRestResponse response = client.Execute(new RestRequest(Method.GET));
                     if (response != null && response.StatusCode == HttpStatusCode.OK && response.ContentType.Contains("image"))
                     {
@@ -328,6 +330,14 @@ namespace Rennerio.Acesso.API.Controllers
             }
             catch (Exception) { }
             return null;
+        }
+
+        // The image is fetched only from an http or https address whose host is not this machine or the local network.
+        private static bool EnderecoExterno(string pURL)
+        {
+            string[] redesInternas = { "0.0.0.0/8", "10.0.0.0/8", "100.64.0.0/10", "127.0.0.0/8", "169.254.0.0/16", "172.16.0.0/12", "192.168.0.0/16", "::/128", "::1/128", "fc00::/7", "fe80::/10" };
+            return Uri.TryCreate(pURL, UriKind.Absolute, out Uri uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) &&
+                Dns.GetHostAddresses(uri.DnsSafeHost).All(ip => !redesInternas.Any(rede => IPNetwork.Parse(rede).Contains(ip.IsIPv4MappedToIPv6 ? ip.MapToIPv4() : ip)));
         }
 
         [HttpGet("cliente/{pIDCliente}/imagem/visitante/{pIDVisitante}/")]
@@ -363,7 +373,9 @@ namespace Rennerio.Acesso.API.Controllers
                         imagem = imagemRepository.retornaPorCodigo(visitante.CodigoImagem);
                     if (imagem == null)
                         imagem = new APL_ImagemDTO();
-                    RestClient client = new RestClient(pURL);
+                    if (!EnderecoExterno(pURL))
+                        return BadRequest();
+                    RestClient client = new RestClient(pURL) { FollowRedirects = false };
                     IRestResponse response = client.Execute(new RestRequest(Method.GET));
                     if (response != null && response.StatusCode == HttpStatusCode.OK && response.ContentType.Contains("image"))
                     {
