@@ -174,5 +174,12 @@ namespace Rennerio.Acesso.API.Tests
                 Assert.Equal(0, pedidosRecebidos);
             }
         }
+
+        [Fact]
+        public void PassagemDoApp_leva_o_cliente_do_acesso()
+        {
+            var passagem = new Rennerio.Acesso.WebAPI.Classes.Mobile.PRO_PassagemDTO(new PRO_AcessosDTO { CodigoCliente = 3, CodigoEquipamento = 7 });
+            Assert.Equal((3, 7), (passagem.CodigoCliente, passagem.CodigoEquipamento));
+        }
     }
 }

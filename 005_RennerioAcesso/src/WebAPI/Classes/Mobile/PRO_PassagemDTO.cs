@@ -24,7 +24,7 @@ namespace Rennerio.Acesso.WebAPI.Classes.Mobile
             // The person's name reaches the app through InformacaoEvento; this constructor leaves
             // the NomePessoa property further down null.
             this.InformacaoEvento = pAcess.NomePessoa;
-            this.CodigoCliente = pAcess.CodigoEquipamento;
+            this.CodigoCliente = pAcess.CodigoCliente;
             this.NumeroApartamento = pAcess.Unidade;
             this.TipoEquipamento = pAcess.TipoEquipamento;
             this.CodigoEquipamento = pAcess.CodigoEquipamento;
