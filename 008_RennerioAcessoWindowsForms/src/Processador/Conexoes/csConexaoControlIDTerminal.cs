@@ -118,9 +118,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             string url = "";
             if (pLeitor.HabilitaSSL) url = "https://" + pLeitor.Host + ":" + pLeitor.Porta + "/";
             else url = "http://" + pLeitor.Host + ":" + pLeitor.Porta + "/";
-            ServicePointManager.ServerCertificateValidationCallback +=
-                                       (sender, certificate, chain, sslPolicyErrors) => true;
             restClient = new RestClient(url);
+            restClient.RemoteCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => true;
             login(new RequestLogin(pLeitor.Usuario, pLeitor.Senha));
         }
         public csConexaoControlIDTerminal(Rennerio.Acesso.Classes.PRO_TerminalBiometricoDTO biometrico)
