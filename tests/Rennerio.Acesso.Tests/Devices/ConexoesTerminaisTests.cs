@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.WindowsForms.Processador.Conexoes;
@@ -29,6 +32,27 @@ namespace Rennerio.Acesso.Tests
                 Assert.Equal(338, template.Length);
                 Assert.Contains(template, b => b != 0);
             }
+        }
+
+        // Each person goes to the Anviz terminal with the password of their own register, not one shared by everyone.
+        [Fact]
+        public void AnvizEnviaASenhaDaPropriaPessoa()
+        {
+            var terminal = new TcpListener(IPAddress.Loopback, 0);
+            terminal.Start();
+            try
+            {
+                var conexao = new csConexaoAnvizTerminal(1) { Terminal = new PRO_TerminalBiometricoDTO { Host = "127.0.0.1", Porta = ((IPEndPoint)terminal.LocalEndpoint).Port.ToString(), Modelo = "LN30" } };
+                Assert.True(conexao.IniciaConexaoSemTimer());
+                using (var aparelho = terminal.AcceptTcpClient())
+                {
+                    aparelho.ReceiveTimeout = 5000;
+                    Assert.True(conexao.EnviarUsuario(new APL_PessoaDTO { CodigoPessoa = 58, Nome = "JOAO SILVA", Senha = "2468" }, null));
+                    byte[] envio = new BinaryReader(aparelho.GetStream()).ReadBytes(8 + 1 + 37 + 2);
+                    Assert.Equal(2468, (envio[9 + 5] << 16) | (envio[9 + 6] << 8) | envio[9 + 7]);
+                }
+            }
+            finally { terminal.Stop(); }
         }
 
         [Fact]

@@ -371,10 +371,11 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private PERSONINFOEX ConverteBiometriaParaTerminalBiometrico(APL_PessoaDTO pPessoaDTO, Boolean pAdmin = false)
         {
             string senha = "";
-            senha = "135798640";
+            senha = pPessoaDTO.Senha ?? "";
+            if (!senha.All(char.IsDigit)) senha = "";
             string strPessoa = "";
             strPessoa = "PersonID:" + pPessoaDTO.CodigoPessoa + ";" +
-                "Password:" + senha.Substring(senha.Length - 4, 4) + ";" +
+                "Password:" + senha.Substring(Math.Max(senha.Length - 4, 0)) + ";" +
                 "CardNo:" + "000000" + ";" +
                  "Name:" + pPessoaDTO.Nome.PadRight(10, ' ').Substring(0, 10) + ";" +
                  "Dept:" + 0 + ";" +
