@@ -68,7 +68,7 @@ namespace Rennerio.Acesso.Negocios
         {
             if (Memoria.usuarioLogado != null && Memoria.usuarioLogado.Perfil != null && Memoria.usuarioLogado.NomeUsuario != "Master")
             {
-                return Memoria.telasPermitidas.Contains(pTela);
+                return Memoria.telasPermitidas.Split(';').Contains(pTela);
             }
             else
                 return Memoria.usuarioLogado != null && Memoria.usuarioLogado.NomeUsuario == "Master";

@@ -38,6 +38,20 @@ namespace Rennerio.Acesso.Tests
         }
 
         [Fact]
+        public void PerfilSoComUmaTelaNaoLiberaATelaDeNomeContidoNela()
+        {
+            var perfil = new ADM_PerfilDAO().salvarOuAtualizar(new ADM_PerfilDTO { Descricao = Operador.Unico("PERFIL "), TelasComPermissao = "UNIDADE - MORADOR;RELATÓRIOS - ACESSOS COM FILTRO;" });
+            string nome = Operador.Unico("PORTEIRO");
+            new ADM_UsuarioDAO().salvarOuAtualizar(new ADM_UsuarioDTO(nome, "portaria", "Porteiro", perfil, false));
+            var login = new LoginNegocios(new LoginViewFalsa { Usuario = nome, Senha = "portaria" });
+            Assert.True(login.Login());
+
+            Assert.True(login.ValidaPermiteAcessoTela("UNIDADE - MORADOR"));
+            Assert.False(login.ValidaPermiteAcessoTela("UNIDADE"));
+            Assert.False(login.ValidaPermiteAcessoTela("RELATÓRIOS - ACESSOS"));
+        }
+
+        [Fact]
         public void UsuarioDesconhecidoNaoEntra()
         {
             var login = new LoginViewFalsa { Usuario = Operador.Unico("NINGUEM"), Senha = "1234" };
