@@ -206,6 +206,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                             }
                             else if (item.TipoEquipamento == "Bravas - Placa")
                             {
+                                listaModulosBravas = _negocios.RetornaModulosBravaPorPlaca(item.CodigoEquipamento);
                                 rotasEquipamentoAtual = ListaRotasPorEquipamento
                                     .Where(r => r.TipoEquipamento == item.TipoEquipamento
                                         && listaModulosBravas.Select(s => s.CodigoModulo).Contains(r.CodigoEquipamento)

@@ -95,6 +95,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     break;
 
                                 case "Bravas - Placa":
+                                    ListaModulosBravas = _negocios.RetornaModulosBravaPorPlaca(item.CodigoEquipamento);
                                     RotasEquipamentoAtual = ListaRotasPorEquipamento.Where(w => w.TipoEquipamento == item.TipoEquipamento && ListaModulosBravas.Select(s => s.CodigoModulo).Contains(w.CodigoEquipamento) && listaRotas.Select(s => s.CodigoRota).Contains(w.CodigoRota) ).ToList();
                                     break;
 
