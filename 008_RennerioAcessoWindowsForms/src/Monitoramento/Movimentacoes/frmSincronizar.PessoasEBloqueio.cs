@@ -237,7 +237,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                                     case "Linear - Modulo Guarita":
                                         if (listaReceptoresDoModulo != null)
                                         {
-                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, pessoasEquipamento, exclusao, listaReceptoresDoModulo, null);
+                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, pessoasEquipamento, exclusao, listaReceptoresDoModulo, rotasEquipamentoAtual);
                                         }
                                         break;
                                     case "Bravas - Placa":

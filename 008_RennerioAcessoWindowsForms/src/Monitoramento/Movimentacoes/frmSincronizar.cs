@@ -341,7 +341,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
                                         if (ListaReceptoresDoModulo != null)
                                         {
-                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, exclusao, ListaReceptoresDoModulo, null);
+                                            LinearModuloGuarita((PRO_LinearModuloGuaritaDTO)item.Objeto, listaDeCadastro, exclusao, ListaReceptoresDoModulo, RotasEquipamentoAtual);
                                         }
                                         break;
                                     case "Bravas - Placa":
