@@ -206,6 +206,17 @@ namespace Rennerio.Acesso.API.Tests
         }
 
         [Fact]
+        public async Task Bravas_acesso_que_falha_nao_responde_ok()
+        {
+            string id = ApiFixture.Unico();
+            var placa = api.Salvar(new PRO_PlacaBravasDTO { Descricao = "BRAVAS " + id, Host = "127.0.0.1", PortaAPI = "8443", DataCadastro = DateTime.Now, UltimoRecebimento = DateTime.Now });
+
+            // An access without user_uuid is not stored: the board must not be told it was.
+            var evento = new { @event = new { type = "Acesso", name = "Acesso liberado", data = "", result = "granted", device = new { codigoIntegracaoCondominio = placa.Codigo.ToString() }, target = new { name = "PORTA " + id } } };
+            Assert.Equal(HttpStatusCode.BadRequest, (await http.PostAsync("Bravas/Passagem", Json(evento))).StatusCode);
+        }
+
+        [Fact]
         public async Task ZKTeco_cdata_rtlog_grava_acesso()
         {
             string serial = ApiFixture.Unico();

@@ -193,9 +193,9 @@ namespace Rennerio.Acesso.API.Controllers
                 }
                 return Ok();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return Ok();
+                return BadRequest(ex.Message);
             }
         }
 
