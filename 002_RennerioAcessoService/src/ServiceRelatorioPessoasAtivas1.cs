@@ -267,9 +267,7 @@ namespace Rennerio.Acesso.Service
                         ? item.DataCadastroPessoa
                         : new DateTime(pPeriodo.Year, pPeriodo.Month, 1);
 
-                    dtExpiracao = item.DataExclusao < pPeriodo
-                        ? new DateTime(pPeriodo.Year, pPeriodo.Month, DateTime.DaysInMonth(pPeriodo.Year, pPeriodo.Month))
-                        : item.DataExclusao;
+                    dtExpiracao = item.DataExclusao;
                 }
                 else
                 {
