@@ -26,7 +26,6 @@ namespace Rennerio.Acesso.Negocios
             {
                 pVisita.DataHoraSaiu = new DateTime(pVisita.DataHoraChegou.Year,pVisita.DataHoraChegou.Month,pVisita.DataHoraChegou.Day,23,59,59);
                 pVisita.Status = "F";
-                visitaDAO.salvarOuAtualizar(pVisita);
 
                 var logAntes = "";
                 if (pVisita != null && pVisita.CodigoVisita > 0)
@@ -37,6 +36,7 @@ namespace Rennerio.Acesso.Negocios
                         logAntes = RetornaLogObjeto(retorno);
                     }
                 }
+                visitaDAO.salvarOuAtualizar(pVisita);
 
                 GravarLog(pVisita, "", "SERVIÇO - BAIXA AUTOMÁTICA", logAntes);
 

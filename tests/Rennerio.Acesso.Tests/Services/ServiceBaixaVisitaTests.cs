@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.DataAccess;
 using Xunit;
@@ -33,6 +34,7 @@ namespace Rennerio.Acesso.Tests
                 var fechada = new APL_VisitaDAO().retornaPorCodigo(visita.CodigoVisita);
                 Assert.Equal("F", fechada.Status);
                 Assert.Equal(new DateTime(ontem.Year, ontem.Month, ontem.Day, 23, 59, 59), fechada.DataHoraSaiu);
+                Assert.Contains("Status: A" + Environment.NewLine, new ADM_LOGDAO().retornaEntreDatas(DateTime.Today, DateTime.Today).Single(l => l.Depois.Contains("CodigoVisita: " + visita.CodigoVisita + Environment.NewLine)).Antes);
                 Assert.False(new APL_DispositivoDAO().retornaPorCodigo(cartao.CodigoDispositivo).EmUso);
                 Assert.Equal("exit", new APL_PrevisaoVisitaDAO().retornaPorCodigo(previsao.id).status);
                 Assert.Contains("POST /SincronizaFacialVisitante DELETE " + visita.CodigoVisita, api.Chamadas.ToString());
