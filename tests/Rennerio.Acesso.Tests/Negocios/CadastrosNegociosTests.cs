@@ -170,6 +170,12 @@ namespace Rennerio.Acesso.Tests
 
             var lote = Assert.Single(view.ListaLotes);
             Assert.Equal("Joao", lote.NomeProprietario);
+
+            // Edited and saved again, the lot's log keeps the owner it had before.
+            view.Lote = lote;
+            lote.NomeProprietario = "Maria";
+            Assert.True(new LoteNegocios(view).LoteSalvarOuAtualizar());
+            Assert.Contains("NomeProprietario: Joao" + Environment.NewLine, new ADM_LOGDAO().retornaEntreDatas(DateTime.Today, DateTime.Today).Single(l => l.Depois.Contains("CodigoLote: " + lote.CodigoLote + Environment.NewLine) && l.Depois.Contains("NomeProprietario: Maria")).Antes);
         }
 
         [Fact]

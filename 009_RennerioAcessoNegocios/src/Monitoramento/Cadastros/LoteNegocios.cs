@@ -48,7 +48,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
         {
             try
             {
-                loteDAO.salvarOuAtualizar(View.Lote);
                 var logAnterior = "";
                 if (View.Lote != null && View.Lote.CodigoLote > 0)
                 {
@@ -58,6 +57,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Cadastros
                         logAnterior = RetornaLogObjeto(itemLote);
                     }
                 }
+                loteDAO.salvarOuAtualizar(View.Lote);
 
                 GravarLog(View.Lote, UsuarioLogado.NomeUsuario, "CADASTRO - LOTE", logAnterior);
                 View.Lote = null;
