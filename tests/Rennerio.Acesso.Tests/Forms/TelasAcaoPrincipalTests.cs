@@ -95,7 +95,8 @@ namespace Rennerio.Acesso.Tests.Forms
                 {
                     bool mostrou = Telas.Campo<TextEdit>(f, "txtVisitante").Text == visitante.Nome;
                     Telas.Clicar(f, "btnDarBaixa_Click");
-                    return mostrou && new APL_VisitaDAO().retornaPorCodigo(visita.CodigoVisita).Status == "F";
+                    return mostrou && new APL_VisitaDAO().retornaPorCodigo(visita.CodigoVisita).Status == "F"
+                        && new ADM_LOGDAO().retornaEntreDatas(DateTime.Today, DateTime.Today).Single(l => l.Depois.Contains("CodigoVisita: " + visita.CodigoVisita + Environment.NewLine)).Antes.Contains("Status: A" + Environment.NewLine);
                 });
                 Verificar("frmFichaBigData", () => new frmFichaBigData(new RetornoAPIBigData { DocInfo = new DocInfoBigData { NAME = "BIG " + m } }, null), f =>
                 {

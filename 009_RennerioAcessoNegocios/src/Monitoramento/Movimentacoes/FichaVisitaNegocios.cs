@@ -62,7 +62,6 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                 APL_VisitaDTO visita = visitaDAO.retornaPorCodigo(Visita.CodigoVisita);
                 visita.DataHoraSaiu = RetornaDataHoraBanco();
                 visita.Status = "F";
-                visitaDAO.salvarOuAtualizar(visita);
 
                 string deParaOld = "";
 
@@ -74,6 +73,7 @@ namespace Rennerio.Acesso.Negocios.Monitoramento.Movimentacoes
                         deParaOld = RetornaLogObjeto(vOld);
                     }
                 }
+                visitaDAO.salvarOuAtualizar(visita);
                 GravarLog(visita, base.UsuarioLogado.NomeUsuario, "MOVIMENTACOES - SETOR", deParaOld, false);
 
                 if (visita.CodigoCartao > 0)
