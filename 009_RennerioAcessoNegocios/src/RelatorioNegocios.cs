@@ -161,8 +161,8 @@ namespace Rennerio.Acesso.Negocios
             {
                 listaAcessos = new List<PRO_AcessosDTO>();
 
-                DateTime dataInicial = pDTInicial ?? DateTime.MinValue;
-                DateTime dataFinal = pDTFinal ?? DateTime.MaxValue;
+                DateTime dataInicial = pDTInicial ?? (acessosDAO.Sessao.QueryOver<PRO_AcessosDTO>().OrderBy(o => o.DataHora).Asc.Take(1).SingleOrDefault()?.DataHora ?? DateTime.Today).Date;
+                DateTime dataFinal = pDTFinal ?? (acessosDAO.Sessao.QueryOver<PRO_AcessosDTO>().OrderBy(o => o.DataHora).Desc.Take(1).SingleOrDefault()?.DataHora ?? DateTime.Today).Date.AddDays(1).AddSeconds(-1);
 
                 List<DateTime> diasFiltrados = new List<DateTime>();
 

@@ -29,5 +29,15 @@ namespace Rennerio.Acesso.Tests
 
             Assert.Equal(2, acessos.Count(a => a.NomePessoa == pessoa));
         }
+
+        // No end date: the days run up to the last access, not to DateTime.MaxValue.
+        [Fact]
+        public void RelatorioPorPeriodoSemDataFinalFiltraPelasHoras()
+        {
+            string pessoa = Operador.Unico("Visitante ");
+            Assert.True(new ConexaoVirdiTerminalNegocios(new ConexaoVirdiViewFalsa()).SalvarOuAtualizarAcesso(new PRO_AcessosDTO { NomePessoa = pessoa, DataHora = DateTime.Today.AddHours(8), DataHoraGerou = DateTime.Today, TipoEquipamento = "VIRDI" }));
+
+            Assert.Contains(new RelatorioNegocios(new RelatorioViewFalsa()).RetornaAcessosPorPeriodo(DateTime.Today, null, "07:00", "09:00", null), a => a.NomePessoa == pessoa);
+        }
     }
 }
