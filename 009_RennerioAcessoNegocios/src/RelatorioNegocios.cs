@@ -275,7 +275,7 @@ namespace Rennerio.Acesso.Negocios
                         listaAcessos.AddRange(acessos);
                     }
                 }
-                if (diasFiltrados.Count <= 0)
+                if (diasFiltrados.Count <= 0 && (DiasEscolhidos == null || DiasEscolhidos.Count <= 0))
                     listaAcessos = RetornaAcessosPorData(dataInicial, dataFinal);
                 return listaAcessos;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Rennerio.Acesso.Classes;
 using Rennerio.Acesso.Interfaces;
@@ -28,6 +29,19 @@ namespace Rennerio.Acesso.Tests
             var acessos = new RelatorioNegocios(new RelatorioViewFalsa()).RetornaAcessosPorData(dia.AddHours(12), dia.AddHours(12));
 
             Assert.Equal(2, acessos.Count(a => a.NomePessoa == pessoa));
+        }
+
+        // Weekdays ticked that the period lacks, or an hour range that leaves no day, list nothing (not the whole period).
+        [Fact]
+        public void RelatorioPorPeriodoSemDiaEscolhidoNoPeriodoNaoTrazAcessos()
+        {
+            string pessoa = Operador.Unico("Visitante ");
+            var segunda = new DateTime(2001, 1, 1).AddDays(7 * new Random().Next(0, 400));
+            Assert.True(new ConexaoVirdiTerminalNegocios(new ConexaoVirdiViewFalsa()).SalvarOuAtualizarAcesso(new PRO_AcessosDTO { NomePessoa = pessoa, DataHora = segunda.AddHours(8), DataHoraGerou = segunda, TipoEquipamento = "VIRDI" }));
+            var negocios = new RelatorioNegocios(new RelatorioViewFalsa());
+
+            Assert.DoesNotContain(negocios.RetornaAcessosPorPeriodo(segunda, segunda.AddDays(1).AddSeconds(-1), null, null, new List<string> { "Terça-feira" }), a => a.NomePessoa == pessoa);
+            Assert.DoesNotContain(negocios.RetornaAcessosPorPeriodo(segunda, segunda.AddDays(1).AddSeconds(-1), "22:00", "06:00", new List<string> { "Segunda-feira" }), a => a.NomePessoa == pessoa);
         }
 
         // No end date: the days run up to the last access, not to DateTime.MaxValue.
