@@ -41,6 +41,7 @@ namespace Rennerio.Acesso.Tests.Forms
             var morador = new APL_PessoaDAO().salvarOuAtualizar(new APL_PessoaDTO("MORADOR", "APP " + m, 0));
             var visitante = new APL_VisitanteDAO().salvarOuAtualizar(new APL_VisitanteDTO { Nome = "VISITANTE " + m, Documento = m });
             var visita = new APL_VisitaDAO().salvarOuAtualizar(new APL_VisitaDTO { CodigoVisitante = visitante.CodigoVisitante, NomeVisitante = visitante.Nome, Status = "A", DataHoraChegou = DateTime.Now, DataHoraSaiu = DateTime.Now });
+            var previsao = new APL_PrevisaoVisitaDAO().salvarOuAtualizar(new APL_PrevisaoVisitaDTO { codigoVisitante = visitante.CodigoVisitante, responsavel = morador.CodigoPessoa, status = "entrance", tipo = "visita", data_inicio = DateTime.Today, data_fim = DateTime.Today });
 
             // Saves what the view property fills in and expects the grid to list it.
             void Salvar<T>(string nome, Func<T> cria, Action<T> preenche, string botao = "btnSalvar_Click", string listado = null) where T : Form =>
@@ -97,6 +98,11 @@ namespace Rennerio.Acesso.Tests.Forms
                     Telas.Clicar(f, "btnDarBaixa_Click");
                     return mostrou && new APL_VisitaDAO().retornaPorCodigo(visita.CodigoVisita).Status == "F"
                         && new ADM_LOGDAO().retornaEntreDatas(DateTime.Today, DateTime.Today).Single(l => l.Depois.Contains("CodigoVisita: " + visita.CodigoVisita + Environment.NewLine)).Antes.Contains("Status: A" + Environment.NewLine);
+                });
+                Verificar("frmVisitanteSplash", () => new frmVisitanteSplash(null, previsao), f =>
+                {
+                    Telas.Clicar(f, "btnTomadaProvidencia_Click");
+                    return new APL_PrevisaoVisitaDAO().retornaPorCodigo(previsao.id).observacao == "LIBERADO POR INTEFORNE";
                 });
                 Verificar("frmFichaBigData", () => new frmFichaBigData(new RetornoAPIBigData { DocInfo = new DocInfoBigData { NAME = "BIG " + m } }, null), f =>
                 {

@@ -136,7 +136,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             {
                 if (Previsao.status == "entrance" || Previsao.status == "authorization")
                 {
-                    Previsao.observacao = Previsao.status == "authorization" ? "LIBERADO POR INTEFORNE" : "LIBERADO PELA SCOND";
+                    Previsao.observacao = Previsao.status == "entrance" ? "LIBERADO POR INTEFORNE" : "LIBERADO PELA SCOND";
                     Previsao.status = (Previsao.status == "entrance") ? "authorization" : "in";
                     _negocios.SalvarOuAtualizar(Previsao);
 
