@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
+        /// <summary>The auto filter row's handle: the stand-in draws no such row, so its cells hold no value.</summary>
+        public const int AutoFilterRowHandle = int.MinValue + 2;
         internal readonly DataGridView Grid = new DataGridView();
         internal readonly Label CaptionLabel = new Label { Dock = DockStyle.Top, Visible = false, TextAlign = ContentAlignment.MiddleCenter, Height = 22 };
         internal readonly TextBox FindBox = new TextBox { Dock = DockStyle.Top, Visible = false };

@@ -188,8 +188,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Relatorios
 					{
 						if (column.FieldName == "Empresa")
 						{
-							grid.ActiveFilterCriteria = new GroupOperator(GroupOperatorType.And,
-								new FunctionOperator("Contains", new OperandProperty(column.FieldName), new OperandValue(currentFilter.ToLower())),
+							grid.ActiveFilterCriteria = new GroupOperator(GroupOperatorType.Or,
+								new FunctionOperator("Contains", new OperandProperty(column.FieldName), new OperandValue(Convert.ToString(grid.GetRowCellValue(GridControl.AutoFilterRowHandle, column)).ToLower())),
 								new FunctionOperator("IsNullOrEmpty", new OperandProperty(column.FieldName)));
 						}
 					}
