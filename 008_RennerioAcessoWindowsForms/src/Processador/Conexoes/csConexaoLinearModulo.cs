@@ -34,6 +34,9 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         private List<PRO_LinearModuloReceptorDTO> _listaReceptores;
         private NetworkStream _networkStream;
         bool receptoresUpdate = false;
+        byte[] _pendente = new byte[0];
+        //a placa não envia o tamanho do frame: cada comando (2º byte) tem o seu, com o checksum
+        static readonly Dictionary<byte, int> _tamanhoFrame = new Dictionary<byte, int> { { 0x04, 20 }, { 0x07, 5 }, { 0x0B, 3 }, { 0x0C, 9 }, { 0x1D, 4 }, { 0x2A, 11 }, { 0x2E, 10 }, { 0x3B, 6 }, { 0x43, 5 }, { 0x46, 42 }, { 0x4A, 4 } };
         #endregion
 
         #region PROPRIEDADES
@@ -162,6 +165,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 if (this.TCPConexao.Connected)
                 {
                     this.Conectado = true;
+                    _pendente = new byte[0];
                     _networkStream = this.TCPConexao.GetStream();
 
                     byte[] receptBuffer = new byte[this.TCPConexao.ReceiveBufferSize];
@@ -188,20 +192,30 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                         return;
                     }
 
-                    byte[] bufferResposta = new byte[nBytesLido];
+                    byte[] bufferResposta = new byte[_pendente.Length + nBytesLido];
+                    Buffer.BlockCopy(_pendente, 0, bufferResposta, 0, _pendente.Length);
 
                     for (int i = 0; i < nBytesLido; i++)
                     {
-                        bufferResposta[i] = receptBuffer[i];
+                        bufferResposta[_pendente.Length + i] = receptBuffer[i];
                     }
 
-                    try
+                    //uma leitura pode trazer mais de um frame ou só parte de um: o resto fica para a próxima
+                    int vInicio = 0, vTamanho = 0;
+                    while (bufferResposta.Length - vInicio >= 2 && _tamanhoFrame.TryGetValue(bufferResposta[vInicio + 1], out vTamanho) && bufferResposta.Length - vInicio >= vTamanho)
                     {
-                        Parallel.Invoke(() =>
+                        byte[] vFrame = new byte[vTamanho];
+                        Buffer.BlockCopy(bufferResposta, vInicio, vFrame, 0, vTamanho);
+                        vInicio += vTamanho;
+                        try
                         {
-                            this.MensagemRecebida(nBytesLido, bufferResposta);
-                        });
-                    }catch(Exception ex){ Debug.Print(ex.Message);}
+                            Parallel.Invoke(() =>
+                            {
+                                this.MensagemRecebida(vFrame.Length, vFrame);
+                            });
+                        }catch(Exception ex){ Debug.Print(ex.Message);}
+                    }
+                    _pendente = bufferResposta.Length - vInicio < 2 || vTamanho > 0 ? bufferResposta.Skip(vInicio).ToArray() : new byte[0];
 
                     _networkStream.BeginRead(receptBuffer, 0, receptBuffer.Length, new AsyncCallback(BeginRead), receptBuffer);
                 }
