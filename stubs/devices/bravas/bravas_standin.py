@@ -5,7 +5,7 @@ made with openssl at start. Not the vendor's firmware.
 
   POST /portaria/v1/bravas/config/<kind>  {"config":{"action":"addUser"|"deleteUser"|..., ...}}
         -> users (uuid, name, groups, readers, enable, picture size) and other config kept; 404-like error when a
-           deleted uuid is unknown; "getGroupList" -> {"config":{"groups":[names of the groups added]}}
+           deleted uuid is unknown; "getGroupList" (start, size) -> {"config":{"groups":[names of the groups added, that page]}}
   POST /portaria/v1/bravas/biometric      {"biometric":{"action":"status"}} -> {"biometric":{"info":{"status":...}}}:
         "processing N" while users added since the last poll are being enrolled, then "finished"
   POST /portaria/v1/bravas/command        {"command":{"type":"accessCmd","value":"open","action":{"name":...}}}
@@ -53,7 +53,8 @@ def rota(caminho, j):
                 alvo = (cfg.get("target") or {}).get("uuid")
                 return (200, {"result": "ok"}) if USERS.pop(alvo, None) else (404, {"result": "error", "info": "user not found"})
             if acao == "getGroupList":
-                return 200, {"config": {"groups": [c.get("name") for l in CONFIG.values() for c in l if c.get("action") == "addGroup"]}}
+                nomes = [c.get("name") for l in CONFIG.values() for c in l if c.get("action") == "addGroup"]
+                return 200, {"config": {"groups": nomes[cfg.get("start", 0):][:cfg.get("size", len(nomes))]}}
             CONFIG.setdefault(caminho.rsplit("/", 1)[-1], []).append(cfg)
             return 200, {"result": "ok", "action": acao}
     if caminho == "/portaria/v1/bravas/biometric":

@@ -414,7 +414,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
 
             return false;
         }
-        public string[] BravasRetornaListaGrupos(string pHost, string pToken)
+        public string[] BravasRetornaListaGrupos(string pHost, string pToken, int pInicio = 0)
         {
             var client = new RestSharp.RestClient(pHost + "portaria/v1/bravas/config/group");
 
@@ -428,7 +428,7 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                 {
                     action = "getGroupList",
                     mode = 2,
-                    start = 0,
+                    start = pInicio,
                     size = 10
                 }
             };
@@ -438,6 +438,8 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
             if (response.StatusCode == System.Net.HttpStatusCode.OK)
             {
                 configBravas vRetorno = JsonConvert.DeserializeObject<configBravas>(response.Content);
+                //a placa lista os grupos em páginas de "size": uma página cheia pede a seguinte
+                if (vRetorno.config.groups?.Length == vbody.config.size) return vRetorno.config.groups.Concat(BravasRetornaListaGrupos(pHost, pToken, pInicio + vbody.config.size) ?? new string[0]).ToArray();
                 return vRetorno.config.groups;
             }
             else
