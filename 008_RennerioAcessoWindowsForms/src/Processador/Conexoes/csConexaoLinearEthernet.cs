@@ -837,6 +837,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         /// <returns></returns>
         public bool EnviaUsuarioDispositivo(APL_VeiculoDTO pVeiculo, List<APL_DispositivoDTO> pDispositivos, int pNumeroRota, bool pExclusao = false)
         {
+            bool enviado = true;
             foreach (APL_DispositivoDTO item in pDispositivos)
             {
                 try {
@@ -848,9 +849,10 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 catch (Exception ex)
                 {
                     Debug.Print(ex.Message);
+                    enviado = false;
                 }
             }
-            return true;
+            return enviado;
         }
         /// <summary>
         /// Método que converte um dispositivo no tipo associado a plca para efetuar a gravação.
