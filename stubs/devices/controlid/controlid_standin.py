@@ -61,7 +61,7 @@ def push_to_monitor(values, obj="access_logs"):
            % (path, host, len(line) + 1, line)).encode()
     try:
         with socket.create_connection((host, int(MONITOR["port"])), timeout=3) as s:
-            s.sendall(req)          # one write: the Processador reads a single buffer
+            s.sendall(req)          # headers and body in one write
             s.settimeout(1)
             try:
                 s.recv(1024)

@@ -88,8 +88,13 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             {
                 Socket accept = socket.EndAccept(ar);
                 buffer = new byte[accept.ReceiveBufferSize];
-                int bytesReceive = accept.Receive(buffer);
-
+                int bytesReceive = accept.Receive(buffer), lidos = bytesReceive;
+                // The device's POST may come in several segments: read on until its headers and their Content-Length of body are in
+                while (lidos > 0 && !RequisicaoCompleta(Encoding.UTF8.GetString(buffer, 0, bytesReceive), bytesReceive))
+                {
+                    if (bytesReceive == buffer.Length) Array.Resize(ref buffer, buffer.Length * 2);
+                    bytesReceive += lidos = accept.Receive(buffer, bytesReceive, buffer.Length - bytesReceive, SocketFlags.None);
+                }
 
                 string response = Encoding.UTF8.GetString(buffer, 0, bytesReceive);
                 if (response != null && response.Length > 0)
@@ -102,6 +107,13 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 Debug.Print(e.Message);
             }
             socket.BeginAccept(new AsyncCallback(CallBackSocket), socket);
+        }
+        // An HTTP request is whole once its headers have ended and the Content-Length bytes after them are in
+        internal static bool RequisicaoCompleta(string pTexto, int pBytes)
+        {
+            int fim = pTexto.IndexOf("\r\n\r\n");
+            var tamanho = System.Text.RegularExpressions.Regex.Match(pTexto, @"Content-Length:\s*(\d+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            return fim >= 0 && pBytes - fim - 4 >= (tamanho.Success ? int.Parse(tamanho.Groups[1].Value) : 0);
         }
 
 
