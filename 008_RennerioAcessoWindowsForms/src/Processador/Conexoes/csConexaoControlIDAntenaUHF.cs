@@ -101,6 +101,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes {
                 if (result!=null && result.Length>0) {
                     EventLog(result, null);
                 }
+                AcceptedSocket.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"));
                 }
             }
             catch (Exception ex)

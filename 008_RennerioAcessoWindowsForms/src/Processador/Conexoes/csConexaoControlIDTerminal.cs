@@ -86,7 +86,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             var socket = (Socket)ar.AsyncState;
             try
             {
-                Socket accept = socket.EndAccept(ar);
+                using (Socket accept = socket.EndAccept(ar))
+                {
                 buffer = new byte[accept.ReceiveBufferSize];
                 int bytesReceive = accept.Receive(buffer), lidos = bytesReceive;
                 // The device's POST may come in several segments: read on until its headers and their Content-Length of body are in
@@ -100,6 +101,8 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 if (response != null && response.Length > 0)
                 {
                     EventLog.Invoke(response, null);
+                }
+                accept.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"));
                 }
             }
             catch (Exception e)
