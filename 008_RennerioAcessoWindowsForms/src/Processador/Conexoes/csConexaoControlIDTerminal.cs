@@ -105,6 +105,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 accept.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"));
                 }
             }
+            catch (ObjectDisposedException) { return; } // the listening socket was closed by Dispose: accept no more
             catch (Exception e)
             {
                 Debug.Print(e.Message);
@@ -246,6 +247,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
         {
             restRequest = null;
             responseLogin = null;
+            _socket?.Close();
         }
     }
 
