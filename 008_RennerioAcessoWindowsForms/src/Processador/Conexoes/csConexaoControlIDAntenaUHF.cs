@@ -90,12 +90,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes {
                 // Get the new socket
                 using (Socket AcceptedSocket = sck.EndAccept(ar)) {
                 buffer = new byte[AcceptedSocket.ReceiveBufferSize];
-                int read = AcceptedSocket.Receive(buffer), lidos = read;
-                // The device's POST may come in several segments: read on until its headers and their Content-Length of body are in
-                while (lidos > 0 && !csConexaoControlIDTerminal.RequisicaoCompleta(Encoding.UTF8.GetString(buffer, 0, read), read)) {
-                    if (read == buffer.Length) Array.Resize(ref buffer, buffer.Length * 2);
-                    read += lidos = AcceptedSocket.Receive(buffer, read, buffer.Length - read, SocketFlags.None);
-                }
+                int read = csConexaoControlIDTerminal.RecebeRequisicao(AcceptedSocket, ref buffer, AcceptedSocket.Receive(buffer));
                 string result = Encoding.UTF8.GetString(buffer, 0, read);
 
                 if (result!=null && result.Length>0) {

@@ -89,13 +89,7 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
                 using (Socket accept = socket.EndAccept(ar))
                 {
                 buffer = new byte[accept.ReceiveBufferSize];
-                int bytesReceive = accept.Receive(buffer), lidos = bytesReceive;
-                // The device's POST may come in several segments: read on until its headers and their Content-Length of body are in
-                while (lidos > 0 && !RequisicaoCompleta(Encoding.UTF8.GetString(buffer, 0, bytesReceive), bytesReceive))
-                {
-                    if (bytesReceive == buffer.Length) Array.Resize(ref buffer, buffer.Length * 2);
-                    bytesReceive += lidos = accept.Receive(buffer, bytesReceive, buffer.Length - bytesReceive, SocketFlags.None);
-                }
+                int bytesReceive = RecebeRequisicao(accept, ref buffer, accept.Receive(buffer));
 
                 string response = Encoding.UTF8.GetString(buffer, 0, bytesReceive);
                 if (response != null && response.Length > 0)
@@ -112,12 +106,21 @@ namespace Rennerio.Acesso.WindowsForms.Processador.Conexoes
             }
             socket.BeginAccept(new AsyncCallback(CallBackSocket), socket);
         }
-        // An HTTP request is whole once its headers have ended and the Content-Length bytes after them are in
-        internal static bool RequisicaoCompleta(string pTexto, int pBytes)
+        // The device's POST may come in several segments: read on, past the pLidos bytes already in pBuffer, until its
+        // headers have ended and the Content-Length bytes after them are in; gives the bytes read
+        internal static int RecebeRequisicao(Socket pSocket, ref byte[] pBuffer, int pLidos)
         {
-            int fim = pTexto.IndexOf("\r\n\r\n");
-            var tamanho = System.Text.RegularExpressions.Regex.Match(pTexto, @"Content-Length:\s*(\d+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            return fim >= 0 && pBytes - fim - 4 >= (tamanho.Success ? int.Parse(tamanho.Groups[1].Value) : 0);
+            int total = pLidos;
+            while (pLidos > 0)
+            {
+                string texto = Encoding.UTF8.GetString(pBuffer, 0, total);
+                int fim = texto.IndexOf("\r\n\r\n");
+                var tamanho = System.Text.RegularExpressions.Regex.Match(texto, @"Content-Length:\s*(\d+)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                if (fim >= 0 && total - fim - 4 >= (tamanho.Success ? int.Parse(tamanho.Groups[1].Value) : 0)) break;
+                if (total == pBuffer.Length) Array.Resize(ref pBuffer, pBuffer.Length * 2);
+                total += pLidos = pSocket.Receive(pBuffer, total, pBuffer.Length - total, SocketFlags.None);
+            }
+            return total;
         }
 
 
