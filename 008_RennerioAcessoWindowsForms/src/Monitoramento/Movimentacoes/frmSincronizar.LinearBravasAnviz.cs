@@ -208,6 +208,10 @@ namespace Rennerio.Acesso.WindowsForms.Monitoramento.Movimentacoes
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
                     }
+                    else
+                    {
+                        log.Add(pPlaca.Descricao + ": " + vItemPessoa.Nome);
+                    }
                 }
             }
         }
