@@ -126,6 +126,19 @@ namespace Rennerio.Acesso.API.Tests
             string corpo = await http.GetStringAsync($"WebAPI/Interno/cliente/{unidades[1]}/encomendaUnidade/");
             Assert.Contains("CAIXA " + unidades[1], corpo);
             Assert.DoesNotContain("CAIXA " + unidades[0], corpo);
+            Assert.Equal("[]", await http.GetStringAsync($"WebAPI/Interno/cliente/N{unidades[0]}/encomendaUnidade/"));
+        }
+
+        [Fact]
+        public async Task Interno_visitantes_de_unidade_sem_convite_e_lista_vazia()
+        {
+            string unidade = "A%23" + ApiFixture.Unico();
+            foreach (string rota in new[] { $"visitante/unidade/{unidade}/", $"visitante/{unidade}/nome/JOSE" })
+            {
+                var resposta = await http.GetAsync("WebAPI/Interno/cliente/1/" + rota);
+                Assert.Equal(HttpStatusCode.OK, resposta.StatusCode);
+                Assert.Empty(JArray.Parse(await resposta.Content.ReadAsStringAsync()));
+            }
         }
 
         [Fact]

@@ -612,7 +612,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 return BadRequest(erro.Message);
             }
-            return null;
+            return Ok(new List<APL_EncomendaDTO>());
         }
 
         [HttpGet("cliente/{pIDCliente}/encomenda/{pIDPessoa}/historico/{pIDEncomenda}/")]
@@ -944,7 +944,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 return Problem(erro.Message, null, null, "Erro", null);
             }
-            return null;
+            return Ok(new List<APL_VisitanteDTO>());
         }
 
         [HttpGet("cliente/{pIDCliente}/visitante/{pUnidade}/nome/{pNome}")]
@@ -974,7 +974,7 @@ namespace Rennerio.Acesso.API.Controllers
             {
                 return BadRequest(erro.Message);
             }
-            return null;
+            return Ok(new List<APL_VisitanteDTO>());
         }
 
         [HttpGet("cliente/{pIDCliente}/visitante/telefone/{pTelefone}")]
