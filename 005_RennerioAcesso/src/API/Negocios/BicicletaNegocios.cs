@@ -16,6 +16,12 @@ namespace Rennerio.Acesso.API.Negocios
             pessoaRepository = new APL_PessoaRepository(this.session);
             imagemRepository = new APL_ImagemRepository(this.session);
         }
+        // The record is the logged person's unit's: Unidade and IDScondBloco, the keys its listing filters by
+        private static bool DaUnidade(APL_BicicletaDTO bicicleta, APL_PessoaDTO pessoa)
+        {
+            return bicicleta != null && bicicleta.Unidade == pessoa.Unidade && bicicleta.IDScondBloco == pessoa.IDScondBloco;
+        }
+
         internal object retornaPorUnidadeEBlocoId(string unidade, int blocoId)
         {
             return repository.retornaPorUnidadeEBlocoId(unidade, blocoId);
@@ -23,7 +29,7 @@ namespace Rennerio.Acesso.API.Negocios
         internal object salvarOuAtualizarBicicleta(APL_BicicletaDTO bicicleta, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
-            if (bicicleta.CodigoBicicleta > 0 && !(repository.retornaPorCodigo(bicicleta.CodigoBicicleta) is APL_BicicletaDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+            if (bicicleta.CodigoBicicleta > 0 && !DaUnidade(repository.retornaPorCodigo(bicicleta.CodigoBicicleta), pessoaLogada))
                 throw new Exception("Bicicleta não encontrada!");
             bicicleta.Unidade = pessoaLogada.Unidade;
             bicicleta.Bloco = pessoaLogada.Bloco;
@@ -35,7 +41,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var bicicleta = repository.retornaPorCodigo(imagem.CodigoReferencia);
-            if (bicicleta == null || bicicleta.Unidade != pessoaLogada.Unidade || bicicleta.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(bicicleta, pessoaLogada))
             {
                 throw new Exception("Veiculo não encontrada.");
             }
@@ -62,7 +68,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var bicicleta = repository.retornaPorCodigo(pCodigoBicicleta);
-            if (bicicleta == null || bicicleta.Unidade != pessoaLogada.Unidade || bicicleta.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(bicicleta, pessoaLogada))
             {
                 throw new Exception("Pet não encontrada!");
             }

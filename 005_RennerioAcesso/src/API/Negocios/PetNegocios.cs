@@ -18,6 +18,12 @@ namespace Rennerio.Acesso.API.Negocios
             imagemRepository = new APL_ImagemRepository(this.session);
         }
 
+        // The record is the logged person's unit's: Unidade and IDScondBloco, the keys its listing filters by
+        private static bool DaUnidade(APL_PetDTO pet, APL_PessoaDTO pessoa)
+        {
+            return pet != null && pet.Unidade == pessoa.Unidade && pet.IDScondBloco == pessoa.IDScondBloco;
+        }
+
         internal List<APL_PetDTO> retornaPorUnidadeEBlocoId(string unidade, int blocoId)
         {
             return repository.retornaPorUnidadeEBlocoId(unidade, blocoId);
@@ -26,7 +32,7 @@ namespace Rennerio.Acesso.API.Negocios
         internal object salvarOuAtualizarPet(APL_PetDTO pet, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
-            if (pet.CodigoPet > 0 && !(repository.retornaPorCodigo(pet.CodigoPet) is APL_PetDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+            if (pet.CodigoPet > 0 && !DaUnidade(repository.retornaPorCodigo(pet.CodigoPet), pessoaLogada))
                 throw new Exception("Pet não encontrada!");
             pet.Unidade = pessoaLogada.Unidade;
             pet.Bloco = pessoaLogada.Bloco;
@@ -39,7 +45,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pet = repository.retornaPorCodigo(imagem.CodigoReferencia);
-            if (pet == null || pet.Unidade != pessoaLogada.Unidade || pet.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(pet, pessoaLogada))
             {
                 throw new Exception("Veiculo não encontrada.");
             }
@@ -67,7 +73,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var pet = repository.retornaPorCodigo(pCodigoPet);
-            if (pet == null || pet.Unidade != pessoaLogada.Unidade || pet.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(pet, pessoaLogada))
             {
                 throw new Exception("Pet não encontrada!");
             }

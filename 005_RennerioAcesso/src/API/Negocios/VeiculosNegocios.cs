@@ -20,6 +20,12 @@ namespace Rennerio.Acesso.API.Negocios
             pessoaRepository = new APL_PessoaRepository(session);
         }
 
+        // The record is the logged person's unit's: Unidade and IDScondBloco, the keys its listing filters by
+        private static bool DaUnidade(APL_VeiculoDTO veiculo, APL_PessoaDTO pessoa)
+        {
+            return veiculo != null && veiculo.Unidade == pessoa.Unidade && veiculo.IDScondBloco == pessoa.IDScondBloco;
+        }
+
         public List<APL_VeiculoDTO> retornaPorUnidadeEBlocoId(string unidade, int blocoId)
         {
             return veiculoRepository.retornaPorUnidadeEBlocoId(unidade, blocoId);
@@ -28,7 +34,7 @@ namespace Rennerio.Acesso.API.Negocios
         public APL_VeiculoDTO salvarOuAtualizarVeiculo(APL_VeiculoDTO veiculoDTO, int codigoPessoaLogada)
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
-            if (veiculoDTO.CodigoVeiculo > 0 && !(veiculoRepository.retornaPorCodigo(veiculoDTO.CodigoVeiculo) is APL_VeiculoDTO atual && atual.Unidade == pessoaLogada.Unidade && atual.IDScondBloco == pessoaLogada.IDScondBloco))
+            if (veiculoDTO.CodigoVeiculo > 0 && !DaUnidade(veiculoRepository.retornaPorCodigo(veiculoDTO.CodigoVeiculo), pessoaLogada))
                 throw new Exception("Veiculo não encontrada!");
             veiculoDTO.Unidade = pessoaLogada.Unidade;
             veiculoDTO.Bloco = pessoaLogada.Bloco;
@@ -46,7 +52,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var veiculo = veiculoRepository.retornaPorCodigo(saveImagem.CodigoReferencia);
-            if (veiculo == null || veiculo.Unidade != pessoaLogada.Unidade || veiculo.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(veiculo, pessoaLogada))
             {
                 throw new Exception("Veiculo não encontrada.");
             }
@@ -74,7 +80,7 @@ namespace Rennerio.Acesso.API.Negocios
         {
             var pessoaLogada = pessoaRepository.retornaPorCodigo(codigoPessoaLogada);
             var veiculo = veiculoRepository.retornaPorCodigo(codigoVeiculo);
-            if (veiculo == null || veiculo.Unidade != pessoaLogada.Unidade || veiculo.IDScondBloco != pessoaLogada.IDScondBloco)
+            if (!DaUnidade(veiculo, pessoaLogada))
             {
                 throw new Exception("Veiculo não encontrada!");
             }
